@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using AIC_IO;
 using F4SharedMem;
-using F4SharedMem.Headers;
 using JoystickInterface;
-using lgLCDNETWrapper;
-using FSUIPCClient;
 
 namespace AIC {
   public partial class fclsCalibrate : Form {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.IO;
-using FSUIPCClient;
 
 namespace AIC
 {

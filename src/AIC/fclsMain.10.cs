@@ -1,7 +1,6 @@
 using AIC_IO;
 using F4SharedMem;
 using JoystickInterface;
-using lgLCDNETWrapper;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -7,31 +7,8 @@ namespace AIC
 {
     public partial class fclsMain : UsbAwareForm
     {
-        private int FalconFs;
-        private static float ByteSpread;
-        private static float ValueSpread;
-        private static bool blnHysRpm;
-        private static bool blnHysFtit;
 
         // Extra Variabeles
-        private float FFMemVal;
-        private byte FF_1;
-        private byte FF_2;
-        private byte FF_3;
-        private byte FF_4;
-        private byte FF_5;
-        private TextBox txtTest_4;
-        private TextBox txtTest_3;
-        private TextBox txtTest_2;
-        private TextBox txtTest_1;
-        private CheckBox chbFF_Extra;
-        private Label lblFF_4;
-        private Label lblFF_3;
-        private Label lblFF_2;
-        private Label lblFF_1;
-        private Label lblFF_5;
-        private CheckBox chbBlankZero;
-        private int Sleep;
         private static bool ResetRpm;
         private static bool ResetFtit;
         private static byte Byte10;
@@ -44,15 +21,45 @@ namespace AIC
         private static byte Byte80;
 
         // Start Variabeles
-        public static float[] arrRpm;
-        public static float[] arrFtit;
+        public static float[] arrRpm = new float[37];
+        public static float[] arrFtit = new float[37];
         public static int RpmAdj = 0;
         public static int FtitAdj = 0;
-        public static int RpmHysValue = 0;
-        public static int FtitHysValue = 0;
         private static float RpmOld;
         private static float FtitOld;
-        public static byte[] arrEngine;
+        public static byte[] arrEngine = new byte[64];
+        public static byte[] arrLeft = new byte[64];
+        public static byte[] arrRightAux = new byte[64];
+
+        // The three boards; null while a board is not connected.
+        private static LeftDevice m_oLeftDevice;
+        private static EngineDevice m_oEngineDevice;
+        private static RightAuxDevice m_oRightAuxDevice;
+
+        // Gauge tables: the value on the face at each of the board's 37 steps (pitch and roll 19).
+        public static float[] arrOil = new float[37];
+        public static float[] arrNoz = new float[37];
+        public static float[] arrCompass = new float[37];
+        public static float[] arrFuelFwd = new float[37];
+        public static float[] arrFuelAft = new float[37];
+        public static float[] arrHydA = new float[37];
+        public static float[] arrHydB = new float[37];
+        public static float[] arrEpu = new float[37];
+        public static float[] arrCabAlt = new float[37];
+        public static float[] arrOxy = new float[37];
+        public static float[] arrPitch = new float[19];
+        public static float[] arrRoll = new float[19];
+        public static int OilAdj, NozAdj, CompassAdj, FuelFwdAdj, FuelAftAdj, HydAAdj, HydBAdj, EpuAdj, CabAltAdj, OxyAdj, PitchAdj, RollAdj;
+        private static float OilOld, NozOld, CompassOld, FuelFwdOld, FuelAftOld, HydAOld, HydBOld, EpuOld, CabAltOld, OxyOld, PitchOld, RollOld;
+        private static bool ResetOil, ResetNoz, ResetCompass, ResetHydA, ResetHydB, ResetEpu, ResetCabAlt, ResetOxy, ResetPitch, ResetRoll;
+
+        // Test mode: shows the test groups and the light-word readouts.
+        public static bool Test;
+        // Exchanges the pitch and roll trim outputs (Config.ini SwapTrim).
+        private static bool SwapTrim;
+        // Falcon gives yaw in radians; dividing by this gives degrees.
+        private const float RTD = RADIANS_PER_DEGREE;
+        private volatile bool _keepPolling = true;
 
         // Arrays for RPM.
         private void ArrayRpm(float Rpm, bool Dampen)

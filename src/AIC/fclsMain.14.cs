@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using F4SharedMem;
-using F4SharedMem.Headers;
 using System.Threading;
 
 namespace AIC

@@ -1,12 +1,7 @@
 namespace AIC
 {
-  using AIC.lib.Configuration;
-  using AIC.lib.Calculate;
-  using AIC.My.Properties;
   using FSUIPC;
   using F4SharedMem;
-  using F4SharedMem.Headers;
-  using lgLCDNETWrapper;
   using Microsoft.VisualBasic;
   using Microsoft.VisualBasic.CompilerServices;
   using System;

@@ -185,10 +185,10 @@ namespace AIC
                 }
                 // The digits go in reverse order, with the most significant in slot 13 and the
                 // least significant in slot 10.
-                this.arrLeft[13] = num2;
-                this.arrLeft[12] = num3;
-                this.arrLeft[11] = num4;
-                this.arrLeft[10] = num5;
+                arrLeft[13] = num2;
+                arrLeft[12] = num3;
+                arrLeft[11] = num4;
+                arrLeft[10] = num5;
             }));
         }
 
@@ -330,10 +330,10 @@ namespace AIC
                 byte num3 = AIC.fclsMain.Digit(this.CH_2);
                 byte num4 = AIC.fclsMain.Digit(this.CH_3);
                 byte num5 = AIC.fclsMain.Digit(this.CH_4);
-                this.arrLeft[9] = num2;
-                this.arrLeft[8] = num3;
-                this.arrLeft[7] = num4;
-                this.arrLeft[6] = num5;
+                arrLeft[9] = num2;
+                arrLeft[8] = num3;
+                arrLeft[7] = num4;
+                arrLeft[6] = num5;
             }));
         }
 
@@ -469,10 +469,10 @@ namespace AIC
                 byte num3 = AIC.fclsMain.Digit(this.FL_2);
                 byte num4 = AIC.fclsMain.Digit(this.FL_3);
                 byte num5 = AIC.fclsMain.Digit(this.FL_4);
-                this.arrLeft[5] = num2;
-                this.arrLeft[4] = num3;
-                this.arrLeft[3] = num4;
-                this.arrLeft[2] = num5;
+                arrLeft[5] = num2;
+                arrLeft[4] = num3;
+                arrLeft[3] = num4;
+                arrLeft[2] = num5;
             }));
         }
 
@@ -522,17 +522,17 @@ namespace AIC
                     num2 = 15;
                 }
                 this.lblChnl.Text = this.txtCHL_1.Text + this.txtCHL_2.Text;
-                this.arrLeft[0x13] = num;
-                this.arrLeft[0x12] = num2;
+                arrLeft[0x13] = num;
+                arrLeft[0x12] = num2;
                 // num and num2 are Digit outputs, or 15, so this compares the translated codes and
                 // not the 0x20 marker itself.
                 if ((num == 0x20) && (num2 == 0x20))
                 {
-                    this.arrLeft[20] = 0;
+                    arrLeft[20] = 0;
                 }
                 else
                 {
-                    this.arrLeft[20] = this.UhfBrightness;
+                    arrLeft[20] = this.UhfBrightness;
                 }
             }));
         }
@@ -690,12 +690,12 @@ namespace AIC
                     num13 = 15;
                     num14 = 15;
                 }
-                this.arrLeft[0x1a] = num9;
-                this.arrLeft[0x19] = num10;
-                this.arrLeft[0x18] = num11;
-                this.arrLeft[0x17] = num12;
-                this.arrLeft[0x16] = num13;
-                this.arrLeft[0x15] = num14;
+                arrLeft[0x1a] = num9;
+                arrLeft[0x19] = num10;
+                arrLeft[0x18] = num11;
+                arrLeft[0x17] = num12;
+                arrLeft[0x16] = num13;
+                arrLeft[0x15] = num14;
                 // number holds only the last fractional remainder at this point, or the negative
                 // input, so this test is false for negative frequencies. UHF_A2 and UHF_A3 are
                 // button indexes, and -1 means unassigned.
@@ -710,7 +710,7 @@ namespace AIC
                             // When neither button is pressed, the first place shows a dash and
                             // slot 26 gets the raw code 10.
                             this.lblUHF_1.Text = "-";
-                            this.arrLeft[0x1a] = 10;
+                            arrLeft[0x1a] = 10;
                         }
                     }
                     catch
@@ -843,14 +843,14 @@ namespace AIC
                 byte num3 = AIC.fclsMain.Digit(this.TCN_2);
                 byte num4 = AIC.fclsMain.Digit(this.TCN_3);
                 byte num5 = AIC.fclsMain.Digit(this.TCN_4);
-                this.arrLeft[0x22] = AIC.fclsMain.Digit(0x20);
-                this.arrLeft[0x21] = num2;
-                this.arrLeft[0x20] = AIC.fclsMain.Digit(0x20);
-                this.arrLeft[0x1f] = num3;
-                this.arrLeft[30] = AIC.fclsMain.Digit(0x20);
-                this.arrLeft[0x1d] = num4;
-                this.arrLeft[0x1c] = AIC.fclsMain.Digit(0x20);
-                this.arrLeft[0x1b] = num5;
+                arrLeft[0x22] = AIC.fclsMain.Digit(0x20);
+                arrLeft[0x21] = num2;
+                arrLeft[0x20] = AIC.fclsMain.Digit(0x20);
+                arrLeft[0x1f] = num3;
+                arrLeft[30] = AIC.fclsMain.Digit(0x20);
+                arrLeft[0x1d] = num4;
+                arrLeft[0x1c] = AIC.fclsMain.Digit(0x20);
+                arrLeft[0x1b] = num5;
             }));
         }
 
@@ -925,14 +925,14 @@ namespace AIC
                 byte num5 = AIC.fclsMain.Digit(this.TCN_4);
                 // This uses the same layout as ArrayAuxTCN, with blank codes in the even slots and
                 // digits in the odd slots.
-                this.arrLeft[0x22] = AIC.fclsMain.Digit(0x20);
-                this.arrLeft[0x21] = num2;
-                this.arrLeft[0x20] = AIC.fclsMain.Digit(0x20);
-                this.arrLeft[0x1f] = num3;
-                this.arrLeft[30] = AIC.fclsMain.Digit(0x20);
-                this.arrLeft[0x1d] = num4;
-                this.arrLeft[0x1c] = AIC.fclsMain.Digit(0x20);
-                this.arrLeft[0x1b] = num5;
+                arrLeft[0x22] = AIC.fclsMain.Digit(0x20);
+                arrLeft[0x21] = num2;
+                arrLeft[0x20] = AIC.fclsMain.Digit(0x20);
+                arrLeft[0x1f] = num3;
+                arrLeft[30] = AIC.fclsMain.Digit(0x20);
+                arrLeft[0x1d] = num4;
+                arrLeft[0x1c] = AIC.fclsMain.Digit(0x20);
+                arrLeft[0x1b] = num5;
             }));
         }
 

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Runtime;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using lgLCDNetWrapper;
 using F4SharedMem;
 using AIC_IO;
 using JoystickInterface;
@@ -1183,8 +1182,8 @@ namespace AIC
 			// closes.
 			blnCalibrate = true;
 
-			// The Instrument number selects the gauge in the calibration dialog. Here 0..4, 7 and
-			// 8 go to fclsCalibrate, and 5 and 6 go to fclsCalFuelTotal.
+			// The Instrument number selects the gauge in the calibration dialog. All of 0..13 go
+			// to fclsCalibrate, the fuel gauges 5 and 6 included.
 			f1.Instrument = 0;
 			f1.ShowDialog();
 
@@ -1247,7 +1246,7 @@ namespace AIC
 				lblFuelAftTurn.Text = "Aft Turn: ";
 			});
 
-			fclsCalFuelTotal f1 = new fclsCalFuelTotal();
+			fclsCalibrate f1 = new fclsCalibrate();
 
 			blnCalibrate = true;
 
@@ -1267,7 +1266,7 @@ namespace AIC
 				lblFuelAftTurn.Text = "Aft Turn: ";
 			});
 
-			fclsCalFuelTotal f1 = new fclsCalFuelTotal();
+			fclsCalibrate f1 = new fclsCalibrate();
 
 			blnCalibrate = true;
 

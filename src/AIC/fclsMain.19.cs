@@ -26,7 +26,7 @@ namespace AIC
         {
             var f = new AIC.fclsCalibrate();
             blnCalibrate = true;
-            f.Instrument = RM21CAVI_ENUM.EPU;
+            f.Instrument = Calibrate.Epu;
             f.ShowDialog();
             blnCalibrate = false;
         }
@@ -35,7 +35,7 @@ namespace AIC
         {
             var f = new AIC.fclsCalibrate();
             blnCalibrate = true;
-            f.Instrument = RM21CAVI_ENUM.ECI;
+            f.Instrument = Calibrate.CabAlt;
             f.ShowDialog();
             blnCalibrate = false;
         }
@@ -44,7 +44,7 @@ namespace AIC
         {
             var f = new AIC.fclsCalibrate();
             blnCalibrate = true;
-            f.Instrument = RM21CAVI_ENUM.OXY;
+            f.Instrument = Calibrate.Oxy;
             f.ShowDialog();
             blnCalibrate = false;
         }
@@ -53,7 +53,7 @@ namespace AIC
         {
             var f = new AIC.fclsCalibrate();
             blnCalibrate = true;
-            f.Instrument = RM21CAVI_ENUM.PITCH;
+            f.Instrument = Calibrate.Pitch;
             f.ShowDialog();
             blnCalibrate = false;
         }
@@ -62,7 +62,7 @@ namespace AIC
         {
             var f = new AIC.fclsCalibrate();
             blnCalibrate = true;
-            f.Instrument = RM21CAVI_ENUM.ROLL;
+            f.Instrument = Calibrate.Roll;
             f.ShowDialog();
             blnCalibrate = false;
         }

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using AIC_IO;
-using F4SharedMem.Headers;
 using JoystickInterface;
-using FSUIPCClient;
 
 namespace AIC
 {

@@ -1,12 +1,8 @@
 using System;
 using AIC_IO;
-using FsUipc;
 using FSUIPC;
 using System.Windows.Forms;
 using F4SharedMem;
-using JoystickDriver;
-using WindowsApplication1;
-using static AIC.clsLogManager;
 
 
 namespace AIC

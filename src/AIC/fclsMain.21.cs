@@ -1,13 +1,8 @@
 using System.Threading;
-using Translator;
-using FSUIPCClient;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using F4SharedMem;
-using F4SharedMem.Headers;
 
-using lgLCD;
-using lgLCDDevices;
 using Microsoft.Win32;
 using Timer = System.Windows.Forms.Timer;
 

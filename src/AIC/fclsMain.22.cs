@@ -3,9 +3,7 @@ namespace AIC
 	using System;
 	using System.Windows.Forms;
 	using AIC_IO;
-	using F4SharedMem.Headers;
 	using FSUIPC;
-	using lgLcdNETWrapper;
 
 	public partial class fclsMain : UsbAwareForm
 	{
@@ -90,14 +88,14 @@ namespace AIC
 			                                     		this.lblL_64.Text = "On";
 			                                     		// Only indices 39–46 are written here. Other entries
 			                                     		// of arrLeft keep their values.
-			                                     		this.arrLeft[39] = 255;
-			                                     		this.arrLeft[40] = 255;
-			                                     		this.arrLeft[41] = 255;
-			                                     		this.arrLeft[42] = 255;
-			                                     		this.arrLeft[43] = 255;
-			                                     		this.arrLeft[44] = 255;
-			                                     		this.arrLeft[45] = 255;
-			                                     		this.arrLeft[46] = 255;
+			                                     		arrLeft[39] = 255;
+			                                     		arrLeft[40] = 255;
+			                                     		arrLeft[41] = 255;
+			                                     		arrLeft[42] = 255;
+			                                     		arrLeft[43] = 255;
+			                                     		arrLeft[44] = 255;
+			                                     		arrLeft[45] = 255;
+			                                     		arrLeft[46] = 255;
 
 			                                     	}));
 			

@@ -3,7 +3,6 @@ using FSUIPC;
 using System.Windows.Forms;
 using System.Reflection;
 using F4SharedMem;
-using F4SharedMem.Headers;
 using AIC_IO; 
 
 

@@ -3,7 +3,6 @@ using System.IO.Ports;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using JoystickInterface;
-using lgLCDNETWrapper;
 using FSUIPC;
 
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using AIC_IO;
 using FSUIPC;
 using F4SharedMem;
-using F4SharedMem.Headers;
 using Microsoft.Win32;
 
 namespace AIC

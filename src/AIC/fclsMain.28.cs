@@ -4,8 +4,6 @@ using FSUIPC;
 using AIC_IO;
 using F4SharedMem;
 using JoystickInterface;
-using lgLCDNETWrapper;
-using AIC.Properties;
 
 namespace AIC
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using F4SharedMem;
 using AIC_IO;
 
-using lgLCDDisplays;
-using Joystick;
 
 
 namespace AIC

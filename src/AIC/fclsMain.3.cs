@@ -6,9 +6,7 @@ using System.Media;
 using System.Security.Cryptography;
 using AIC_IO;
 using F4SharedMem;
-using F4SharedMem.Headers;
 using JoystickInterface;
-using lgLCDNETWrapper;
 
 namespace AIC
 {

@@ -12,7 +12,6 @@ using JoystickInterface;
 
 using F4SharedMem;
 
-using lgLCDNETWrapper;
 using AIC_IO;
 
 namespace AIC

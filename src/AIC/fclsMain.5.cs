@@ -1,8 +1,6 @@
 using System;
-using FSUIPCClient;
 using Microsoft.Win32;
 using F4SharedMem;
-using jsiPlayground;
 
 namespace AIC
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CustomMessageBox;
 using F4SharedMem;
 namespace AIC
 {

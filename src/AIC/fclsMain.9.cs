@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using FSUIPC;
 using AIC_IO;
 using F4SharedMem;
-using F4SharedMem.Headers;
 using Timer = System.Windows.Forms.Timer;
 
 namespace AIC

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using FSUIPC;
 using F4SharedMem;
-using F4SharedMem.Headers;
 
 namespace AIC
 {

@@ -2,9 +2,7 @@ namespace AIC
 {
     using AIC_IO;
     using F4SharedMem;
-    using FSUIPCClient;
     using JoystickInterface;
-    using lgLCDNETWrapper;
     using Microsoft.Win32;
     using System;
     using System.ComponentModel;

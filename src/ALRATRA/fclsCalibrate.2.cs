@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ALRATRA
+namespace AIC
 {
     public partial class fclsCalibrate : Form
     {

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace ALRATRA
+namespace AIC
 {
 	public partial class fclsCalibrate : System.Windows.Forms.Form
 	{

@@ -6,13 +6,10 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Windows.Forms;
 using F4SharedMem;
-using F4SharedMem.Headers;
 using FSUIPC;
-using Fug_I_O;
-using lgLCDNETWrapper;
 using JoystickInterface;
 
-namespace ALRATRA
+namespace AIC
 {
 	public partial class fclsMain : UsbAwareForm{
 
@@ -25,7 +22,7 @@ namespace ALRATRA
 			int Speed = 50;
 			int Counter = 0;
 			int ii = 0;
-			XpData data = new XpData();
+			FsData data = new FsData();
 
 			while(true) {
 				FsRunning = data.openFSUIPC();

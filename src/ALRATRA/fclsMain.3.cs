@@ -3,13 +3,10 @@ using System.Diagnostics;
 using System.IO.Ports;
 using System.Windows.Forms;
 using F4SharedMem;
-using ALRATRA_IO;
 using System.Threading;
-using FSUIPCClient;
 using JoystickInterface;
-using lgLCDNETWrapper;
 
-namespace ALRATRA
+namespace AIC
 {
     public partial class fclsMain : UsbAwareForm
 

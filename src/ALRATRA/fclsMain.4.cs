@@ -3,12 +3,10 @@ using System.Windows.Forms;
 using FSUIPC;
 using JoystickInterface;
 using F4SharedMem;
-using lgLCDNET;
 using System.IO.Ports;
 using System.Threading;
-using ALRATRA_IO;
 
-namespace ALRATRA
+namespace AIC
 {
     public partial class fclsMain : UsbAwareForm
     {

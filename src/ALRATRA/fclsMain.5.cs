@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace ALRATRA;
+namespace AIC;
 
 public partial class fclsMain : UsbAwareForm
 {
@@ -584,9 +584,9 @@ public partial class fclsMain : UsbAwareForm
 		RpmMemVal = 0f;
 		FtitMemVal = 0f;
 		ArrayOil(OilMemVal);
-		ArrayNoz(NozMemVal, blnInverted: false);
-		ArrayRpm(RpmMemVal, blnInverted: false);
-		ArrayFtit(FtitMemVal, blnInverted: false);
+		ArrayNoz(NozMemVal, Dampen: false);
+		ArrayRpm(RpmMemVal, Dampen: false);
+		ArrayFtit(FtitMemVal, Dampen: false);
 		lblCompassValue.Text = "0";
 		lblHydAValue.Text = "0";
 		lblHydBValue.Text = "0";
@@ -701,10 +701,10 @@ public partial class fclsMain : UsbAwareForm
 	{
 		FuelFwdMemVal = 0f;
 		FuelAftMemVal = 0f;
-		ArrayFuelFwd(FuelFwdMemVal, blln: false);
+		ArrayFuelFwd(FuelFwdMemVal, Dampen: false);
 		SendRightAux();
 		Thread.Sleep(2000);
-		ArrayFuelAft(FuelAftMemVal, blln: false);
+		ArrayFuelAft(FuelAftMemVal, Dampen: false);
 		// Set after the aft gauge is zeroed, replacing the -1 that the FQI resets put here.
 		FuelAftOld = 0f;
 		SendRightAux();
@@ -748,7 +748,7 @@ public partial class fclsMain : UsbAwareForm
 	/// Returns the character code for digits 0–9 and the listed letters, so the value 5 gives code
 	/// 53. Values 58 and 59 are remapped to 88 and 89. Any value not listed gives a space (32).
 	/// </summary>
-	private byte Digit(int Value)
+	private static byte Digit(int Value)
 	{
 		byte result = 0;
 		if (Value == 0)

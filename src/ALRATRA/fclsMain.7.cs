@@ -14,7 +14,7 @@ using Microsoft.Win32;
 using Microsoft.Win32.SafeHandles;
 using System.Security.Cryptography;
 
-namespace ALRATRA
+namespace AIC
 {
     public partial class fclsMain : UsbAwareForm
     {

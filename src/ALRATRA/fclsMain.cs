@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-namespace ALRATRA {
+namespace AIC {
     public partial class fclsMain : UsbAwareForm {
         /// <summary>
         /// Fills the four gauge tables (oil, nozzle, rpm, ftit) with 37 entries each, plus their

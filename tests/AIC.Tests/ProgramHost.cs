@@ -1,0 +1,128 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AIC;
+
+namespace AIC.Tests
+{
+    /// <summary>
+    /// Starts fclsMain as Program does, against a fresh stand-in folder, with the ini files beside
+    /// the exe cleared. Pumps the form's messages while a test waits, and answers any message box
+    /// or dialog that the program opens on the way.
+    /// </summary>
+    public sealed class ProgramHost : IDisposable
+    {
+        public readonly string StandIns;
+        public readonly string ProgramPath = Application.StartupPath;
+        public fclsMain Form;
+        /// <summary>What to do with a modal dialog the program opens; the default closes it.</summary>
+        public Action<Form> OnDialog = f => f.Close();
+        public int DialogsSeen;
+        private readonly System.Windows.Forms.Timer dialogWatch = new System.Windows.Forms.Timer { Interval = 100 };
+
+        public ProgramHost(params string[] boards)
+        {
+            StandIns = Path.Combine(Path.GetTempPath(), "aic-standins-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(StandIns, "boards"));
+            Environment.SetEnvironmentVariable("AIC_STANDINS", StandIns);
+            foreach (string board in boards)
+                File.WriteAllText(Path.Combine(StandIns, "boards", board), "");
+            foreach (string ini in new[] { "Config.ini", "EngCal.ini", "LeftCal.ini", "RightCal.ini", "Lights.ini" })
+                File.Delete(Path.Combine(ProgramPath, ini));
+            dialogWatch.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f != Form && f.Visible && f.Modal)
+                    {
+                        DialogsSeen++;
+                        OnDialog(f);
+                        break;
+                    }
+                }
+            };
+            dialogWatch.Start();
+        }
+
+        public void WriteIni(string name, string text) => File.WriteAllText(Path.Combine(ProgramPath, name), text);
+
+        public void Write(string name, string text) => File.WriteAllText(Path.Combine(StandIns, name), text);
+
+        public void Delete(string name) => File.Delete(Path.Combine(StandIns, name));
+
+        /// <summary>The last report a board received, or null before the first.</summary>
+        public byte[] Board(string name)
+        {
+            string text = File.ReadAllText(Path.Combine(StandIns, "boards", name)).Trim();
+            return text.Length == 0 ? null : Array.ConvertAll(text.Split(' '), byte.Parse);
+        }
+
+        /// <summary>Creates and shows fclsMain as Program.Main does; Show runs its Load.</summary>
+        public fclsMain Start()
+        {
+            Form = new fclsMain();
+            Form.Show();
+            Pump(300);
+            return Form;
+        }
+
+        public void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Pumps messages until the condition holds; false when time runs out first.</summary>
+        public bool WaitFor(Func<bool> condition, int ms = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                if (condition())
+                    return true;
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return condition();
+        }
+
+        public T Get<T>(string member) => Get<T>(Form, member);
+
+        public static T Get<T>(object owner, string member)
+        {
+            Type type = owner as Type ?? owner.GetType();
+            object target = owner is Type ? null : owner;
+            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            FieldInfo field = type.GetField(member, all);
+            return (T)field.GetValue(target);
+        }
+
+        public object Call(string method, params object[] args)
+        {
+            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            return typeof(fclsMain).GetMethod(method, all).Invoke(Form, args);
+        }
+
+        public void Close()
+        {
+            if (Form != null && !Form.IsDisposed)
+                Form.Close();
+            Pump(200);
+        }
+
+        public void Dispose()
+        {
+            Close();
+            dialogWatch.Stop();
+            dialogWatch.Dispose();
+            Environment.SetEnvironmentVariable("AIC_STANDINS", null);
+            try { Directory.Delete(StandIns, true); } catch (IOException) { }
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace AIC.Tests
+{
+    public class SettingsTests
+    {
+        private const string RunKey = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run";
+
+        [Fact]
+        public void SettingsComeBackAfterARestart()
+        {
+            using (var host = new ProgramHost())
+            {
+                host.Start();
+                host.Get<CheckBox>("chbBlankZero").Checked = true;
+                host.Get<CheckBox>("chbHasCMDS").Checked = true;
+                host.Get<CheckBox>("chbFlaps").Checked = true;
+                host.Get<CheckBox>("chbLogitech").Checked = false;
+                host.Get<TrackBar>("tbrFastBlink").Value = 200;
+                host.Get<TrackBar>("tbrJfs").Value = 30;
+                host.Close();
+
+                string config = File.ReadAllText(Path.Combine(host.ProgramPath, "Config.ini"));
+                Assert.Contains("BlankZero=True", config);
+                Assert.Contains("Fast=200", config);
+
+                host.Start();
+                Assert.True(host.Get<CheckBox>("chbBlankZero").Checked);
+                Assert.True(host.Get<CheckBox>("chbHasCMDS").Checked);
+                Assert.True(host.Get<CheckBox>("chbFlaps").Checked);
+                Assert.False(host.Get<CheckBox>("chbLogitech").Checked);
+                Assert.Equal(200, host.Get<TrackBar>("tbrFastBlink").Value);
+                Assert.Equal(30, host.Get<TrackBar>("tbrJfs").Value);
+            }
+        }
+
+        [Fact]
+        public void ValuesThatDoNotParseFallBackAsSetupSays()
+        {
+            using (var host = new ProgramHost())
+            {
+                host.WriteIni("Config.ini", "[Main]\nFast=fast\nMed=\nJFS=x\nStartX=left\nStartY=10\nBlankZero=yes\nMinimized=False\nLogitech=False\n");
+                host.Start();
+                Assert.Equal(125, host.Get<TrackBar>("tbrFastBlink").Value);
+                Assert.Equal(250, host.Get<TrackBar>("tbrMedBlink").Value);
+                Assert.Equal(20, host.Get<TrackBar>("tbrJfs").Value);
+                Assert.Equal(0, host.Get<int>("StartY"));
+                Assert.False(host.Get<CheckBox>("chbBlankZero").Checked);
+            }
+        }
+
+        [Fact]
+        public void RunAtStartupAddsAndRemovesTheRunKeyValue()
+        {
+            // Windows always has the Run key; Mono's own registry starts without it.
+            Registry.CurrentUser.CreateSubKey(RunKey).Dispose();
+            using (var host = new ProgramHost())
+            {
+                host.WriteIni("Config.ini", "[Main]\nLogitech=False\n");
+                host.Start();
+                CheckBox box = host.Get<CheckBox>("chbRunAtStartup");
+                box.Checked = true;
+                using (RegistryKey run = Registry.CurrentUser.OpenSubKey(RunKey))
+                    Assert.Equal(Application.ExecutablePath, run.GetValue("AIC"));
+                box.Checked = false;
+                using (RegistryKey run = Registry.CurrentUser.OpenSubKey(RunKey))
+                    Assert.Null(run.GetValue("AIC"));
+            }
+        }
+
+        [Fact]
+        public void StartsMinimizedAndTheTrayIconRestores()
+        {
+            using (var host = new ProgramHost())
+            {
+                host.WriteIni("Config.ini", "[Main]\nMinimized=True\nLogitech=False\n");
+                host.Start();
+                Assert.False(host.Form.Visible);
+                host.Call("trayIcon_DoubleClick", host.Get<NotifyIcon>("trayIcon"), EventArgs.Empty);
+                host.Pump(200);
+                Assert.True(host.Form.Visible);
+                Assert.Equal(FormWindowState.Normal, host.Form.WindowState);
+            }
+        }
+
+        [Fact]
+        public void ABoardThatArrivesOrLeavesUpdatesItsLabel()
+        {
+            using (var host = new ProgramHost())
+            {
+                host.WriteIni("Config.ini", "[Main]\nLogitech=False\n");
+                host.Start();
+                Label state = host.Get<Label>("RightAuxDeviceState");
+                Assert.Equal("RightAux Device Not Connected", state.Text);
+
+                File.WriteAllText(Path.Combine(host.StandIns, "boards", "RightAux"), "");
+                DeviceChange(host.Form, 0x8000);
+                Assert.Equal("RightAux Device Connected", state.Text);
+
+                File.Delete(Path.Combine(host.StandIns, "boards", "RightAux"));
+                DeviceChange(host.Form, 0x8004);
+                Assert.True(host.WaitFor(() => state.Text == "RightAux Device Not Connected"));
+            }
+        }
+
+        /// <summary>Sends WM_DEVICECHANGE with the given event to the form, as Windows does.</summary>
+        private static void DeviceChange(Form form, int deviceEvent)
+        {
+            Message m = Message.Create(form.Handle, 0x0219, (IntPtr)deviceEvent, IntPtr.Zero);
+            typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { m });
+        }
+    }
+}

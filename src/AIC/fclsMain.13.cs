@@ -11,14 +11,15 @@ namespace AIC
         // Extra Variabeles
         private static bool ResetRpm;
         private static bool ResetFtit;
-        private static byte Byte10;
-        private static byte Byte20;
-        private static byte Byte30;
-        private static byte Byte40;
-        private static byte Byte50;
-        private static byte Byte60;
-        private static byte Byte70;
-        private static byte Byte80;
+        // The board byte at each 10-unit mark of a box: a box is nine equal steps from 0 to 255.
+        private static byte Byte10 = 28;
+        private static byte Byte20 = 56;
+        private static byte Byte30 = 85;
+        private static byte Byte40 = 113;
+        private static byte Byte50 = 141;
+        private static byte Byte60 = 170;
+        private static byte Byte70 = 198;
+        private static byte Byte80 = 226;
 
         // Start Variabeles
         public static float[] arrRpm = new float[37];

@@ -207,6 +207,10 @@ namespace AIC
                 lblFuelAftTurn.Text = "Aft Turn: ";
             }));
             blnTest = false;
+            // The test worker finishes the pass it is in before it sees blnTest, and that pass
+            // would write its values over the zeroes, so it is let finish first.
+            while (tst.IsBusy)
+                Application.DoEvents();
             btnTest.Text = "&Test";
             ZeroFuelTotal();
             ZeroAll();

@@ -21,18 +21,18 @@ namespace AIC
             this.tabControl.Controls.Add(this.tabRightAux);
             this.tabControl.Controls.Add(this.tabDED_PFL);
             this.tabControl.Controls.Add(this.tabUHF);
-            this.tabControl.Location = new System.Drawing.Point(3, 6);
+            this.tabControl.Location = new System.Drawing.Point(3, 0);
             this.tabControl.Name = "tabControl";
             this.tabControl.SelectedIndex = 0;
-            this.tabControl.Size = new System.Drawing.Size(1010, 730);
+            this.tabControl.Size = new System.Drawing.Size(1010, 728);
             this.tabControl.TabIndex = 0;
             this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
             // 
             // lblVersion
             // 
-            this.lblVersion.Location = new System.Drawing.Point(600, 9);
+            this.lblVersion.Location = new System.Drawing.Point(3, 728);
             this.lblVersion.Name = "lblVersion";
-            this.lblVersion.Size = new System.Drawing.Size(410, 13);
+            this.lblVersion.Size = new System.Drawing.Size(1010, 13);
             this.lblVersion.TabIndex = 1;
             this.lblVersion.Text = "Version";
             this.lblVersion.TextAlign = System.Drawing.ContentAlignment.TopRight;

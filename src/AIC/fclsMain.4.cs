@@ -762,6 +762,7 @@ namespace AIC
             if (chbMinimized.CheckState == CheckState.Checked) 
             {
                 this.Hide();
+                this.WindowState = FormWindowState.Minimized;
             } 
             else 
             {

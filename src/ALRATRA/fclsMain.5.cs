@@ -602,6 +602,10 @@ public partial class fclsMain : UsbAwareForm
 		CabAltMemVal = 0f;
 		OxyMemVal = 0f;
 		ArrayCompass(CompassMemVal);
+		// The hydraulic gauges move at most 50 per call from their last value, so that value is
+		// cleared first and the one call reaches 0.
+		HydAOld = 0f;
+		HydBOld = 0f;
 		ArrayHydA(HydAMemVal);
 		ArrayHydB(HydBMemVal);
 		ArrayEpu(EpuMemVal);

@@ -9,13 +9,14 @@ namespace AIC.Tests
 {
     /// <summary>
     /// Starts fclsMain as Program does, against a fresh stand-in folder, with the ini files beside
-    /// the exe cleared. Pumps the form's messages while a test waits, and answers any message box
+    /// AIC.exe cleared. The test host's own folder is not AIC.exe's, so the form's ProgramPath is
+    /// pointed at AIC.exe's folder before it loads. Pumps the form's messages while a test waits, and answers any message box
     /// or dialog that the program opens on the way.
     /// </summary>
     public sealed class ProgramHost : IDisposable
     {
         public readonly string StandIns;
-        public readonly string ProgramPath = Application.StartupPath;
+        public readonly string ProgramPath = Path.GetDirectoryName(typeof(fclsMain).Assembly.Location);
         public fclsMain Form;
         /// <summary>What to do with a modal dialog the program opens; the default closes it.</summary>
         public Action<Form> OnDialog = f => f.Close();
@@ -63,6 +64,7 @@ namespace AIC.Tests
         public fclsMain Start()
         {
             Form = new fclsMain();
+            typeof(fclsMain).GetField("ProgramPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, ProgramPath);
             Form.Show();
             Pump(300);
             return Form;

@@ -20,7 +20,7 @@ namespace AIC.Tests
                 host.Get<CheckBox>("chbBlankZero").Checked = true;
                 host.Get<CheckBox>("chbHasCMDS").Checked = true;
                 host.Get<CheckBox>("chbFlaps").Checked = true;
-                host.Get<CheckBox>("chbLogitech").Checked = false;
+                host.Get<CheckBox>("chbMarker").Checked = true;
                 host.Get<TrackBar>("tbrFastBlink").Value = 200;
                 host.Get<TrackBar>("tbrJfs").Value = 30;
                 host.Close();
@@ -33,7 +33,7 @@ namespace AIC.Tests
                 Assert.True(host.Get<CheckBox>("chbBlankZero").Checked);
                 Assert.True(host.Get<CheckBox>("chbHasCMDS").Checked);
                 Assert.True(host.Get<CheckBox>("chbFlaps").Checked);
-                Assert.False(host.Get<CheckBox>("chbLogitech").Checked);
+                Assert.True(host.Get<CheckBox>("chbMarker").Checked);
                 Assert.Equal(200, host.Get<TrackBar>("tbrFastBlink").Value);
                 Assert.Equal(30, host.Get<TrackBar>("tbrJfs").Value);
             }
@@ -81,6 +81,7 @@ namespace AIC.Tests
                 host.WriteIni("Config.ini", "[Main]\nMinimized=True\nLogitech=False\n");
                 host.Start();
                 Assert.False(host.Form.Visible);
+                Assert.True(host.WaitFor(() => host.Form.WindowState == FormWindowState.Minimized));
                 host.Call("trayIcon_DoubleClick", host.Get<NotifyIcon>("trayIcon"), EventArgs.Empty);
                 host.Pump(200);
                 Assert.True(host.Form.Visible);

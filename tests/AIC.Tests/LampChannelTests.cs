@@ -23,7 +23,6 @@ namespace AIC.Tests
         [Fact]
         public void SavedChannelsLightTheirBitsFromTheFalconLightWords()
         {
-            PutUser32BesideTheProgram();
             using (var host = new ProgramHost("Left", "Engine", "RightAux"))
             {
                 host.WriteIni("Lights.ini", LightsIni);
@@ -75,7 +74,6 @@ namespace AIC.Tests
         [Fact]
         public void EveryChannelPacksItsBitAndBlinksAtItsLampsSpeed()
         {
-            PutUser32BesideTheProgram();
             using (var host = new ProgramHost("Left", "Engine", "RightAux"))
             {
                 host.Start();
@@ -204,18 +202,6 @@ namespace AIC.Tests
                 Thread.Sleep(0);
             }
             return condition();
-        }
-
-        /// <summary>
-        /// The test run loads AIC.exe from a shadow copy, where Mono looks for the FindWindow
-        /// library that the exe's config maps User32.dll to; it is built beside the original.
-        /// </summary>
-        private static void PutUser32BesideTheProgram()
-        {
-            string from = Path.Combine(Path.GetDirectoryName(new Uri(typeof(fclsMain).Assembly.CodeBase).LocalPath), "libuser32.so");
-            string to = Path.Combine(Path.GetDirectoryName(typeof(fclsMain).Assembly.Location), "libuser32.so");
-            if (File.Exists(from) && !File.Exists(to))
-                File.Copy(from, to);
         }
 
         private static void Set(ProgramHost host, string field, object value)

@@ -219,7 +219,7 @@ namespace AIC
                     try
                     {
                         string joyId = myIni.IniReadValue("UHF", "UhfJoy");
-                        UhfJoyId = Convert.ToInt16(joyId);
+                        UhfJoyId = Convert.ToInt32(joyId);
                     }
                     catch
                     {
@@ -421,9 +421,9 @@ namespace AIC
                     {
                     	string y =  myIni.IniReadValue("UHF", "UhfMode");
 
-	                    // UhfMode is matched case-sensitively; anything other than "Manual" or
+	                    // UhfMode is matched case-sensitively; anything other than "Mnl" or
 	                    // "Guard" leaves neither mode set.
-	                    if (y == "Manual") 
+	                    if (y == "Mnl") 
 	                    {
 	                        blnMnl = true;
 	                        blnGuard = false;

@@ -319,7 +319,7 @@ namespace AIC
 		{
 			float Value;
 			try
-			{Value = Convert.ToSingle(mxtValue.Text);}
+			{Value = Convert.ToSingle(mxtValue.MaskedTextProvider.ToString(true, true));}
 			catch
 			{Value = 0;}
 			if (this.Instrument == 0)

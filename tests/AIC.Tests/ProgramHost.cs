@@ -116,15 +116,30 @@ namespace AIC.Tests
             if (Form != null && !Form.IsDisposed)
                 Form.Close();
             Pump(200);
+            WaitForWorkers(3000);
+        }
+
+        private void WaitForWorkers(int ms)
+        {
+            if (Form == null)
+                return;
+            foreach (FieldInfo field in typeof(fclsMain).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+            {
+                if (field.GetValue(Form) is System.ComponentModel.BackgroundWorker worker)
+                    WaitFor(() => !worker.IsBusy, ms);
+            }
         }
 
         public void Dispose()
         {
             Close();
+            // With the sim and the boards gone, the closed form's loops run into its disposed
+            // controls and end, so they cannot reach the next test's boards.
+            try { Directory.Delete(StandIns, true); } catch (IOException) { }
+            WaitForWorkers(10000);
             dialogWatch.Stop();
             dialogWatch.Dispose();
             Environment.SetEnvironmentVariable("AIC_STANDINS", null);
-            try { Directory.Delete(StandIns, true); } catch (IOException) { }
         }
     }
 }

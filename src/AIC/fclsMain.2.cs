@@ -169,7 +169,7 @@ namespace AIC
 
                 try
                 {
-                    DEDfont = (Bitmap)Image.FromFile(ProgramPath + "\\DEDfont.png");
+                    DEDfont = (Bitmap)Image.FromFile(System.IO.Path.Combine(ProgramPath, "DEDfont.png"));
                 }
                 catch
                 {

@@ -19,6 +19,7 @@ namespace AIC.Tests
             private readonly Form form;
             private readonly Timer answer = new Timer { Interval = 50 };
             public int MessageBoxes;
+            private readonly System.Collections.Generic.HashSet<Form> seen = new System.Collections.Generic.HashSet<Form>();
 
             public Wizard(Form form)
             {
@@ -28,7 +29,9 @@ namespace AIC.Tests
                     foreach (Form f in Application.OpenForms)
                         if (f != form && !(f is fclsMain) && f.Modal && f.Visible)
                         {
-                            MessageBoxes++;
+                            // A closed box can stay listed until the next tick: count it once.
+                            if (seen.Add(f))
+                                MessageBoxes++;
                             f.Close();
                             break;
                         }

@@ -323,10 +323,11 @@ namespace AIC
 						if (chbOxy.Checked) {
 							OxyLight();
 						}
-						// This only turns light 106 on. It is never cleared here, so clearing
-						// relies on the SetLights calls earlier in the pass.
-						if (chbMarker.Checked && arrLights[105].Status == true) {
-							arrLights[106].Status = true;
+						// Linked markers: the middle marker (113) also lights the outer marker (112).
+						// It is never cleared here, so clearing relies on the SetHSIBits call
+						// earlier in the pass.
+						if (chbMarker.Checked && arrLights[113].Status == true) {
+							arrLights[112].Status = true;
 						}
 						// When light 47 is off, lights 32–37 are forced off whatever the bit words
 						// say.

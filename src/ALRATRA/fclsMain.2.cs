@@ -261,8 +261,8 @@ namespace AIC
 					    	OxyLight();
 						}
 					    
-						if (chbMarker.Checked && arrLights[105].Status) {
-							arrLights[106].Status = true;
+						if (chbMarker.Checked && arrLights[113].Status) {
+							arrLights[112].Status = true;
 						}
 						
 						// When light 47 is off, lights 32 to 37 are forced off, so those six can

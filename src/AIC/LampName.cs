@@ -162,8 +162,8 @@ namespace AIC
         ELEC_PWR_MAIN_GEN = 129,
         ELEC_PWR_SEC_GEN = 130,       // standby generator
 
-        // JfsLightDelay: the JFS RUN light (53) copied after the JFS delay. SetCmdsBits also
-        // writes 132 to 137.
+        // JfsLightDelay: the JFS RUN light (53) copied after the JFS delay. SetCmdsBits writes
+        // 133 to 137.
         JFS_Switch = 132,
 
         // SetFlcsBits: miscBits bits 1 to 4 -> 138 to 141.

@@ -512,7 +512,6 @@ namespace AIC
 
         private void SetCmdsBits(int Lgts)
         {
-            arrLights[132].Status = (Lgts & 132) == 132;
             arrLights[133].Status = (Lgts & 133) == 133;
             arrLights[134].Status = (Lgts & 134) == 134;
             arrLights[135].Status = (Lgts & 135) == 135;

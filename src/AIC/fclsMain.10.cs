@@ -35,7 +35,6 @@ namespace AIC
                 // Reset on every outer pass, so one stop request ends only one inner loop.
                 _keepPolling = true;
 				while (!FsRunning && _keepPolling) {
-					Application.DoEvents();
 
                     //Release buttons
 					btnInit.Invoke(
@@ -250,7 +249,6 @@ namespace AIC
 					// Times only the work of one pass. The Sleep at the end is outside the
 					// measured span.
 					Stopwatch stopwatch = Stopwatch.StartNew();
-					Application.DoEvents();
 					
                     rbnPolling.Invoke(
 	    				(System.Windows.Forms.MethodInvoker)

@@ -46,7 +46,6 @@ namespace AIC
                 // is picked up.
                 while (!FalconRunning && _keepPolling)
                 {
-                    System.Windows.Forms.Application.DoEvents();
 
                     // Holding the init button sets element 1 of each output array to 1 on every
                     // pass while it is held.
@@ -262,7 +261,6 @@ namespace AIC
                 while (FalconRunning && _keepPolling)
                 {
                     var sw = Stopwatch.StartNew();
-                    System.Windows.Forms.Application.DoEvents();
 
                     FalconActive();                 //Just incase flying a different version
 

@@ -30,7 +30,6 @@ namespace AIC
 				// the wait for a connection starts again.
 				_keepPolling=true;
 				while((FsRunning==false) && (_keepPolling==true)) {
-					Application.DoEvents();
 					
 					// While the Init button is held, these bits are set on every pass. Nothing
 					// shown in this loop clears them.
@@ -205,7 +204,6 @@ namespace AIC
 				while((FsRunning==true) && (_keepPolling==true)) {
 					Stopwatch sw = Stopwatch.StartNew();
 					
-					Application.DoEvents();
 					
 					rbnPolling.Invoke(new MethodInvoker(delegate {
 						rbnPolling.Text = "Polling";
@@ -817,7 +815,6 @@ namespace AIC
 				// This loop waits on FalconRunning, not FsRunning, so the displays show "not
 				// active" until that flag changes, whatever the X-Plane worker reports.
 				while((FalconRunning==false) && (_keepPolling==true)) {
-					Application.DoEvents();
 					
 					rbnPolling.Invoke(new MethodInvoker(delegate {
 			            // Line 3 alternates between the two "not active" texts once per second,

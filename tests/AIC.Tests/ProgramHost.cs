@@ -76,7 +76,7 @@ namespace AIC.Tests
             while (DateTime.Now < end)
             {
                 Application.DoEvents();
-                Thread.Sleep(10);
+                Thread.Sleep(1);
             }
         }
 
@@ -89,7 +89,7 @@ namespace AIC.Tests
                 if (condition())
                     return true;
                 Application.DoEvents();
-                Thread.Sleep(10);
+                Thread.Sleep(1);
             }
             return condition();
         }

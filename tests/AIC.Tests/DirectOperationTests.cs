@@ -18,11 +18,12 @@ namespace AIC.Tests
         private sealed class ReportLog : IDisposable
         {
             private readonly string log;
+            private readonly string pipe;
             private readonly Process cat;
 
             public ReportLog(ProgramHost host, string board)
             {
-                string pipe = Path.Combine(host.StandIns, "boards", board);
+                pipe = Path.Combine(host.StandIns, "boards", board);
                 log = Path.Combine(host.StandIns, board + ".log");
                 Process.Start("mkfifo", "\"" + pipe + "\"").WaitForExit();
                 cat = Process.Start(new ProcessStartInfo("sh", "-c 'exec cat 0<> \"" + pipe + "\" > \"" + log + "\"'") { UseShellExecute = false });
@@ -39,6 +40,13 @@ namespace AIC.Tests
 
             public void Dispose()
             {
+                // The board becomes a plain file again before the reader goes: a report written
+                // to a pipe with no reader would wait for one for ever.
+                if (File.Exists(pipe))
+                {
+                    File.Delete(pipe);
+                    File.WriteAllText(pipe, "");
+                }
                 cat.Kill();
                 cat.WaitForExit();
             }

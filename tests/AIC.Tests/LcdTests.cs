@@ -81,9 +81,7 @@ namespace AIC.Tests
                     host.Start();
 
                     Assert.Contains("Error", captions);
-                    // The DED and PFL loops go on drawing, with nothing from the missing font. The
-                    // previews are read, not the lcd files: loops of forms started earlier in this
-                    // process never end and may write there too.
+                    // The DED and PFL loops go on drawing, with nothing from the missing font.
                     PictureBox ded = host.Get<PictureBox>("picDED"), pfl = host.Get<PictureBox>("picPFL");
                     Assert.True(host.WaitFor(() => host.Get<bool>("FalconRunning") && ded.Image != null && pfl.Image != null));
                     host.Pump(500);

@@ -119,14 +119,18 @@ namespace AIC.Tests
             WaitForWorkers(3000);
         }
 
+        /// <summary>Waits for the closed form's sim loop and test worker, then for its DED loop. The
+        /// DED loop touches a control only while it sees no sim, so it is told the sim is gone.</summary>
         private void WaitForWorkers(int ms)
         {
             if (Form == null)
                 return;
-            foreach (FieldInfo field in typeof(fclsMain).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+            foreach (string name in new[] { "bw", "tst", "bw_ded" })
             {
-                if (field.GetValue(Form) is System.ComponentModel.BackgroundWorker worker)
-                    WaitFor(() => !worker.IsBusy, ms);
+                if (name == "bw_ded")
+                    typeof(fclsMain).GetField("FalconRunning", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, false);
+                var worker = Get<System.ComponentModel.BackgroundWorker>(name);
+                WaitFor(() => !worker.IsBusy, ms);
             }
         }
 

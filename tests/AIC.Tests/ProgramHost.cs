@@ -56,7 +56,15 @@ namespace AIC.Tests
         /// <summary>The last report a board received, or null before the first.</summary>
         public byte[] Board(string name)
         {
-            string text = File.ReadAllText(Path.Combine(StandIns, "boards", name)).Trim();
+            // The stand-in rewrites the file for each report: a read that falls between the
+            // emptying and the new line is read again.
+            string text = File.ReadAllText(Path.Combine(StandIns, "boards", name));
+            for (int tries = 0; tries < 20 && !text.EndsWith("\n"); tries++)
+            {
+                Pump(5);
+                text = File.ReadAllText(Path.Combine(StandIns, "boards", name));
+            }
+            text = text.Trim();
             return text.Length == 0 ? null : Array.ConvertAll(text.Split(' '), byte.Parse);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -74,8 +75,22 @@ namespace AIC.Tests
             Form = new fclsMain();
             typeof(fclsMain).GetField("ProgramPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, ProgramPath);
             Form.Show();
+            CreateWindows(Form);
             Pump(300);
             return Form;
+        }
+
+        /// <summary>
+        /// Windows runs a loop's Invoke on the form's thread even for a control whose window is
+        /// not made yet (a hidden box, a tab not shown); Mono runs it on the loop's own thread,
+        /// beside the form's thread. Every window is made once the form is shown (its loops start
+        /// at the end of Load), so Invoke works as on Windows.
+        /// </summary>
+        private static void CreateWindows(Control control)
+        {
+            IntPtr window = control.Handle;
+            foreach (Control child in control.Controls)
+                CreateWindows(child);
         }
 
         public void Pump(int ms)
@@ -144,6 +159,9 @@ namespace AIC.Tests
 
         public void Dispose()
         {
+            // A test that failed while a dialog was open leaves it open, holding every later form.
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToArray())
+                open.Close();
             Close();
             // With the sim and the boards gone, the closed form's loops run into its disposed
             // controls and end, so they cannot reach the next test's boards.

@@ -30,19 +30,25 @@ namespace AIC.Tests
             "0xBEC = 16383\n0xBF0 = 16383\n0xBF4 = 16383\n" +
             "0x281C = 1\n0x3B78 = 1\n0x3B7C = 1\n0x29C = 1\n0xBB0 = 0\n0xBAE = 1\n";
 
+        /// <summary>Starts with FalconFs set to the sim (1 FS, 2 X-Plane) and markers linked, Center
+        /// channel 1 on the outer marker (the sim only lights the middle one); waits for the link.</summary>
+        private static Label StartOnTheSim(ProgramHost host, int falconFs, string active)
+        {
+            host.WriteIni("Config.ini", "[Main]\nFalconFs=" + falconFs + "\nLinkMarker=True\n");
+            host.Write("fsuipc.txt", Sim);
+            host.Start();
+            host.Get<ComboBox>("cboChnl_C1").SelectedItem = "Marker Outer";
+            Label state = host.Get<Label>("lblSharedMem");
+            Assert.True(host.WaitFor(() => state.Text == active));
+            return state;
+        }
+
         [Fact]
         public void FlightSimulatorDrivesLabelsAndBoardsAndWaitsWhenTheSimGoes()
         {
             using (var host = new ProgramHost("Left", "Engine", "RightAux"))
             {
-                host.WriteIni("Config.ini", "[Main]\nFalconFs=1\nLinkMarker=True\n");
-                host.Write("fsuipc.txt", Sim);
-                host.Start();
-                // Center channel 1 shows the outer marker; the sim only lights the middle one.
-                host.Get<ComboBox>("cboChnl_C1").SelectedItem = "Marker Outer";
-
-                Label state = host.Get<Label>("lblSharedMem");
-                Assert.True(host.WaitFor(() => state.Text == "Fs Active"));
+                Label state = StartOnTheSim(host, 1, "Fs Active");
                 Assert.True(Shows(host, "lblFtitValue", "700.0"));
                 Assert.True(Shows(host, "lblFalconVersion", "FSX"));
                 Assert.True(Shows(host, "lblAcType", "F-16"));
@@ -83,13 +89,7 @@ namespace AIC.Tests
         {
             using (var host = new ProgramHost("Left", "Engine", "RightAux"))
             {
-                host.WriteIni("Config.ini", "[Main]\nFalconFs=2\nLinkMarker=True\n");
-                host.Write("fsuipc.txt", Sim);
-                host.Start();
-                host.Get<ComboBox>("cboChnl_C1").SelectedItem = "Marker Outer";
-
-                Label state = host.Get<Label>("lblSharedMem");
-                Assert.True(host.WaitFor(() => state.Text == "X-Plane Active"));
+                Label state = StartOnTheSim(host, 2, "X-Plane Active");
                 Assert.True(Shows(host, "lblFtitValue", "700.0"));
                 Assert.True(Shows(host, "lblFalconVersion", "X-Plane"));
                 AssertSimValues(host);

@@ -142,6 +142,14 @@ namespace AIC
                 }
                 this.WriteRoll();
             }
+            else if (this.Instrument == 13)
+            {
+                this.AutoHysOxy();
+                for (int i = 0; i <= 36; i++)
+                {
+                    fclsMain.arrOxy[i] = m_Oxy[i];
+                }
+            }
 
             // The cursor is reset before DialogResult is set, because setting DialogResult can
             // close the form.

@@ -338,6 +338,7 @@ namespace AIC
 							arrLights[37].Status = false;
 						}
 
+						PowerStates(FsData.powerBits);
 						MainGen();
 						StbyGen(FsData.lightBits3);
 						ElecPower(FsData.lightBits3);

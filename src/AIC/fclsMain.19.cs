@@ -46,6 +46,8 @@ namespace AIC
             blnCalibrate = true;
             f.Instrument = Calibrate.Oxy;
             f.ShowDialog();
+            // CloseProgram writes the [Oxy] table only while ConfigOxy is set.
+            ConfigOxy |= f.DialogResult == DialogResult.OK;
             blnCalibrate = false;
         }
 

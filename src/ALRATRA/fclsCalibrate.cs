@@ -311,9 +311,9 @@ namespace AIC
 		} //end form load
 		
 		/// <summary>
-		/// Stores the value typed for the dial gauges (0 to 10) when the field loses focus. Text
-		/// that cannot be converted becomes 0, and 0 passes every range check, so it is stored
-		/// without a message.
+		/// Stores the value typed for the dial gauges (0 to 10 and 13) when the field loses focus.
+		/// Text that cannot be converted becomes 0, and 0 passes every range check, so it is stored
+		/// without a message. The oxygen gauge has no range check.
 		/// </summary>
 		private void mxtValue_Leave(object sender, System.EventArgs e)
 		{
@@ -537,6 +537,17 @@ namespace AIC
 				{
 					MessageBox.Show("Value " + mxtValue.Text + " not valid");
 					mxtValue.Text = "0";
+				}
+			}
+			else if (this.Instrument == 13)
+			{
+				if (this.blnSaveHysLow == true)
+				{fclsMain.Oxy180Low = Value;}
+				else if (this.blnSaveHysHigh == true)
+				{fclsMain.Oxy180High = Value;}
+				else
+				{
+					this.m_Oxy[OxyDeg/10] = Value;
 				}
 			}
 		}

@@ -274,6 +274,7 @@ namespace AIC
 							arrLights[37].Status = false;
 						}
 
+						PowerStates(data.powerBits);
 						MainGen();
 						StbyGen(data.lightBits3);
 						

@@ -270,6 +270,47 @@ namespace AIC.Tests
         }
 
         /// <summary>
+        /// OXY: the friction readings and the points typed in the wizard reach the RightCal.ini
+        /// that is there when the program closes, and a restart reads them back (hysteresis
+        /// 28 / 0.28 x 0.1 / 2 = 5).
+        /// </summary>
+        [Fact]
+        public void CalibratesOxyAndReadsItBack()
+        {
+            using (var host = new ProgramHost("RightAux"))
+            {
+                host.Start();
+                host.Close();                                        // RightCal.ini is there from now on
+                host.Start();
+                Calibrate(host, "btnCalibrateOxy", w =>
+                {
+                    w.Click("btnNext");                              // low friction sweep to 90 deg
+                    w.Type("2.45");
+                    w.Click("btnNext");                              // high friction sweep
+                    w.Type("2.55");
+                    w.Click("btnNext");                              // clockwise pass at 0 deg
+                    w.Click("btnNext");
+                    w.Type("0.50");                                  // 10 deg
+                    w.Click("btnNext");
+                    w.Type("1.25");                                  // 20 deg
+                    w.Click("btnFinish");
+                });
+                host.Close();
+                var oxy = Section(Path.Combine(host.ProgramPath, "RightCal.ini"), "Oxy");
+                Assert.Equal("0.5", oxy["Oxy10"]);
+                Assert.Equal("1.25", oxy["Oxy20"]);
+                Assert.Equal("2.45", oxy["OxyLow"]);
+                Assert.Equal("5", oxy["HysOxy"]);
+
+                Array.Clear(fclsMain.arrOxy, 0, 37);
+                host.Start();
+                Assert.Equal(0.5f, fclsMain.arrOxy[1]);
+                Assert.Equal(1.25f, fclsMain.arrOxy[2]);
+                Assert.Equal(2.55f, Static<float>("Oxy180High"));
+            }
+        }
+
+        /// <summary>
         /// With no EngCal.ini the program asks for the RPM face: 0..110 % loads the table that
         /// tops out at 110 with 78 at 180 deg. With an EngCal.ini whose RPM section cannot be read,
         /// it asks again: 0..100 % loads the table that tops out at 100 with 70.5 at 180 deg.

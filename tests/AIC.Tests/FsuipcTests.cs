@@ -161,6 +161,8 @@ namespace AIC.Tests
             Assert.True(WaitForBytes(host, "Engine", 10, 48, 48, 48, 53, 48));
             // RightAux: total fuel 3200 as digits left to right from byte 6.
             Assert.True(WaitForBytes(host, "RightAux", 6, 48, 51, 50, 48, 48));
+            // Left: with the generator on, flare and chaff 60 (units first, blanks 32) from byte 2.
+            Assert.True(WaitForBytes(host, "Left", 2, 48, 54, 32, 32, 48, 54, 32, 32));
         }
 
         private static bool Shows(ProgramHost host, string label, string text)

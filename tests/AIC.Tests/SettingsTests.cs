@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -92,28 +91,25 @@ namespace AIC.Tests
         [Fact]
         public void ABoardThatArrivesOrLeavesUpdatesItsLabel()
         {
-            using (var host = new ProgramHost())
+            using (var host = new ProgramHost("Left"))
             {
                 host.WriteIni("Config.ini", "[Main]\nLogitech=False\n");
                 host.Start();
-                Label state = host.Get<Label>("RightAuxDeviceState");
-                Assert.Equal("RightAux Device Not Connected", state.Text);
+                Label engine = host.Get<Label>("EngineDeviceState");
+                Label left = host.Get<Label>("LeftDeviceState");
+                Assert.Equal("Center Device Not Connected", engine.Text);
 
-                File.WriteAllText(Path.Combine(host.StandIns, "boards", "RightAux"), "");
-                DeviceChange(host.Form, 0x8000);
-                Assert.Equal("RightAux Device Connected", state.Text);
+                // A board is plugged in or pulled out by creating or deleting its file.
+                host.Write(Path.Combine("boards", "Engine"), "");
+                Assert.True(host.WaitFor(() => engine.Text == "Center Device Connected"));
+                Assert.True(host.WaitFor(() => host.Board("Engine") != null));
 
-                File.Delete(Path.Combine(host.StandIns, "boards", "RightAux"));
-                DeviceChange(host.Form, 0x8004);
-                Assert.True(host.WaitFor(() => state.Text == "RightAux Device Not Connected"));
+                host.Delete(Path.Combine("boards", "Left"));
+                Assert.True(host.WaitFor(() => left.Text == "Left Device Not Connected"));
+                host.Pump(1000);                                     // the driver looks twice a second
+                host.Write(Path.Combine("boards", "Left"), "");
+                Assert.True(host.WaitFor(() => left.Text == "Left Device Connected"));
             }
-        }
-
-        /// <summary>Sends WM_DEVICECHANGE with the given event to the form, as Windows does.</summary>
-        private static void DeviceChange(Form form, int deviceEvent)
-        {
-            Message m = Message.Create(form.Handle, 0x0219, (IntPtr)deviceEvent, IntPtr.Zero);
-            typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { m });
         }
     }
 }

@@ -491,8 +491,8 @@ namespace AIC
             }
             if (Rpm <= 45)
             {
-                // Adding int.MinValue sets bit 31 and makes the word negative, so this flag lowers
-                // lightBits2 instead of raising it when MasterCaution compares values.
+                // Adding int.MinValue sets bit 31 and makes the word negative. MasterCaution
+                // compares flags bit by bit, so this still counts as a new flag.
                 lightBits2 = lightBits2 + int.MinValue; // bit 31
             }
         }
@@ -595,25 +595,25 @@ namespace AIC
         }
 
         /// <summary>
-        /// Caution is raised when any of the four words is numerically higher than on the previous
-        /// call. Dropping a flag lowers the value, so clearing a warning never triggers it.
+        /// Caution is raised when any of the four words has a flag set that was clear on the previous
+        /// call. Clearing a warning never triggers it.
         /// </summary>
         private void MasterCaution()
         {
             bool Mastercau = false;
-            if (lightBits > lightBitsOld)
+            if ((lightBits & ~lightBitsOld) != 0)
             {
                 Mastercau = true;
             }
-            if (lightBits2 > lightBits2Old)
+            if ((lightBits2 & ~lightBits2Old) != 0)
             {
                 Mastercau = true;
             }
-            if (lightBits3 > lightBits3Old)
+            if ((lightBits3 & ~lightBits3Old) != 0)
             {
                 Mastercau = true;
             }
-            if(hsiBits > hsiBitsOld)
+            if((hsiBits & ~hsiBitsOld) != 0)
             {
                 Mastercau = true;
             }
@@ -622,8 +622,8 @@ namespace AIC
                 lightBits = lightBits + 0x0001; // bit 0
             }
             // The old values are stored after bit 0 is added. If the flags stay the same, the next
-            // call sees lightBits one lower than lightBitsOld, so bit 0 stays lit for a single
-            // call until some word rises again.
+            // call finds no new flag, so bit 0 stays lit for a single
+            // call until a new flag appears.
             lightBitsOld = lightBits;
             lightBits2Old = lightBits2;
             lightBits3Old = lightBits3;

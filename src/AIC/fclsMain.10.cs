@@ -487,7 +487,10 @@ namespace AIC
 						{
 							UhfFreqMemVal = -1;
 						}
-						UhfFreqMemVal = (DECtoBCD(FsData.COMM1) + 10000f) / 100f;
+						if (MainGenerator)
+						{
+							UhfFreqMemVal = (DECtoBCD(FsData.COMM1) + 10000f) / 100f;
+						}
 
 						AuxTcnMemVal = DECtoBCD(FsData.Xponder);
 						// tacanInfo[1] maps as follows. 0 gives band true and mode false. 1 gives

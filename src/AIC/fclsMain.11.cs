@@ -68,6 +68,7 @@ namespace AIC
                         
                         cloned = DEDfont.Clone(decChar, PixelFormat.Format24bppRgb);                        
                         g.DrawImage(cloned, i * 6, row1Offset);
+                        cloned.Dispose();
                     }
                     else if (PFLLine1[i] == ' ' && PFLInvert1[i] != ' ')
                     {
@@ -79,6 +80,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row1Offset);
+                        cloned.Dispose();
                     }
 
                     // do second line
@@ -89,6 +91,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Format24bppRgb);
                         g.DrawImage(cloned, i * 6, row2Offset);
+                        cloned.Dispose();
                     }
                     else if (PFLLine2[i] == ' ' && PFLInvert2[i] != ' ')
                     {
@@ -97,6 +100,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row2Offset);
+                        cloned.Dispose();
                     }
 
                     // do 3rd line
@@ -107,6 +111,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row3Offset);
+                        cloned.Dispose();
                     }
                     else if (PFLLine3[i] == ' ' && PFLInvert3[i] != ' ')
                     {
@@ -115,6 +120,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row3Offset);
+                        cloned.Dispose();
                     }
 
                     // do 4th line
@@ -125,6 +131,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row4Offset);
+                        cloned.Dispose();
                     }
                     else if (PFLLine4[i] == ' ' && PFLInvert4[i] != ' ')
                     {
@@ -133,6 +140,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row4Offset);
+                        cloned.Dispose();
                     }
 
                     // do 5th line
@@ -143,6 +151,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row5Offset);
+                        cloned.Dispose();
                     }
                     else if (PFLLine5[i] == ' ' && PFLInvert5[i] != ' ')
                     {
@@ -151,6 +160,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row5Offset);
+                        cloned.Dispose();
                     }
                
                 }
@@ -172,6 +182,7 @@ namespace AIC
                         
                         cloned = DEDfont.Clone(decChar, PixelFormat.Format24bppRgb);
                         g.DrawImage(cloned, i * 6, row1Offset);
+                        cloned.Dispose();
                     }
                     else if (DEDLine1[i] == ' ' && DEDInvert1[i] != ' ')
                     {
@@ -181,6 +192,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row1Offset);
+                        cloned.Dispose();
                     }
 
                     // do second line
@@ -191,6 +203,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Format24bppRgb);
                         g.DrawImage(cloned, i * 6, row2Offset);
+                        cloned.Dispose();
                     }
                     else if (DEDLine2[i] == ' ' && DEDInvert2[i] != ' ')
                     {
@@ -199,6 +212,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row2Offset);
+                        cloned.Dispose();
                     }
 
                     // do 3rd line
@@ -209,6 +223,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row3Offset);
+                        cloned.Dispose();
                     }
                     else if (DEDLine3[i] == ' ' && DEDInvert3[i] != ' ')
                     {
@@ -217,6 +232,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row3Offset);
+                        cloned.Dispose();
                     }
 
                     // do 4th line
@@ -227,6 +243,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row4Offset);
+                        cloned.Dispose();
                     }
                     else if (DEDLine4[i] == ' ' && DEDInvert4[i] != ' ')
                     {
@@ -235,6 +252,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row4Offset);
+                        cloned.Dispose();
                     }
 
                     // do 5th line
@@ -245,6 +263,7 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row5Offset);
+                        cloned.Dispose();
                     }
                     else if (DEDLine5[i] == ' ' && DEDInvert5[i] != ' ')
                     {
@@ -253,9 +272,11 @@ namespace AIC
                         decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                         cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                         g.DrawImage(cloned, i * 6, row5Offset);
+                        cloned.Dispose();
                     }
                 }
             }
+            g.Dispose();
             for(int y=0;y<bmp.Height;y++)
             {
                 for(int x=0; x<bmp.Width; x++)
@@ -323,94 +344,105 @@ namespace AIC
                 // do first line
                 if (PFLLine1[i] != ' ')
                 {
-                    blnInvert = CheckInvert(PFLInvert1[i]);
+                    blnInvert = CheckInvert(PFLInvert1[i], chbInvertPFL);
                     pTemp = GetCharPoint(PFLLine1[i], blnInvert);
                     decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                     cloned = DEDfont.Clone(decChar, PixelFormat.Format24bppRgb);
                     g.DrawImage(cloned, i * 6, row1Offset);
+                    cloned.Dispose();
                 }
                 else if (PFLLine1[i] == ' ' && PFLInvert1[i] != ' ')
                 {
-                    blnInvert = CheckInvert(Convert.ToChar(2));
+                    blnInvert = CheckInvert(Convert.ToChar(2), chbInvertPFL);
                     pTemp = GetCharPoint(PFLLine1[i], blnInvert);
                     decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                     cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                     g.DrawImage(cloned, i * 6, row1Offset);
+                    cloned.Dispose();
                 }
 
                 // do second line
                 if (PFLLine2[i] != ' ')
                 {
-                    blnInvert = CheckInvert(PFLInvert2[i]);
+                    blnInvert = CheckInvert(PFLInvert2[i], chbInvertPFL);
                     pTemp = GetCharPoint(PFLLine2[i], blnInvert);
                     decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                     cloned = DEDfont.Clone(decChar, PixelFormat.Format24bppRgb);
                     g.DrawImage(cloned, i * 6, row2Offset);
+                    cloned.Dispose();
                 }
                 else if (PFLLine2[i] == ' ' && PFLInvert2[i] != ' ')
                 {
-                    blnInvert = CheckInvert(Convert.ToChar(2));
+                    blnInvert = CheckInvert(Convert.ToChar(2), chbInvertPFL);
                     pTemp = GetCharPoint(PFLLine2[i], blnInvert);
                     decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                     cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                     g.DrawImage(cloned, i * 6, row2Offset);
+                    cloned.Dispose();
                 }
 
                 // do 3rd line
                 if (PFLLine3[i] != ' ')
                 {
-                    blnInvert = CheckInvert(PFLInvert3[i]);
+                    blnInvert = CheckInvert(PFLInvert3[i], chbInvertPFL);
                     pTemp = GetCharPoint(PFLLine3[i], blnInvert);
                     decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                     cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                     g.DrawImage(cloned, i * 6, row3Offset);
+                    cloned.Dispose();
                 }
                 else if (PFLLine3[i] == ' ' && PFLInvert3[i] != ' ')
                 {
-                    blnInvert = CheckInvert(Convert.ToChar(2));
+                    blnInvert = CheckInvert(Convert.ToChar(2), chbInvertPFL);
                     pTemp = GetCharPoint(PFLLine3[i], blnInvert);
                     decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                     cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                     g.DrawImage(cloned, i * 6, row3Offset);
+                    cloned.Dispose();
                 }
 
                 // do 4th line
                 if (PFLLine4[i] != ' ')
                 {
-                    blnInvert = CheckInvert(PFLInvert4[i]);
+                    blnInvert = CheckInvert(PFLInvert4[i], chbInvertPFL);
                     pTemp = GetCharPoint(PFLLine4[i], blnInvert);
                     decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                     cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                     g.DrawImage(cloned, i * 6, row4Offset);
+                    cloned.Dispose();
                 }
                 else if (PFLLine4[i] == ' ' && PFLInvert4[i] != ' ')
                 {
-                    blnInvert = CheckInvert(Convert.ToChar(2));
+                    blnInvert = CheckInvert(Convert.ToChar(2), chbInvertPFL);
                     pTemp = GetCharPoint(PFLLine4[i], blnInvert);
                     decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                     cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                     g.DrawImage(cloned, i * 6, row4Offset);
+                    cloned.Dispose();
                 }
 
                 // do 5th line
                 if (PFLLine5[i] != ' ')
                 {
-                    blnInvert = CheckInvert(PFLInvert5[i]);
+                    blnInvert = CheckInvert(PFLInvert5[i], chbInvertPFL);
                     pTemp = GetCharPoint(PFLLine5[i], blnInvert);
                     decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                     cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                     g.DrawImage(cloned, i * 6, row5Offset);
+                    cloned.Dispose();
                 }
                 else if (PFLLine5[i] == ' ' && PFLInvert5[i] != ' ')
                 {
-                    blnInvert = CheckInvert(Convert.ToChar(2));
+                    blnInvert = CheckInvert(Convert.ToChar(2), chbInvertPFL);
                     pTemp = GetCharPoint(PFLLine5[i], blnInvert);
                     decChar = new Rectangle(pTemp.X, pTemp.Y, 6, 7);
                     cloned = DEDfont.Clone(decChar, PixelFormat.Undefined);
                     g.DrawImage(cloned, i * 6, row5Offset);
+                    cloned.Dispose();
                 }
                
             }
+            g.Dispose();
             // Both the pixel copy and the LCD call are inside the try. A failure in either one
             // shows the message and clears the PFL checkbox.
             try
@@ -445,10 +477,15 @@ namespace AIC
 
         /// <summary>
         /// A space in the invert mask means the cell is drawn normally, and any other character
-        /// means it is drawn inverted. When the DED invert checkbox is checked, the result is
-        /// flipped.
+        /// means it is drawn inverted. When the given invert checkbox (the DED one unless another
+        /// is passed) is checked, the result is flipped.
         /// </summary>
         private bool CheckInvert(char Charater)
+        {
+            return CheckInvert(Charater, chbInvertDed);
+        }
+
+        private bool CheckInvert(char Charater, CheckBox chbInvert)
         {
             bool blnReturn = false;
 
@@ -461,7 +498,7 @@ namespace AIC
                 blnReturn = true;
             }
 
-            if (chbInvertDed.CheckState == CheckState.Checked)
+            if (chbInvert.CheckState == CheckState.Checked)
             {
                 // invert the invert!
                 if (blnReturn == true)

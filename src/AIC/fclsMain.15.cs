@@ -38,8 +38,10 @@ namespace AIC
         }
 
       }
-      // OxyOld is overwritten with the damped value before the jump check and hysteresis below
-      // read it, so both compare against this call's value and not the previous one.
+      // OxyOld is overwritten with the damped value before the jump check below reads it, so
+      // that check compares against this call's value. The hysteresis compares with
+      // OxyPrevious, the previous call's value.
+      float OxyPrevious = OxyOld;
       OxyOld = Oxy;
       if (ResetOxy)
       {
@@ -448,7 +450,7 @@ namespace AIC
         // When the value has not moved, the needle is offset by OxyHysValue against the last
         // direction of travel. After a fall it is lowered, and after a rise it is raised, so that
         // gear backlash is taken up. OxyHysValue must be convertible to Int16.
-        if ((OxyOld == Oxy))
+        if ((OxyPrevious == Oxy))
         {
           if (blnHysOxy)
           {
@@ -460,13 +462,13 @@ namespace AIC
           }
 
         }
-        else if ((OxyOld > Oxy))
+        else if ((OxyPrevious > Oxy))
         {
           // Remembers that the last movement was downward. The offset itself is applied only on a
           // later call with no movement.
           blnHysOxy = true;
         }
-        else if ((OxyOld < Oxy))
+        else if ((OxyPrevious < Oxy))
         {
           blnHysOxy = false;
         }
@@ -1041,8 +1043,8 @@ namespace AIC
             }
             else
             {
-              // CMDS01_2 is reset only when the thousands digit is zero. Otherwise it keeps
-              // whatever it held before unless the hundreds test below assigns it.
+              // CMDS01_2 is reset here when the thousands digit is zero, and also by the
+              // hundreds test below when the hundreds digit is zero.
               CMDS01_2 = 0;
             }
 
@@ -1050,6 +1052,10 @@ namespace AIC
             if ((toInt320 >= 100))
             {
               CMDS01_2 = Convert.ToByte((toInt320 / 100));
+            }
+            else
+            {
+              CMDS01_2 = 0;
             }
 
 

@@ -40,6 +40,10 @@ namespace AIC
                     {
                         this.CMDS02_2 = Convert.ToByte((int) (num / 100));
                     }
+                    else
+                    {
+                        this.CMDS02_2 = 0;
+                    }
                     if (this.CMDS02_2 != 0)
                     {
                         num -= this.CMDS02_2 * 100;

@@ -775,7 +775,7 @@ namespace AIC
                     blnPresserasation = false;
                 }));
             }
-            else if ((LBits & 0x20000000) == 0x20000000)
+            else if ((Lbits2 & 0x20000000) == 0x20000000)
             {
                 rbnCabPress.Invoke((MethodInvoker)(() =>
                 {

@@ -322,8 +322,7 @@ namespace AIC
 			for (int count = 0; count < nF + 1; count++)
 			{
 				// Selecting in cboChnl_L1 is only used to read the item text. It leaves cboChnl_L1
-				// pointing at index nF, so the saved selections must be restored after this loop
-				// or this one would stay visible.
+				// pointing at index nF, so it is set back to the blank entry after this loop.
 				cboChnl_L1.SelectedIndex = count;
 				
 				string sLight = cboChnl_L1.SelectedItem.ToString();
@@ -338,6 +337,8 @@ namespace AIC
 					}
 				}
 			}
+
+			cboChnl_L1.SelectedIndex = 0;
 
 			// The channel restore must run after the lists are rebuilt. SelectedIndex is an offset
 			// into the items added above, and an index past the end throws.

@@ -304,6 +304,8 @@ namespace AIC
             }
         }
 
+        private bool blnRwrFastLightOld = false;
+
         /// <summary>
         /// While light 88 is on, the lights listed below blink at the cboLaunch speed until
         /// RwrTestCount reaches 20. Blinking then stops but Status stays on. Once 88 is off, the
@@ -311,9 +313,8 @@ namespace AIC
         /// </summary>
         private void RwrSysTest()
         {
-            // FastLightOld is local and starts false each call, so the count goes up on every call
-            // where blnFastBlink is true. It does not count edges.
-            bool FastLightOld = false;
+            // blnRwrFastLightOld keeps the last blink state between calls, so the count goes up
+            // only when blnFastBlink changes.
             if (arrLights[88].Status == true)
             {
                 // At 20 or above the blink flags drop, but the Status set earlier stays true until
@@ -331,9 +332,9 @@ namespace AIC
                 }
                 else
                 {
-                    if (blnFastBlink != FastLightOld)
+                    if (blnFastBlink != blnRwrFastLightOld)
                     {
-                        FastLightOld = blnFastBlink;
+                        blnRwrFastLightOld = blnFastBlink;
                         RwrTestCount = RwrTestCount + 1;
                     }
                     arrLights[32].Status = true;

@@ -104,6 +104,8 @@ namespace AIC
 				this.m_Rpm[x] = fclsMain.arrRpm[x];
 				this.m_Ftit[x] = fclsMain.arrFtit[x];
 				this.m_Compass[x] = fclsMain.arrCompass[x];
+				this.m_FuelFwd[x] = fclsMain.arrFuelFwd[x];
+				this.m_FuelAft[x] = fclsMain.arrFuelAft[x];
 				this.m_HydA[x] = fclsMain.arrHydA[x];
 				this.m_HydB[x] = fclsMain.arrHydB[x];
 				this.m_Epu[x] = fclsMain.arrEpu[x];

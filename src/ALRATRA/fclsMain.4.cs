@@ -46,8 +46,10 @@ namespace AIC
                 }
             }
 
-            // HydAOld is updated after the rate limit but before the breakpoint snapping below.
-            // The stored history therefore never contains a snapped value.
+            // HydAOld is updated after the rate limit but before the breakpoint snapping below, so
+            // the snapping compares against this call's value. The hysteresis compares with
+            // HydAPrevious, the previous call's value.
+            float HydAPrevious = HydAOld;
             HydAOld = HydA;
 
             // ResetHydA was set by the previous call's snapping. It blocks the calling thread for
@@ -368,13 +370,13 @@ namespace AIC
             }
 
             // This block applies hysteresis. The offset is only applied when the reading is
-            // unchanged from HydAOld. It is skipped exactly at the bottom breakpoint, so a resting
+            // unchanged from HydAPrevious. It is skipped exactly at the bottom breakpoint, so a resting
             // gauge is not pushed off zero. blnHysHydA remembers the last direction of travel:
             // true means falling, which subtracts the offset, and false means rising, which adds
             // it.
             if (HydA != arrHydA[0])
             {
-                if (HydAOld == HydA)
+                if (HydAPrevious == HydA)
                 {
                     if (blnHysHydA)
                     {
@@ -387,11 +389,11 @@ namespace AIC
                         FinalValue = FinalValue + Convert.ToInt16(HydAHysValue);
                     }
                 }
-                else if (HydAOld > HydA)
+                else if (HydAPrevious > HydA)
                 {
                     blnHysHydA = true;
                 }
-                else if (HydAOld < HydA)
+                else if (HydAPrevious < HydA)
                 {
                     blnHysHydA = false;
                 }
@@ -477,7 +479,9 @@ namespace AIC
                 }
             }
 
-            // HydBOld is stored before snapping, for the same reason as on the A side.
+            // HydBOld is stored before snapping, and the hysteresis compares with HydBPrevious, as
+            // on the A side.
+            float HydBPrevious = HydBOld;
             HydBOld = HydB;
 
             // This is a 50 ms blocking pause on the call after a snap to a page boundary.
@@ -798,7 +802,7 @@ namespace AIC
             // breakpoint, and the direction flag is updated only when the reading moved.
             if (HydB != arrHydB[0])
             {
-                if (HydBOld == HydB)
+                if (HydBPrevious == HydB)
                 {
                     if (blnHysHydB)
                     {
@@ -809,11 +813,11 @@ namespace AIC
                         FinalValue = FinalValue + Convert.ToInt16(HydBHysValue);
                     }
                 }
-                else if (HydBOld > HydB)
+                else if (HydBPrevious > HydB)
                 {
                     blnHysHydB = true;
                 }
-                else if (HydBOld < HydB)
+                else if (HydBPrevious < HydB)
                 {
                     blnHysHydB = false;
                 }

@@ -23,6 +23,7 @@ namespace AIC
             // Rounding to one decimal stops tiny float jitter from counting as movement in the
             // clamp and hysteresis checks below.
             Oil = Convert.ToSingle(Math.Round(Oil, 1));
+            float OilPrevious = OilOld;
             OilOld = Oil;
 
             //removes residue after sending a clamped value
@@ -290,7 +291,7 @@ namespace AIC
             //factors hysterisis
             if (Oil != arrOil[0])
             {
-                if (OilOld == Oil)
+                if (OilPrevious == Oil)
                 {
                     // An unchanged value is offset by the hysteresis amount in the direction of
                     // the last move. Values that are falling are pulled down and values that are
@@ -299,8 +300,8 @@ namespace AIC
                     if (blnHysOil == true) { BoardByteDecimal -= Convert.ToInt16(OilHysValue); }
                     else { BoardByteDecimal += Convert.ToInt16(OilHysValue); }
                 }
-                else if (OilOld > Oil) { blnHysOil = true; } //decreasing
-                else if (OilOld < Oil) { blnHysOil = false; } //increasing
+                else if (OilPrevious > Oil) { blnHysOil = true; } //decreasing
+                else if (OilPrevious < Oil) { blnHysOil = false; } //increasing
             }
 
             //factors the adjust box
@@ -364,6 +365,7 @@ namespace AIC
             }
             // NozOld records the dampened value, not the raw input, so each capped step builds on
             // the previous one.
+            float NozPrevious = NozOld;
             NozOld = Noz;
 
             //removes residue after sending a clamped value
@@ -624,15 +626,15 @@ namespace AIC
             //factors hysterisis/Dampening
             if (Noz != arrNoz[0])
             {
-                if (NozOld == Noz)
+                if (NozPrevious == Noz)
                 {
                     // An unchanged value shifts by NozHysValue in the direction of the last
                     // recorded move. The direction only updates when the value actually changes.
                     if (blnHysNoz == true) { BoardByteDecimal -= Convert.ToInt16(NozHysValue); }
                     else { BoardByteDecimal += Convert.ToInt16(NozHysValue); }
                 }
-                else if (NozOld > Noz) { blnHysNoz = true; } //decreasing
-                else if (NozOld < Noz) { blnHysNoz = false; } //increasing
+                else if (NozPrevious > Noz) { blnHysNoz = true; } //decreasing
+                else if (NozPrevious < Noz) { blnHysNoz = false; } //increasing
             }
 
             //factors the adjust box

@@ -92,8 +92,10 @@ namespace AIC
                     }
                 }
             }
-            // RpmOld is stored here, before the hysteresis block, so every later comparison with
-            // RpmOld in this method sees the rounded and damped value.
+            // RpmOld is stored here, before the jump check, so every later comparison with RpmOld
+            // in this method sees the rounded and damped value. The hysteresis compares with
+            // RpmPrevious, the previous call's value.
+            float RpmPrevious = RpmOld;
             RpmOld = Rpm;
 
             // While ResetRpm is set, this call blocks for 50 ms. Whichever thread runs the update
@@ -391,7 +393,7 @@ namespace AIC
                 // of the last movement: it is subtracted after a fall and added after a rise. This
                 // takes up mechanical backlash. A change of direction only updates the flag, so
                 // the offset applies from the next steady reading.
-                if (RpmOld == Rpm)
+                if (RpmPrevious == Rpm)
                 {
                     if (blnHysRpm)
                     {
@@ -402,11 +404,11 @@ namespace AIC
                         ByteCalc += Convert.ToInt16(RpmHysValue);
                     }
                 }
-                else if (RpmOld > Rpm)
+                else if (RpmPrevious > Rpm)
                 {
                     blnHysRpm = true;
                 }
-                else if (RpmOld < Rpm)
+                else if (RpmPrevious < Rpm)
                 {
                     blnHysRpm = false;
                 }
@@ -477,7 +479,9 @@ namespace AIC
                     }
                 }
             }
-            // As in ArrayRpm, FtitOld is updated before the hysteresis comparisons that read it.
+            // As in ArrayRpm, FtitOld is updated before the jump check that reads it, and the
+            // hysteresis compares with FtitPrevious.
+            float FtitPrevious = FtitOld;
             FtitOld = Ftit;
 
             // Avoid changing in opposite direction after hysteresis-switwh
@@ -773,7 +777,7 @@ namespace AIC
             {
                 // An unchanged value gets FtitHysValue subtracted after a fall and added after a
                 // rise. A direction change only flips the flag.
-                if (FtitOld == Ftit)
+                if (FtitPrevious == Ftit)
                 {
                     if (blnHysFtit)
                     {
@@ -784,11 +788,11 @@ namespace AIC
                         ByteCalc += Convert.ToInt16(FtitHysValue);
                     }
                 }
-                else if (FtitOld > Ftit)
+                else if (FtitPrevious > Ftit)
                 {
                     blnHysFtit = true;
                 }
-                else if (FtitOld < Ftit)
+                else if (FtitPrevious < Ftit)
                 {
                     blnHysFtit = false;
                 }

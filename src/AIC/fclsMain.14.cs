@@ -18,6 +18,7 @@ namespace AIC
 			// and 2.35 becomes 2.4. Tiny jitter in the simulator value therefore does not count as
 			// movement in the comparisons below.
 			Epu = Convert.ToSingle(Math.Round(Epu, 1, MidpointRounding.ToEven));	// rundet auf eine Stelle hinter dem Komma
+			float EpuPrevious = EpuOld;
 			EpuOld = Epu;
 			
 			// This blocks the calling thread for 50 ms whenever the previous call snapped the
@@ -295,7 +296,7 @@ namespace AIC
 				// For an unchanged value, a fixed offset is applied against the direction of the
 				// last movement: minus after a fall, plus after a rise. Convert.ToInt16 rounds
 				// EpuHysValue to the nearest integer, ties to even.
-				if ( EpuOld == Epu ) {   // if the pointer doesn't move
+				if ( EpuPrevious == Epu ) {   // if the pointer doesn't move
 					if ( blnHysEpu) {
 						fPos -= Convert.ToInt16(EpuHysValue);  // Hysterese eliminieren
 					}
@@ -303,10 +304,10 @@ namespace AIC
 						fPos += Convert.ToInt16(EpuHysValue);  // Hysterese eliminieren
 					}
 				}
-				else if ( EpuOld > Epu ) {
+				else if ( EpuPrevious > Epu ) {
 					blnHysEpu = true;
 				}
-				else if ( EpuOld < Epu ) {
+				else if ( EpuPrevious < Epu ) {
 					blnHysEpu = false;
 				}
 			}
@@ -353,6 +354,7 @@ namespace AIC
 
 			// This follows the same one-decimal banker's rounding as the EPU path.
 			CabAlt = Convert.ToSingle(Math.Round(CabAlt, 1, MidpointRounding.ToEven));
+			float CabAltPrevious = CabAltOld;
 			CabAltOld = CabAlt;
 			
 			// This is the same 50 ms block after a snapped value as in the EPU path.
@@ -617,7 +619,7 @@ namespace AIC
 			}
 			// There is no hysteresis at the table's zero point.
 			if (CabAlt != arrCabAlt[0]) {
-				if ( CabAltOld == CabAlt ) {  // wie oben
+				if ( CabAltPrevious == CabAlt ) {  // wie oben
 					// CabAltHysValue is rounded to an integer by Convert.ToInt16 before it is
 					// applied.
 					if ( blnHysCabAlt) {
@@ -627,10 +629,10 @@ namespace AIC
 						fPos += Convert.ToInt16(CabAltHysValue);  // Hysterese eliminieren
 					}
 				}
-				else if ( CabAltOld > CabAlt ) {
+				else if ( CabAltPrevious > CabAlt ) {
 					blnHysCabAlt = true;
 				}
-				else if ( CabAltOld < CabAlt) {
+				else if ( CabAltPrevious < CabAlt) {
 					blnHysCabAlt = false;
 				}
 			}

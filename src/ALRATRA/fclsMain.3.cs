@@ -26,6 +26,7 @@ namespace AIC
             //Currently rounds to nearest 10th
             Compass = Convert.ToSingle(Math.Round(Compass, 1));
 
+            float CompassPrevious = CompassOld;
             CompassOld = Compass;
 
             if (ResetCompass)
@@ -352,7 +353,7 @@ namespace AIC
             //Solution for cycling the comps to make sure the dial goes the right direction
             if (Compass != arrCompass[0])
             {
-                if (CompassOld == Compass)
+                if (CompassPrevious == Compass)
                 {
 
                     if (blnHysCompass)
@@ -366,11 +367,11 @@ namespace AIC
 
 
                 }
-                else if (CompassOld > Compass)
+                else if (CompassPrevious > Compass)
                 {
                     blnHysCompass = true;
                 }
-                else if (CompassOld < Compass)
+                else if (CompassPrevious < Compass)
                 {
                     blnHysCompass = false;
                 }

@@ -246,6 +246,18 @@ namespace AIC.Tests
                 Assert.Equal("-0.1", pitch["PitchHigh"]);
                 Assert.Equal("0", pitch["HysPitch"]);                // negative gap
 
+                // Fuel: the wizard shows the stored table, and Finish keeps the points passed by.
+                float[] fwd = (float[])fclsMain.arrFuelFwd.Clone();
+                Calibrate(host, "btnCalibrateFuelFwd", w =>
+                {
+                    w.Click("btnNext");
+                    w.Click("btnNext");                              // 0 deg
+                    Assert.Equal(string.Format("{0:0000}", fwd[0]), w.Shown);
+                    w.Click("btnFinish");
+                });
+                Assert.NotEqual(0f, fwd[2]);
+                Assert.Equal(fwd, fclsMain.arrFuelFwd);
+
                 host.Close();
                 Array.Clear(fclsMain.arrRpm, 0, 37);
                 Array.Clear(fclsMain.arrHydA, 0, 37);

@@ -74,6 +74,10 @@ namespace AIC.Tests
                             "lblHydAValue", "lblHydBValue", "lblEpuValue", "lblCabinAltValue", "lblPitchTrimValue",
                             "lblRollTrimValue", "lblChnl" }.Select(l => host.Get<Label>(l).Text));
 
+                // Cabin pressure lost in the second light word (bit 29) alone.
+                WriteFalcon(host, Flight + "lightBits2 = 536870912\n");
+                Assert.True(host.WaitFor(() => host.Get<RadioButton>("rbnCabPress").Checked));
+
                 // The light words empty: every lamp byte drops; the gear solenoid still follows miscBits.
                 WriteFalcon(host, Flight + "miscBits = 32\n");
                 Assert.True(host.WaitFor(() => Lit(host) == "L40=8"), Dump(host));
@@ -112,10 +116,11 @@ namespace AIC.Tests
         {
             using (var host = new ProgramHost("Left", "Engine", "RightAux"))
             {
-                // Every table a straight line, entry i = 10 x i, with its own zero adjust.
-                host.WriteIni("EngCal.ini", Table("Oil", 37, 1) + Table("Noz", 37, 2) + Table("Rpm", 37, 3) + Table("Ftit", 37, 4));
-                host.WriteIni("RightCal.ini", Table("Compass", 37, 0) + Table("HydA", 37, 5) + Table("HydB", 37, 6)
-                    + Table("Epu", 37, 7) + Table("CabAlt", 37, 8) + Table("Oxy", 20, 0)
+                // Every table a straight line, entry i = 10 x i, with its own zero adjust; the
+                // needles checked have a hysteresis of 2.
+                host.WriteIni("EngCal.ini", Table("Oil", 37, 1, 2) + Table("Noz", 37, 2, 2) + Table("Rpm", 37, 3, 2) + Table("Ftit", 37, 4, 2));
+                host.WriteIni("RightCal.ini", Table("Compass", 37, 0) + Table("HydA", 37, 5, 2) + Table("HydB", 37, 6, 2)
+                    + Table("Epu", 37, 7, 2) + Table("CabAlt", 37, 8, 2) + Table("Oxy", 20, 0)
                     + "[FuelAft]\nFuelAft0=50\nFuelAft1=230\nFuelAft2=410\nFuelAft3=590\nFuelAft4=773\nKick=10\n"
                     + "[FuelFwd]\nFuelFwd0=50\nFuelFwd1=230\nFuelFwd2=410\nFuelFwd3=590\nFuelFwd4=773\n");
                 host.WriteIni("LeftCal.ini", Table("Pitch", 19, 9) + Table("Roll", 19, 10));
@@ -125,24 +130,27 @@ namespace AIC.Tests
 
                 // A quarter of the way along segment i (i to i + 1) is a quarter of its byte span
                 // (7) above the segment's mark, in box i / 9; trims have 18 segments, turning roll
-                // round. Each step rises 10, within what the hydraulic needles move per pass.
+                // round. Each step rises 10, within what the hydraulic needles move per pass. At
+                // rest after a rise a needle sits its hysteresis above that; one step back down
+                // (segment 34 again), it sits it below.
                 byte[] marks = { 0, 28, 56, 85, 113, 141, 170, 198, 226 };
-                for (int i = 0; i < 36; i++)
+                for (int step = 0; step < 37; step++)
                 {
+                    int i = step < 36 ? step : 34, hys = step < 36 ? 2 : -2;
                     float v = 10 * i + 2.5f;
                     float trim = (10 * (i % 18) + 2.5f) / 6.4f;
                     WriteFalcon(host, "VersionNum2 = 18\n" + Line("oilPressure", v) + Line("nozzlePos", v / 100)
                         + Line("rpm", v) + Line("ftit", v / 100) + Line("hydPressureA", v) + Line("hydPressureB", v)
                         + Line("epuFuel", v) + Line("cabinAlt", v) + Line("TrimPitch", trim) + Line("TrimRoll", -trim));
                     Func<int, int, byte[]> at = (seg, adj) => new[] { (byte)(seg / 9), (byte)(marks[seg % 9] + 7 + adj) };
-                    byte[] engine = at(i, 1).Concat(at(i, 2)).Concat(at(i, 3)).Concat(at(i, 4)).ToArray();
-                    byte[] right = at(i, 5).Concat(at(i, 6)).Concat(at(i, 7)).Concat(at(i, 8)).ToArray();
+                    byte[] engine = at(i, 1 + hys).Concat(at(i, 2 + hys)).Concat(at(i, 3 + hys)).Concat(at(i, 4 + hys)).ToArray();
+                    byte[] right = at(i, 5 + hys).Concat(at(i, 6 + hys)).Concat(at(i, 7 + hys)).Concat(at(i, 8 + hys)).ToArray();
                     byte[] left = at(i % 18, 10).Concat(at(i % 18, 9)).ToArray();
                     Assert.True(host.WaitFor(() =>
                         Slice(Report(host, "Engine"), 2, 8).SequenceEqual(engine)
                         && Slice(Report(host, "RightAux"), 11, 8).SequenceEqual(right)
                         && Slice(Report(host, "Left"), 35, 4).SequenceEqual(left)),
-                        "segment " + i + "\n" + Dump(host));
+                        "step " + step + "\n" + Dump(host));
                 }
             }
         }
@@ -182,13 +190,13 @@ namespace AIC.Tests
             }
         }
 
-        // One calibration section: entries <name>0, <name>10 ... = 0, 10 ..., no hysteresis.
-        private static string Table(string name, int entries, int adjust)
+        // One calibration section: entries <name>0, <name>10 ... = 0, 10 ..., and its hysteresis.
+        private static string Table(string name, int entries, int adjust, int hysteresis = 0)
         {
             string text = "[" + name + "]\n";
             for (int i = 0; i < entries; i++)
                 text += name + (10 * i) + "=" + (10 * i) + "\n";
-            return text + name + "Low=180\n" + name + "High=180\nHys" + name + "=0\n" + name + "Adj=" + adjust + "\n";
+            return text + name + "Low=180\n" + name + "High=180\nHys" + name + "=" + hysteresis + "\n" + name + "Adj=" + adjust + "\n";
         }
 
         private static string Line(string field, float value)

@@ -61,6 +61,10 @@ namespace AIC.Tests
                 // UHF frequency 123.45 (byte 23 carries the decimal point), transponder 7000.
                 Assert.True(WaitForBytes(host, "Left", 14, 48, 53, 32, 32));
                 Assert.True(WaitForBytes(host, "Left", 21, 48, 53, 52, 179, 50, 49));
+                // With the generator off the UHF frequency is blank (15 in every place).
+                host.Write("fsuipc.txt", Sim.Replace("0x3B7C = 1", "0x3B7C = 0"));
+                Assert.True(WaitForBytes(host, "Left", 21, 15, 15, 15, 15, 15, 15));
+                host.Write("fsuipc.txt", Sim);
                 Assert.True(WaitForBytes(host, "Left", 29, 48, 32, 48, 32, 55));
                 // Linked markers: the middle marker lights the outer one (Engine byte 15, bit 0).
                 Assert.True(host.WaitFor(() => Lit(host, "Engine", 15, 1)));

@@ -60,6 +60,13 @@ namespace AIC.Tests
                 }, 15000);
                 Assert.Equal(Picture(expectedDed), Picture(shownDed));
                 Assert.Equal(Picture(expectedPfl), Picture(shownPfl));
+
+                // The PFL's own invert box turns its whole screen round: lit ground, glyphs swapped.
+                host.Get<CheckBox>("chbInvertPFL").Checked = true;
+                using (var sheet = new Bitmap(fontFile))
+                    expectedPfl = Frame(sheet, pfl, pflInvert, true);
+                host.WaitFor(() => Same(shownPfl = Shown(host, "PFL"), expectedPfl), 15000);
+                Assert.Equal(Picture(expectedPfl), Picture(shownPfl));
             }
         }
 
@@ -110,17 +117,18 @@ namespace AIC.Tests
         private static string[] Lines(params string[] lines) => lines.Select(l => l.PadRight(26)).ToArray();
 
         /// <summary>The 160 x 43 frame the lines must give: each cell that has a character or an
-        /// invert mark gets that glyph from the sheet, everything else stays black.</summary>
-        private static byte[] Frame(Bitmap sheet, string[] lines, string[] invert)
+        /// invert mark gets that glyph from the sheet, everything else stays black (lit and each
+        /// glyph swapped when the screen is turned round).</summary>
+        private static byte[] Frame(Bitmap sheet, string[] lines, string[] invert, bool turned = false)
         {
-            var frame = new byte[Width * Height];
+            var frame = Enumerable.Repeat((byte)(turned ? 255 : 0), Width * Height).ToArray();
             for (int row = 0; row < 5; row++)
             {
                 for (int i = 0; i < 24; i++)
                 {
                     char c = lines[row][i + 1];
-                    bool inverted = invert[row][i + 1] != ' ';
-                    if (c == ' ' && !inverted)
+                    bool marked = invert[row][i + 1] != ' ', inverted = marked != turned;
+                    if (c == ' ' && !marked)
                         continue;
                     int cell = SheetOrder.IndexOf(c);
                     int sx = cell % 10 * 6, sy = 1 + cell / 10 * 8 + (inverted ? 0 : 40);

@@ -1,884 +1,890 @@
 using System;
-using System.Drawing;
+using System.ComponentModel;
 using System.Windows.Forms;
+
 namespace AIC
 {
-	public partial class fclsCalibrate : Form
+	public partial class fclsCalibrate : System.Windows.Forms.Form
 	{
-        /// <summary>
-        /// Advances the wizard by one step per click. The phases run in a fixed order: zero
-        /// adjustment, low hysteresis, high hysteresis, the calibration pass, and then the angle
-        /// steps. Exactly one phase flag is set on entry, and each branch hands over to the next
-        /// phase by setting that phase's flag.
-        /// </summary>
-        private void Next() {
-            // Leaving zero adjustment sets blnAutoHysLow, and execution then falls through to the
-            // instrument block below. The same click therefore also runs the low hysteresis pass.
-            // Zero adjustment never has a click of its own after the first one.
-            if (blnZeroAdj == true) {
-                // Back is only offered once zero adjustment is over, so it can never step back to
-                // before the first phase.
-                btnBack.Enabled = true;
-                blnZeroAdj = false;
-                blnAutoHysLow = true;
-                // Instruments 11 and 12 take their readings in the plain text box, which their
-                // steps fill with one-decimal values such as "12.5". Every other instrument uses
-                // the masked box, whose formats below rely on a fixed digit count.
-                if (Instrument == 11) {
-                    txtValue.Visible = true;
-                    mxtValue.Visible = false;
-                } else if (Instrument == 12) {
-                    txtValue.Visible = true;
-                    mxtValue.Visible = false;
-                } else {
-                    txtValue.Visible = false;
-                    mxtValue.Visible = true;
-                }
-            }
-            // Each instrument branch below repeats the same four-phase pattern. A change to the
-            // order, or to how the flags are set, must be made in every branch or the wizards will
-            // drift apart.
-            if (Instrument == 0) {
-                // blnSaveHysLow and blnSaveHysHigh are cleared at the start of each branch. Only
-                // the pass that ran on this click can then leave its flag set, for one click. The
-                // low pass sets the low flag and the high pass sets the high flag.
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysOilLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysOilHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysOil();
-                    CalOil();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    // Finish becomes available as soon as the calibration pass is done, so the
-                    // user can save without stepping through every angle.
-                    btnFinish.Visible = true;
-                } else {
-                    // Angle stepping moves in 10-degree increments. Any value up to 340 steps
-                    // normally, 350 steps to the last angle, and 360 saves. Each call handles
-                    // exactly one of these three cases.
-                    if (OilDeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        // The table index is the angle divided by ten with integer division, so
-                        // 120 degrees reads m_Oil[12]. Reaching 360 reads m_Oil[36], so the table
-                        // must hold at least 37 entries.
-                        OilDeg += 10;
-                        lblDeg.Text = OilDeg.ToString() + " deg";
-                        // The box is prefilled with the value already stored for this angle, so
-                        // the user only edits it. The "000" format pads to the masked width, for
-                        // example 45 becomes "045".
-                        mxtValue.Text = string.Format("{0:000}", m_Oil[Convert.ToInt32(OilDeg) / 10]).ToString();
-                        // Drives the gauge needle to the new angle, so the user can read the dial
-                        // and enter the matching value.
-                        fclsMain.CalibrateOil(OilDeg);
-                    } else if (OilDeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        OilDeg += 10;
-                        lblDeg.Text = OilDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000}", m_Oil[Convert.ToInt32(OilDeg) / 10]).ToString();
-                        fclsMain.CalibrateOil(OilDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (OilDeg == Convert.ToDecimal("360")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        // The wait cursor covers the save, which runs on the UI thread. The arrow
-                        // cursor is restored before the dialog result closes the form.
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 1) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysNozLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysNozHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysNoz();
-                    CalNoz();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    if (NozDeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        NozDeg += 10;
-                        lblDeg.Text = NozDeg.ToString() + " deg";
-                        // The "000.0" format keeps one decimal, for example 7.5 becomes "007.5",
-                        // to fit the masked box.
-                        mxtValue.Text = string.Format("{0:000.0}", m_Noz[Convert.ToInt32(NozDeg) / 10]).ToString();
-                        fclsMain.CalibrateNoz(NozDeg);
-                    } else if (NozDeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        NozDeg += 10;
-                        lblDeg.Text = NozDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000.0}", m_Noz[Convert.ToInt32(NozDeg) / 10]).ToString();
-                        fclsMain.CalibrateNoz(NozDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (NozDeg == Convert.ToDecimal("360")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 2) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysRpmLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysRpmHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    // The flag clears after AutoHysRpm have the same effect as those at the start
-                    // of the branch. Both save flags stay false while CalRpm runs.
-                    AutoHysRpm();
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    CalRpm();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    if (RpmDeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        RpmDeg += 10;
-                        lblDeg.Text = RpmDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000.0}", m_Rpm[Convert.ToInt32(RpmDeg) / 10]).ToString();
-                        fclsMain.CalibrateRpm(RpmDeg);
-                    } else if (RpmDeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        RpmDeg += 10;
-                        lblDeg.Text = RpmDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000.0}", m_Rpm[Convert.ToInt32(RpmDeg) / 10]).ToString();
-                        fclsMain.CalibrateRpm(RpmDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (RpmDeg == Convert.ToDecimal("360")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        // The bound 36 is inclusive and matches the index reached at 360 degrees,
-                        // 360 / 10.
-                        for (int k = 0; k <= 36; k++) {
-                            fclsMain.arrRpm[k] = m_Rpm[k];
-                        }
-                        WriteRpm();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 3) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysFtitLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysFtitHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysFtit();
-                    CalFtit();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    if (FtitDeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        FtitDeg += 10;
-                        lblDeg.Text = FtitDeg.ToString() + " deg";
-                        // The "0000" format pads to four digits, for example 850 becomes "0850".
-                        mxtValue.Text = string.Format("{0:0000}", m_Ftit[Convert.ToInt32(FtitDeg) / 10]).ToString();
-                        fclsMain.CalibrateFtit(FtitDeg);
-                    } else if (FtitDeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        FtitDeg += 10;
-                        lblDeg.Text = FtitDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0000}", m_Ftit[Convert.ToInt32(FtitDeg) / 10]).ToString();
-                        fclsMain.CalibrateFtit(FtitDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (FtitDeg == Convert.ToDecimal("360")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 4) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysCompassLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysCompassHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysCompass();
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    CalCompass();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    if (CompassDeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        CompassDeg += 10;
-                        lblDeg.Text = CompassDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000}", m_Compass[Convert.ToInt32(CompassDeg) / 10]).ToString();
-                        fclsMain.CalibrateCompass(CompassDeg);
-                    } else if (CompassDeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        CompassDeg += 10;
-                        lblDeg.Text = CompassDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000}", m_Compass[Convert.ToInt32(CompassDeg) / 10]).ToString();
-                        fclsMain.CalibrateCompass(CompassDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (CompassDeg == Convert.ToDecimal("360")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 5) {
-                // The forward and aft fuel instruments call no hysteresis or calibration routine,
-                // but the flags still advance through every phase. Their wizard therefore takes
-                // the same number of clicks as the others and still reaches angle stepping.
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    if (FuelFwdDeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        FuelFwdDeg += 10;
-                        lblDeg.Text = FuelFwdDeg.ToString() + " deg";
-                        // FuelFwdDeg is used directly as the index here, divided by ten, with no
-                        // Convert.ToInt32. 360 degrees gives index 36.
-                        mxtValue.Text = string.Format("{0:0000}", m_FuelFwd[FuelFwdDeg / 10]).ToString();
-                        fclsMain.CalibrateFuelFwd(FuelFwdDeg);
-                    } else if (FuelFwdDeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        FuelFwdDeg += 10;
-                        lblDeg.Text = FuelFwdDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0000}", m_FuelFwd[FuelFwdDeg / 10]).ToString();
-                        fclsMain.CalibrateFuelFwd(FuelFwdDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (FuelFwdDeg == Convert.ToDecimal("360")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 6) {
-                // Same flag-only phase sequence as the forward fuel instrument: no routine runs
-                // until angle stepping.
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    if (FuelAftDeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        FuelAftDeg += 10;
-                        lblDeg.Text = FuelAftDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0000}", m_FuelAft[FuelAftDeg / 10]).ToString();
-                        fclsMain.CalibrateFuelAft(FuelAftDeg);
-                    } else if (FuelAftDeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        FuelAftDeg += 10;
-                        lblDeg.Text = FuelAftDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0000}", m_FuelAft[FuelAftDeg / 10]).ToString();
-                        fclsMain.CalibrateFuelAft(FuelAftDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (FuelAftDeg == Convert.ToDecimal("360")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 7) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysHydALow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysHydAHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    // As with RPM, both save flags are cleared again before CalHydA, so they stay
-                    // false throughout the calibration pass.
-                    AutoHysHydA();
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    CalHydA();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    if (HydADeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        HydADeg += 10;
-                        lblDeg.Text = HydADeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0000}", m_HydA[HydADeg / 10]).ToString();
-                        fclsMain.CalibrateHydA(HydADeg);
-                    } else if (HydADeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        HydADeg += 10;
-                        lblDeg.Text = HydADeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0000}", m_HydA[HydADeg / 10]).ToString();
-                        fclsMain.CalibrateHydA(HydADeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (HydADeg == Convert.ToDecimal("360")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 8) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysHydBLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysHydBHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysHydB();
-                    CalHydB();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    if (HydBDeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        HydBDeg += 10;
-                        lblDeg.Text = HydBDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0000}", m_HydB[HydBDeg / 10]).ToString();
-                        fclsMain.CalibrateHydB(HydBDeg);
-                    } else if (HydBDeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        HydBDeg += 10;
-                        lblDeg.Text = HydBDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0000}", m_HydB[HydBDeg / 10]).ToString();
-                        fclsMain.CalibrateHydB(HydBDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (HydBDeg == Convert.ToDecimal("360")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 9) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysEpuLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysEpuHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysEpu();
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    CalEpu();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    if (EpuDeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        EpuDeg += 10;
-                        lblDeg.Text = EpuDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000.0}", m_Epu[EpuDeg / 10]).ToString();
-                        fclsMain.CalibrateEpu(EpuDeg);
-                    } else if (EpuDeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        EpuDeg += 10;
-                        lblDeg.Text = EpuDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000.0}", m_Epu[EpuDeg / 10]).ToString();
-                        fclsMain.CalibrateEpu(EpuDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (EpuDeg == Convert.ToDecimal("360")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 10) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysCabAltLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysCabAltHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysCabAlt();
-                    CalCabAlt();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    if (CabAltDeg <= 340) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        CabAltDeg += 10;
-                        lblDeg.Text = CabAltDeg.ToString() + " deg";
-                        // Values below 10000 have only four digits, so a leading "0" is added to
-                        // fill the five-digit mask, for example 9500 becomes "09500". The string
-                        // concatenation fixes the width, because the numeric format is applied to
-                        // a string.
-                        if (m_CabAlt[CabAltDeg / 10] < 10000) {
-                            mxtValue.Text = string.Format("{0:00000}", "0" + m_CabAlt[CabAltDeg / 10].ToString()).ToString();
-                        } else {
-                            // Values of 10000 and above already have five digits and are shown as
-                            // they are.
-                            mxtValue.Text = string.Format("{0:00000}", m_CabAlt[CabAltDeg / 10]).ToString();
-                        }
-                        fclsMain.CalibrateCabAlt(CabAltDeg);
-                    } else if (CabAltDeg == Convert.ToDecimal("350")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        CabAltDeg += 10;
-                        lblDeg.Text = CabAltDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0000}", m_CabAlt[CabAltDeg / 10]).ToString();
-                        fclsMain.CalibrateCabAlt(CabAltDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (CabAltDeg == Convert.ToDecimal("360")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 11) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysPitchLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysPitchHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysPitch();
-                    CalPitch();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                    // Shows entries 35 and 36 of fclsMain.arrLeft after the pitch calibration
-                    // pass, so the user can check them before stepping.
-                    lblTest.Text = "Q: " + fclsMain.arrLeft[35].ToString() + " / B: " + (fclsMain.arrLeft[36]).ToString();
-                } else {
-                    // Pitch covers only 0 to 180 degrees. The last step is from 170, and the save
-                    // happens at 180. The highest index used is 18, so m_Pitch needs at least 19
-                    // entries.
-                    if (PitchDeg <= 160) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        PitchDeg += 10;
-                        lblDeg.Text = PitchDeg.ToString() + " deg";
-                        // Pitch readings go in the plain text box with one decimal, for example 3
-                        // becomes "3.0".
-                        txtValue.Text = string.Format("{0:0.0}", m_Pitch[PitchDeg / 10]).ToString();
-                        fclsMain.CalibratePitch(PitchDeg);
-                        // The same two arrLeft entries are refreshed after every pitch step, so
-                        // they reflect the angle just sent to the gauge.
-                        lblTest.Text = "Q: " + fclsMain.arrLeft[35].ToString() + " / B: " + fclsMain.arrLeft[36].ToString();
-                    } else if (PitchDeg == Convert.ToDecimal("170")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        PitchDeg += 10;
-                        lblDeg.Text = PitchDeg.ToString() + " deg";
-                        txtValue.Text = string.Format("{0:0.0}", m_Pitch[PitchDeg / 10]).ToString();
-                        fclsMain.CalibratePitch(PitchDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                        lblTest.Text = "Q: " + fclsMain.arrLeft[35].ToString() + " / B: " + fclsMain.arrLeft[36].ToString();
-                    } else if (PitchDeg == Convert.ToDecimal("180")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                        lblTest.Text = "Q: " + fclsMain.arrLeft[35].ToString() + " / B: " + fclsMain.arrLeft[36].ToString();
-                    }
-                }
-            } else if (Instrument == 12) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysRollLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysRollHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysRoll();
-                    CalRoll();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                } else {
-                    // Roll uses the same 0 to 180 range as pitch, and m_Roll is read up to index
-                    // 18.
-                    if (RollDeg <= 160) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        RollDeg += 10;
-                        lblDeg.Text = RollDeg.ToString() + " deg";
-                        txtValue.Text = string.Format("{0:0.0}", m_Roll[RollDeg / 10]).ToString();
-                        fclsMain.CalibrateRoll(RollDeg);
-                    } else if (RollDeg == Convert.ToDecimal("170")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        RollDeg += 10;
-                        lblDeg.Text = RollDeg.ToString() + " deg";
-                        txtValue.Text = string.Format("{0:0.0}", m_Roll[RollDeg / 10]).ToString();
-                        fclsMain.CalibrateRoll(RollDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (RollDeg == Convert.ToDecimal("180")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            } else if (Instrument == 13) {
-                if (blnAutoHysLow == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysOxyLow();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = true;
-                    blnCal = false;
-                    blnSaveHysLow = true;
-                    blnSaveHysHigh = false;
-                } else if (blnAutoHysHigh == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysOxyHigh();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = true;
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = true;
-                } else if (blnCal == true) {
-                    blnSaveHysLow = false;
-                    blnSaveHysHigh = false;
-                    AutoHysOxy();
-                    CalOxy();
-                    blnZeroAdj = false;
-                    blnAutoHysLow = false;
-                    blnAutoHysHigh = false;
-                    blnCal = false;
-                    btnFinish.Visible = true;
-                } else {
-                    // Oxygen steps up to 200 degrees. The step from 190 is the last one, and 200
-                    // saves. The highest index read is 20, so m_Oxy needs at least 21 entries.
-                    if (OxyDeg <= 180) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        OxyDeg += 10;
-                        lblDeg.Text = OxyDeg.ToString() + " deg";
-                        if (m_Oxy[OxyDeg / 10] < 10000) {
-                            // Oxygen values show two decimals, for example 1.5 becomes "1.50".
-                            mxtValue.Text = string.Format("{0:0.00}", m_Oxy[OxyDeg / 10]).ToString();
-                        } else {
-                            mxtValue.Text = string.Format("{0:0.00}", m_Oxy[OxyDeg / 10]).ToString();
-                        }
-                        fclsMain.CalibrateOxy(OxyDeg);
-                    } else if (OxyDeg == Convert.ToDecimal("190")) {
-                        blnSaveHysLow = false;
-                        blnSaveHysHigh = false;
-                        OxyDeg += 10;
-                        lblDeg.Text = OxyDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0.00}", m_Oxy[OxyDeg / 10]).ToString();
-                        fclsMain.CalibrateOxy(OxyDeg);
-                        btnNext.Location = new Point(8, 157);
-                        btnNext.Text = "&Finish";
-                    } else if (OxyDeg == Convert.ToDecimal("200")) {
-                        this.Cursor = Cursors.WaitCursor;
-                        Finish();
-                        this.Cursor = Cursors.Arrow;
-                        DialogResult = DialogResult.OK;
-                    }
-                }
-            }
-        }
-    }
-}
+		public int Instrument;
+		private int OilDeg;
+		private int NozDeg;
+		private int RpmDeg;
+		private int FtitDeg;
+		private int CompassDeg;
+		private int FuelFwdDeg;
+		private int FuelAftDeg;
+		private int HydADeg;
+		private int HydBDeg;
+		private int EpuDeg;
+		private int CabAltDeg;
+		private int PitchDeg = 90;
+		private int RollDeg = 90;
+		private string Insert;
+		private bool blnLoaded;
+		private bool blnCal;
+		private float[] m_Oil = new float[37];
+		private float[] m_Noz = new float[37];
+		private float[] m_Rpm = new float[37];
+		private float[] m_Ftit = new float[37];
+		private float[] m_Compass = new float[37];
+		private float[] m_FuelFwd = new float[37];
+		private float[] m_FuelAft = new float[37];
+		private float[] m_HydA = new float[37];
+		private float[] m_HydB = new float[37];
+		private float[] m_Epu = new float[37];
+		private float[] m_CabAlt = new float[37];
+		private float[] m_Pitch = new float[19];
+		private float[] m_Roll = new float[19];
+		private float[] m_Oxy = new float[37];
+		private int OxyDeg;
+		private bool blnZeroAdj = true;
+		private bool blnAutoHysLow;
+		private bool blnAutoHysHigh;
+		private bool blnSaveHysLow;
+		private bool blnSaveHysHigh;
+		private System.Windows.Forms.Button btnCancel;
+		private System.Windows.Forms.Button btnNext;
+		private System.Windows.Forms.Button btnBack;
+		private Label lblName;
+		private Label lblDeg;
+		private Label lblRotation;
+		private Label lblInsert;
+		private GroupBox grpExplanation;
+		private NumericUpDown numZeroAdj;
+		private System.ComponentModel.IContainer components;
+		private NumericUpDown numHys;
+		private Button btnFinish;
+		private MaskedTextBox mxtValue;
+		private TextBox txtValue;
+		private Label lblTest;
+
+		public fclsCalibrate()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			this.InitializeComponent();
+			// Double buffering with user painting reduces flicker when labels and controls change
+			// during the steps.
+			this.SetStyle(ControlStyles.DoubleBuffer | ControlStyles.UserPaint |  ControlStyles.AllPaintingInWmPaint,true);
+		}
+
+		/// <summary>
+		/// Runs once when the form opens, for the single gauge chosen by Instrument before Show. It
+		/// copies the stored tables, fills in that gauge's labels and entry mask, and opens in the
+		/// zero-adjust step.
+		/// </summary>
+		private void fclsCalibrate_Load(object sender, System.EventArgs e)
+		{
+			this.Cursor = Cursors.WaitCursor;
+		
+			//Set the initial form
+			this.blnLoaded = false;
+
+			//Initialize text field values
+			txtValue.Visible = false;
+			mxtValue.Visible = false;
+
+			//Show Test Banner if needed
+			if (fclsMain.Test== true)
+			{
+				lblTest.Visible = true;
+			}
+			else
+			{
+				lblTest.Visible = false;
+			}
+
+			//Transfer Calibration Arrays
+			for(int x=0; x<37; x++)
+			{
+				this.m_Oil[x] = fclsMain.arrOil[x];
+				this.m_Noz[x] = fclsMain.arrNoz[x];
+				this.m_Rpm[x] = fclsMain.arrRpm[x];
+				this.m_Ftit[x] = fclsMain.arrFtit[x];
+				this.m_Compass[x] = fclsMain.arrCompass[x];
+				this.m_FuelFwd[x] = fclsMain.arrFuelFwd[x];
+				this.m_FuelAft[x] = fclsMain.arrFuelAft[x];
+				this.m_HydA[x] = fclsMain.arrHydA[x];
+				this.m_HydB[x] = fclsMain.arrHydB[x];
+				this.m_Epu[x] = fclsMain.arrEpu[x];
+				this.m_CabAlt[x] = fclsMain.arrCabAlt[x];
+				this.m_Oxy[x] = fclsMain.arrOxy[x];
+
+			}
+			// Pitch and roll trim use 19 slots, one per 10 degrees from 0 to 180. The starting
+			// angle of 90 maps to index 9, the middle slot.
+			for(int x=0; x<19; x++)
+			{
+				this.m_Pitch[x] = fclsMain.arrPitch[x];
+				this.m_Roll[x] = fclsMain.arrRoll[x];
+			}
+
+			//Set the form labels			
+			if (this.Instrument == 0)
+			{
+				lblName.Text = "Calibrate Oil Pressure";
+				Insert = "Adjust your instrument to zero.";
+
+
+				lblInsert.Text = Insert;
+				this.numZeroAdj.Value = Convert.ToDecimal(fclsMain.OilAdj);
+				mxtValue.Mask = "000";
+				// The index is the current angle divided by 10, with integer division: 0 deg gives
+				// slot 0 and 350 deg gives slot 35. The format pads to the mask width and rounds,
+				// so 42.6 shows as "043".
+				mxtValue.Text = String.Format("{0:000}", this.m_Oil[this.OilDeg/10]).ToString();
+				lblDeg.Text = this.OilDeg.ToString() + " deg";
+				fclsMain.CalibrateOil(Convert.ToDecimal(this.OilDeg));
+			}
+			else if (this.Instrument == 1)
+			{
+				lblName.Text = "Calibrate Nozzle";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.NozAdj);
+				mxtValue.Mask = "000.0";
+				mxtValue.Text = String.Format("{0:000.0}", this.m_Noz[this.NozDeg/10]).ToString();
+				lblDeg.Text = this.NozDeg.ToString() + " deg";
+				fclsMain.CalibrateNoz(Convert.ToDecimal(this.NozDeg));
+			}
+			else if (this.Instrument == 2)
+			{
+				lblName.Text = "Calibrate RPM";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.RpmAdj);
+				mxtValue.Mask = "000.0";
+				mxtValue.Text = String.Format("{0:000.0}", this.m_Rpm[this.RpmDeg/10]).ToString();
+				lblDeg.Text = this.RpmDeg.ToString() + " deg";
+				fclsMain.CalibrateRpm(Convert.ToDecimal(this.RpmDeg));
+			}
+			else if (this.Instrument == 3)
+			{
+				lblName.Text = "Calibrate FTIT";
+				// FTIT is the only gauge whose needle rests at 200 deg instead of 0, so the prompt
+				// says so.
+				Insert = "Adjust your instrument to zero. 200deg is the needle " +
+					"zero position";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.FtitAdj);
+				mxtValue.Mask = "0000";
+				mxtValue.Text = String.Format("{0:0000}", this.m_Ftit[this.FtitDeg/10]).ToString();
+				lblDeg.Text = this.FtitDeg.ToString() + " deg";
+				fclsMain.CalibrateFtit(Convert.ToDecimal(this.FtitDeg));
+			}
+			else if (this.Instrument == 4)
+			{
+				lblName.Text = "Calibrate Compass";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.CompassAdj);
+				mxtValue.Mask = "000";
+				mxtValue.Text = String.Format("{0:000}", this.m_Compass[this.CompassDeg/10]).ToString();
+				lblDeg.Text = this.CompassDeg.ToString() + " deg";
+				fclsMain.CalibrateCompass(Convert.ToDecimal(this.CompassDeg));
+			}
+			else if (this.Instrument == 5)
+			{
+				lblName.Text = "Calibrate Fuel Fwd";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.FuelFwdAdj);
+				mxtValue.Mask = "0000";
+				mxtValue.Text = String.Format("{0:0000}", this.m_FuelFwd[this.FuelFwdDeg/10]).ToString();
+				lblDeg.Text = this.FuelFwdDeg.ToString() + " deg";
+				fclsMain.CalibrateFuelFwd(this.FuelFwdDeg);
+			}
+			else if (this.Instrument == 6)
+			{
+				lblName.Text = "Calibrate Fuel Aft";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.FuelAftAdj);
+				mxtValue.Mask = "0000";
+				mxtValue.Text = String.Format("{0:0000}", this.m_FuelAft[this.FuelAftDeg/10]).ToString();
+				lblDeg.Text = this.FuelAftDeg.ToString() + " deg";
+				fclsMain.CalibrateFuelAft(this.FuelAftDeg);
+			}
+			else if (this.Instrument == 7)
+			{
+				lblName.Text = "Calibrate HYD A";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.HydAAdj);
+				mxtValue.Mask = "0000";
+				mxtValue.Text = String.Format("{0:0000}", this.m_HydA[this.HydADeg/10]).ToString();
+				lblDeg.Text = this.HydADeg.ToString() + " deg";
+				fclsMain.CalibrateHydA(Convert.ToDecimal(this.HydADeg));
+			}
+			else if (this.Instrument == 8)
+			{
+				lblName.Text = "Calibrate HYD B";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.HydBAdj);
+				mxtValue.Mask = "0000";
+				mxtValue.Text = String.Format("{0:0000}", this.m_HydB[this.HydBDeg/10]).ToString();
+				lblDeg.Text = this.HydBDeg.ToString() + " deg";
+				fclsMain.CalibrateHydB(Convert.ToDecimal(this.HydBDeg));
+			}
+			else if (this.Instrument == 9)
+			{
+				lblName.Text = "Calibrate EPU";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.EpuAdj);
+				mxtValue.Mask = "000.0";
+				mxtValue.Text = String.Format("{0:000.0}", this.m_Epu[this.EpuDeg/10]).ToString();
+				lblDeg.Text = this.EpuDeg.ToString() + " deg";
+				fclsMain.CalibrateEpu(Convert.ToDecimal(this.EpuDeg));
+			}
+			else if (this.Instrument == 10)
+			{
+				lblName.Text = "Calibrate Cabin Alt";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.CabAltAdj);
+				mxtValue.Mask = "00000";
+				mxtValue.Text = String.Format("{0:00000}", this.m_CabAlt[this.CabAltDeg/10]).ToString();
+				lblDeg.Text = this.CabAltDeg.ToString() + " deg";
+				fclsMain.CalibrateCabAlt(Convert.ToDecimal(this.CabAltDeg));
+			}
+			else if (this.Instrument == 11) //Pitch Trim
+			{
+				lblName.Text = "Calibrate Pitch Trim";
+				// Pitch and roll set no mask or table text here; their values are entered through
+				// txtValue, not mxtValue.
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				this.numZeroAdj.Value = Convert.ToDecimal(fclsMain.PitchAdj);
+				lblDeg.Text = this.PitchDeg.ToString() + " deg";
+				fclsMain.CalibratePitch(Convert.ToDecimal(PitchDeg));
+			}
+			else if (this.Instrument == 12) //Roll Trim
+			{
+				lblName.Text = "Calibrate Roll Trim";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.RollAdj);
+				lblDeg.Text = this.RollDeg.ToString() + " deg";
+				fclsMain.CalibrateRoll(Convert.ToDecimal(RollDeg));
+			}
+			else if (this.Instrument == 13)
+			{
+				lblName.Text = "Calibrate Oxy";
+				Insert = "Adjust your instrument to zero.";
+
+				lblInsert.Text = Insert;
+				numZeroAdj.Value = Convert.ToDecimal(fclsMain.OxyAdj);
+				mxtValue.Mask = "0.00";
+				mxtValue.Text = String.Format("{0:0.00}", this.m_Oxy[this.OxyDeg/10]).ToString();
+				lblDeg.Text = this.OxyDeg.ToString() + " deg";
+				fclsMain.CalibrateOxy(Convert.ToDecimal(this.OxyDeg));
+			}
+
+			// Every gauge starts in the zero-adjust step. The angle and hysteresis controls stay
+			// hidden, and Back is disabled because there is no earlier step.
+			lblRotation.Text = "Zero Adjust";
+			lblDeg.Visible = false;
+			numHys.Visible = false;
+			this.btnFinish.Visible = true;
+			this.btnBack.Enabled = false;
+			this.btnNext.Enabled = true;
+
+			blnLoaded = true;
+			this.Cursor = Cursors.Arrow;
+			// Focus starts on the zero-adjust control so the user can begin turning the needle at
+			// once.
+			ActiveControl = this.numZeroAdj;
+		} //end form load
+		
+		/// <summary>
+		/// Stores the value typed for the dial gauges (0 to 10 and 13) when the field loses focus.
+		/// Text that cannot be converted becomes 0, and 0 passes every range check, so it is stored
+		/// without a message. The oxygen gauge has no range check.
+		/// </summary>
+		private void mxtValue_Leave(object sender, System.EventArgs e)
+		{
+			float Value;
+			try
+			{Value = Convert.ToSingle(mxtValue.MaskedTextProvider.ToString(true, true));}
+			catch
+			{Value = 0;}
+			if (this.Instrument == 0)
+			{
+				if (CheckOil(Value))
+				{
+					// The low hysteresis flag wins over the high one. Only when neither is set
+					// does the value go into the table slot for the current angle.
+					if (this.blnSaveHysLow == true)
+					{fclsMain.Oil180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.Oil180High = Value;}
+					else
+					{
+						this.m_Oil[OilDeg/10] = Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + mxtValue.Text + " not valid");
+					mxtValue.Text = "0";
+				}
+			}
+			else if (this.Instrument == 1)
+			{
+				if (CheckNoz(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.Noz180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.Noz180High = Value;}
+					else
+					{
+						this.m_Noz[NozDeg/10] = Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + mxtValue.Text + " not valid");
+					mxtValue.Text = "0";
+				}
+			}
+			else if (this.Instrument == 2)
+			{
+				if (CheckRpm(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.Rpm180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.Rpm180High = Value;}
+					else
+					{
+						this.m_Rpm[RpmDeg/10] = Value;
+					}
+				}
+				else
+				{
+					// An out-of-range RPM entry is reset to "0" with no message box, unlike the
+					// other gauges.
+					mxtValue.Text = "0";
+				}
+			}
+			else if (this.Instrument == 3)
+			{
+				if (CheckFtit(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.Ftit180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.Ftit180High = Value;}
+					else
+					{
+						this.m_Ftit[FtitDeg/10] = Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + mxtValue.Text + " not valid");
+					mxtValue.Text = "0";
+				}
+			}
+			else if (this.Instrument == 4)
+			{
+				if (CheckCompass(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.Compass180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.Compass180High = Value;}
+					else
+					{
+						this.m_Compass[CompassDeg/10] = Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + mxtValue.Text + " not valid");
+					mxtValue.Text = "0";
+				}
+			}
+			else if (this.Instrument == 5)
+			{
+				if (CheckFuelFWD(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.FuelFwd180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.FuelFwd180High = Value;}
+					else
+					{
+						this.m_FuelFwd[FuelFwdDeg/10] = Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + mxtValue.Text + " not valid");
+					mxtValue.Text = "0";
+				}
+			}
+			else if (this.Instrument == 6)
+			{
+				if (CheckFuelAFT(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.FuelAft180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.FuelAft180High = Value;}
+					else
+					{
+						this.m_FuelAft[FuelAftDeg/10] = Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + mxtValue.Text + " not valid");
+					mxtValue.Text = "0";
+				}
+			}						
+			else if (this.Instrument == 7)
+			{
+				if (CheckHydA(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.HydA180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.HydA180High = Value;}
+					else
+					{
+						this.m_HydA[HydADeg/10]= Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + mxtValue.Text + " not valid");
+					mxtValue.Text = "0";
+				}
+			}		
+			else if (this.Instrument == 8)
+			{
+				if (CheckHydB(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.HydB180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.HydB180High = Value;}
+					else
+					{
+						this.m_HydB[HydBDeg/10]= Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + mxtValue.Text + " not valid");
+					mxtValue.Text = "0";
+				}
+			}				
+			else if (this.Instrument == 9)
+			{
+				if (CheckEPU(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.Epu180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.Epu180High = Value;}
+					else
+					{
+						// For the EPU, the table slot is also left alone while either automatic
+						// hysteresis flag is set. The other gauges have no such check.
+						if (this.blnAutoHysHigh == false && this.blnAutoHysLow == false)
+						{
+							this.m_Epu[EpuDeg/10] = Value;
+						}
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + mxtValue.Text + " not valid");
+					mxtValue.Text = "0";
+				}
+			}
+			else if (this.Instrument == 10)
+			{
+				if (CheckCabAlt(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.CabAlt180Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.CabAlt180High = Value;}
+					else
+					{
+						this.m_CabAlt[CabAltDeg/10] = Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + mxtValue.Text + " not valid");
+					mxtValue.Text = "0";
+				}
+			}
+			else if (this.Instrument == 13)
+			{
+				if (this.blnSaveHysLow == true)
+				{fclsMain.Oxy180Low = Value;}
+				else if (this.blnSaveHysHigh == true)
+				{fclsMain.Oxy180High = Value;}
+				else
+				{
+					this.m_Oxy[OxyDeg/10] = Value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Stores the trim value typed for pitch (11) or roll (12). A blank field returns at once,
+		/// so leaving it empty changes nothing.
+		/// </summary>
+		private void txtValue_Leave(object sender, EventArgs e)
+		{
+			if (this.txtValue.Text == "") {return;}
+
+			float Value;
+			try
+			{Value = Convert.ToSingle(txtValue.Text);}
+			catch
+			{
+				// A conversion failure shows a message and falls back to 0. Because 0 is inside
+				// the ±3.5 trim range, that 0 is then stored without a second message.
+				MessageBox.Show("Value " + txtValue.Text + " not valid");
+				Value = 0;
+				txtValue.Text = Value.ToString();
+			}			
+			if (this.Instrument == 11) //PITCH
+			{
+				if (CheckPitch(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.Pitch90Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.Pitch90High = Value;}
+					else
+					{
+						// PitchDeg/10 selects the slot, so the default 90 deg writes slot 9 of the
+						// 19.
+						this.m_Pitch[PitchDeg/10] = Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + txtValue.Text + " not valid");
+					txtValue.Text = "0";
+				}
+			}
+			else if (this.Instrument == 12)
+			{
+				if (CheckRoll(Value))
+				{
+					if (this.blnSaveHysLow == true)
+					{fclsMain.Roll90Low = Value;}
+					else if (this.blnSaveHysHigh == true)
+					{fclsMain.Roll90High = Value;}
+					else
+					{
+						this.m_Roll[RollDeg/10] = Value;
+					}
+				}
+				else
+				{
+					MessageBox.Show("Value " + txtValue.Text + " not valid");
+					txtValue.Text = "0";
+				}
+			}
+		}
+
+		/// <summary>
+		/// Each Check method gives the accepted range for one gauge's entered value. Note where the
+		/// upper bound is exclusive and where it is inclusive: oil accepts 119.9 but not 120, while
+		/// compass accepts 360.
+		/// </summary>
+		private bool CheckOil(float Value)
+		{
+			if (Value >= 0 && Value < 120)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckNoz(float Value)
+		{
+			if (Value >= 0 && Value < 120)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckRpm(float Value)
+		{
+			// The RPM range goes up to, but not including, 130.
+			if (Value >= 0 && Value < 130)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckFtit(float Value)
+		{
+			// The FTIT range is exclusive at 1300, so 1299 is the largest whole value accepted.
+			if (Value >= 0 && Value < 1300)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckCompass(float Value)
+		{
+			// Compass includes 360 as well as 0, so both ends of the dial are accepted.
+			if (Value >= 0 && Value <= 360)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckFuelFWD(float Value)
+		{
+			// Both fuel and both hydraulic gauges share the inclusive limit of 4200, which the
+			// four-digit mask can hold.
+			if (Value >= 0 && Value <= 4200)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckFuelAFT(float Value)
+		{
+			if (Value >= 0 && Value <= 4200)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckHydA(float Value)
+		{
+			if (Value >= 0 && Value <= 4200)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckHydB(float Value)
+		{
+			if (Value >= 0 && Value <= 4200)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckEPU(float Value)
+		{
+			if (Value >= 0 && Value <= 110)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckCabAlt(float Value)
+		{
+			// The five-digit mask allows up to 99999, but only values up to and including 50000
+			// pass here.
+			if (Value >= 0 && Value <= 50000)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckPitch(float Value)
+		{
+			// Trim accepts values from -3.5 to 3.5, both ends inclusive. The float is compared
+			// with double constants, so -3.5 itself passes exactly.
+			if (Value >= -3.5 && Value <= 3.5)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private bool CheckRoll(float Value)
+		{
+			if (Value >= -3.5 && Value <= 3.5)
+			{
+				  return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		private void btnNext_Click(object sender, System.EventArgs e)
+		{
+			Next();
+		}
+
+		private void btnBack_Click(object sender, System.EventArgs e)
+		{
+			Back();
+		}
+
+		private void btnFinish_Click(object sender, EventArgs e)
+		{
+			Finish();
+		}
+
+		/// <summary>
+		/// Fires on every change of the zero-adjust control. It saves the offset into fclsMain and
+		/// redrives the gauge to 0 so the user can see where the needle now rests.
+		/// </summary>
+		private void numZeroAdj_ValueChanged(object sender, System.EventArgs e)
+		{
+			// Also fires when Load sets the stored value. This guard keeps that first assignment
+			// from writing back or moving the gauge.
+			if (!blnLoaded) {return;}
+
+			if (this.Instrument == 0) 
+			{
+				// Convert.ToInt16 rounds the decimal to the nearest whole number, with ties going
+				// to the even one: 2.5 gives 2 and 3.5 gives 4. A value outside the short range
+				// would throw an OverflowException.
+				fclsMain.OilAdj = Convert.ToInt16(numZeroAdj.Value);
+				// Passing 0 moves the needle to the zero position with the new offset applied, so
+				// the effect of each step is visible at once.
+				fclsMain.CalibrateOil(0);
+			}
+			else if (this.Instrument == 1)
+			{
+				fclsMain.NozAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateNoz(0);
+			}
+			else if (this.Instrument == 2)
+			{
+				fclsMain.RpmAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateRpm(0);
+			}
+			else if (this.Instrument == 3)
+			{
+				fclsMain.FtitAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateFtit(0);
+			}
+			else if (this.Instrument == 4)
+			{
+				fclsMain.CompassAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateCompass(0);
+			}
+			else if (this.Instrument == 5)
+			{
+				fclsMain.FuelFwdAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateFuelFwd(0);
+			}
+			else if (this.Instrument == 6)
+			{
+				fclsMain.FuelAftAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateFuelAft(0);
+			}
+			else if (this.Instrument == 7)
+			{
+				fclsMain.HydAAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateHydA(0);
+			}
+			else if (this.Instrument == 8)
+			{
+				fclsMain.HydBAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateHydB(0);
+			}
+			else if (this.Instrument == 9)
+			{
+				fclsMain.EpuAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateEpu(0);
+			}
+			else if (this.Instrument == 10)
+			{
+				fclsMain.CabAltAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateCabAlt(0);
+			}
+			else if (this.Instrument == 11)
+			{
+				fclsMain.PitchAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibratePitch(0);
+			}
+			else if (this.Instrument == 12)
+			{
+				fclsMain.RollAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateRoll(0);
+			}
+			else if (this.Instrument == 13)
+			{
+				fclsMain.OxyAdj = Convert.ToInt16(numZeroAdj.Value);
+				fclsMain.CalibrateOxy(0);
+			}
+		}
+	} //end class
+} //end namespace

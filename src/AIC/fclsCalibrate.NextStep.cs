@@ -89,7 +89,7 @@ namespace AIC
                         // The box is prefilled with the value already stored for this angle, so
                         // the user only edits it. The "000" format pads to the masked width, for
                         // example 45 becomes "045".
-                        mxtValue.Text = string.Format("{0:000}", m_Oil[Convert.ToInt32(OilDeg) / 10]).ToString();
+                        mxtValue.Text = string.Format("{0:000}", m_Oil[OilDeg / 10]).ToString();
                         // Drives the gauge needle to the new angle, so the user can read the dial
                         // and enter the matching value.
                         fclsMain.CalibrateOil(OilDeg);
@@ -98,7 +98,7 @@ namespace AIC
                         blnSaveHysHigh = false;
                         OilDeg += 10;
                         lblDeg.Text = OilDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000}", m_Oil[Convert.ToInt32(OilDeg) / 10]).ToString();
+                        mxtValue.Text = string.Format("{0:000}", m_Oil[OilDeg / 10]).ToString();
                         fclsMain.CalibrateOil(OilDeg);
                         btnNext.Location = new Point(8, 157);
                         btnNext.Text = "&Finish";
@@ -152,14 +152,14 @@ namespace AIC
                         lblDeg.Text = NozDeg.ToString() + " deg";
                         // The "000.0" format keeps one decimal, for example 7.5 becomes "007.5",
                         // to fit the masked box.
-                        mxtValue.Text = string.Format("{0:000.0}", m_Noz[Convert.ToInt32(NozDeg) / 10]).ToString();
+                        mxtValue.Text = string.Format("{0:000.0}", m_Noz[NozDeg / 10]).ToString();
                         fclsMain.CalibrateNoz(NozDeg);
                     } else if (NozDeg == Convert.ToDecimal("350")) {
                         blnSaveHysLow = false;
                         blnSaveHysHigh = false;
                         NozDeg += 10;
                         lblDeg.Text = NozDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000.0}", m_Noz[Convert.ToInt32(NozDeg) / 10]).ToString();
+                        mxtValue.Text = string.Format("{0:000.0}", m_Noz[NozDeg / 10]).ToString();
                         fclsMain.CalibrateNoz(NozDeg);
                         btnNext.Location = new Point(8, 157);
                         btnNext.Text = "&Finish";
@@ -211,14 +211,14 @@ namespace AIC
                         blnSaveHysHigh = false;
                         RpmDeg += 10;
                         lblDeg.Text = RpmDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000.0}", m_Rpm[Convert.ToInt32(RpmDeg) / 10]).ToString();
+                        mxtValue.Text = string.Format("{0:000.0}", m_Rpm[RpmDeg / 10]).ToString();
                         fclsMain.CalibrateRpm(RpmDeg);
                     } else if (RpmDeg == Convert.ToDecimal("350")) {
                         blnSaveHysLow = false;
                         blnSaveHysHigh = false;
                         RpmDeg += 10;
                         lblDeg.Text = RpmDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000.0}", m_Rpm[Convert.ToInt32(RpmDeg) / 10]).ToString();
+                        mxtValue.Text = string.Format("{0:000.0}", m_Rpm[RpmDeg / 10]).ToString();
                         fclsMain.CalibrateRpm(RpmDeg);
                         btnNext.Location = new Point(8, 157);
                         btnNext.Text = "&Finish";
@@ -272,14 +272,14 @@ namespace AIC
                         FtitDeg += 10;
                         lblDeg.Text = FtitDeg.ToString() + " deg";
                         // The "0000" format pads to four digits, for example 850 becomes "0850".
-                        mxtValue.Text = string.Format("{0:0000}", m_Ftit[Convert.ToInt32(FtitDeg) / 10]).ToString();
+                        mxtValue.Text = string.Format("{0:0000}", m_Ftit[FtitDeg / 10]).ToString();
                         fclsMain.CalibrateFtit(FtitDeg);
                     } else if (FtitDeg == Convert.ToDecimal("350")) {
                         blnSaveHysLow = false;
                         blnSaveHysHigh = false;
                         FtitDeg += 10;
                         lblDeg.Text = FtitDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:0000}", m_Ftit[Convert.ToInt32(FtitDeg) / 10]).ToString();
+                        mxtValue.Text = string.Format("{0:0000}", m_Ftit[FtitDeg / 10]).ToString();
                         fclsMain.CalibrateFtit(FtitDeg);
                         btnNext.Location = new Point(8, 157);
                         btnNext.Text = "&Finish";
@@ -329,14 +329,14 @@ namespace AIC
                         blnSaveHysHigh = false;
                         CompassDeg += 10;
                         lblDeg.Text = CompassDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000}", m_Compass[Convert.ToInt32(CompassDeg) / 10]).ToString();
+                        mxtValue.Text = string.Format("{0:000}", m_Compass[CompassDeg / 10]).ToString();
                         fclsMain.CalibrateCompass(CompassDeg);
                     } else if (CompassDeg == Convert.ToDecimal("350")) {
                         blnSaveHysLow = false;
                         blnSaveHysHigh = false;
                         CompassDeg += 10;
                         lblDeg.Text = CompassDeg.ToString() + " deg";
-                        mxtValue.Text = string.Format("{0:000}", m_Compass[Convert.ToInt32(CompassDeg) / 10]).ToString();
+                        mxtValue.Text = string.Format("{0:000}", m_Compass[CompassDeg / 10]).ToString();
                         fclsMain.CalibrateCompass(CompassDeg);
                         btnNext.Location = new Point(8, 157);
                         btnNext.Text = "&Finish";

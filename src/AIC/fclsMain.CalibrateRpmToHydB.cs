@@ -236,7 +236,7 @@ namespace AIC
 			// SendEngine runs.
 			arrEngine[2] = 0;
 			arrEngine[4] = 0;
-			arrEngine[6] = Convert.ToByte(e);
+			arrEngine[6] = e;
 			arrEngine[8] = 0;
 			
 			arrEngine[3] = Convert.ToByte(0);
@@ -549,7 +549,7 @@ namespace AIC
 			arrEngine[2] = 0;
 			arrEngine[4] = 0;
 			arrEngine[6] = 0;
-			arrEngine[8] = Convert.ToByte(E);
+			arrEngine[8] = E;
 			
 			arrEngine[3] = Convert.ToByte(0);
 			arrEngine[5] = Convert.ToByte(0);
@@ -857,7 +857,7 @@ namespace AIC
 			
 			// The compass uses its own pair of slots, 19 and 20, in arrRightAux, so it does not
 			// disturb the fuel or hydraulic slots.
-			arrRightAux[19] = Convert.ToByte(E);
+			arrRightAux[19] = E;
 			arrRightAux[20] = Convert.ToByte(myValue);
 			
 			SendRightAux();
@@ -904,8 +904,8 @@ namespace AIC
 			// fuel call therefore overwrites the other gauge's slots.
 			arrRightAux[2] = Convert.ToByte("0");
 			arrRightAux[3] = Convert.ToByte("1");
-			arrRightAux[4] = Convert.ToByte(E);
-			arrRightAux[5] = Convert.ToByte(R);
+			arrRightAux[4] = E;
+			arrRightAux[5] = R;
 			SendRightAux();
 		}
 		
@@ -941,8 +941,8 @@ namespace AIC
 			}
 			// The mirror of CalibrateFuelFwd. The aft gauge uses slots 2 and 3, and the forward
 			// pair is reset.
-			arrRightAux[2] = Convert.ToByte(E);
-			arrRightAux[3] = Convert.ToByte(R);
+			arrRightAux[2] = E;
+			arrRightAux[3] = R;
 			arrRightAux[4] = Convert.ToByte("0");
 			arrRightAux[5] = Convert.ToByte("1");
 			SendRightAux();
@@ -1242,7 +1242,7 @@ namespace AIC
 				}
 			}
 			
-			arrRightAux[11] = Convert.ToByte(E);
+			arrRightAux[11] = E;
 			arrRightAux[12] = Convert.ToByte(myValue);
 			SendRightAux();
 		}
@@ -1540,7 +1540,7 @@ namespace AIC
 				}
 			}
 			
-			arrRightAux[13] = Convert.ToByte(E);
+			arrRightAux[13] = E;
 			arrRightAux[14] = Convert.ToByte(myValue);
 			SendRightAux();
 		}

@@ -431,7 +431,7 @@ namespace AIC
 
             //Send Values to Hex Arrays.
             arrRightAux[19] = CompDial;
-            arrRightAux[20] = Convert.ToByte(CompGauge);
+            arrRightAux[20] = CompGauge;
         }
         //Fuel Full Left Values calculated 
         private void ArrayFuelFwd(float FwdFuel, bool Dampen)

@@ -27,7 +27,7 @@ namespace AIC
                 {
                     // The thousands digit is taken without a guard. Any count of 256000 or more
                     // makes Convert.ToByte throw an OverflowException.
-                    this.CMDS02_1 = Convert.ToByte((int) (num / 0x3e8));
+                    this.CMDS02_1 = Convert.ToByte(num / 0x3e8);
                     if (this.CMDS02_1 != 0)
                     {
                         num -= this.CMDS02_1 * 0x3e8;
@@ -38,7 +38,7 @@ namespace AIC
                     }
                     if (num >= 100)
                     {
-                        this.CMDS02_2 = Convert.ToByte((int) (num / 100));
+                        this.CMDS02_2 = Convert.ToByte(num / 100);
                     }
                     else
                     {
@@ -50,7 +50,7 @@ namespace AIC
                     }
                     if (num >= 10)
                     {
-                        this.CMDS02_3 = Convert.ToByte((int) (num / 10));
+                        this.CMDS02_3 = Convert.ToByte(num / 10);
                     }
                     else
                     {
@@ -62,7 +62,7 @@ namespace AIC
                     }
                     if (num >= 1)
                     {
-                        this.CMDS02_4 = Convert.ToByte((int) (num / 1));
+                        this.CMDS02_4 = Convert.ToByte(num / 1);
                     }
                     else
                     {
@@ -210,7 +210,7 @@ namespace AIC
                     // which turns it into blank, blank, 5, 7.
                     if (num >= 0x3e8)
                     {
-                        this.CH_1 = Convert.ToByte((int) (num / 0x3e8));
+                        this.CH_1 = Convert.ToByte(num / 0x3e8);
                     }
                     else
                     {
@@ -224,7 +224,7 @@ namespace AIC
                     }
                     if (num >= 100)
                     {
-                        this.CH_2 = Convert.ToByte((int) (num / 100));
+                        this.CH_2 = Convert.ToByte(num / 100);
                     }
                     else
                     {
@@ -236,7 +236,7 @@ namespace AIC
                     }
                     if (num >= 10)
                     {
-                        this.CH_3 = Convert.ToByte((int) (num / 10));
+                        this.CH_3 = Convert.ToByte(num / 10);
                     }
                     else
                     {
@@ -248,7 +248,7 @@ namespace AIC
                     }
                     if (num >= 1)
                     {
-                        this.CH_4 = Convert.ToByte((int) (num / 1));
+                        this.CH_4 = Convert.ToByte(num / 1);
                     }
                     else
                     {
@@ -355,7 +355,7 @@ namespace AIC
                 {
                     if (num >= 0x3e8)
                     {
-                        this.FL_1 = Convert.ToByte((int) (num / 0x3e8));
+                        this.FL_1 = Convert.ToByte(num / 0x3e8);
                     }
                     else
                     {
@@ -367,7 +367,7 @@ namespace AIC
                     }
                     if (num >= 100)
                     {
-                        this.FL_2 = Convert.ToByte((int) (num / 100));
+                        this.FL_2 = Convert.ToByte(num / 100);
                     }
                     else
                     {
@@ -379,7 +379,7 @@ namespace AIC
                     }
                     if (num >= 10)
                     {
-                        this.FL_3 = Convert.ToByte((int) (num / 10));
+                        this.FL_3 = Convert.ToByte(num / 10);
                     }
                     else
                     {
@@ -391,7 +391,7 @@ namespace AIC
                     }
                     if (num >= 1)
                     {
-                        this.FL_4 = Convert.ToByte((int) (num / 1));
+                        this.FL_4 = Convert.ToByte(num / 1);
                     }
                     else
                     {
@@ -494,7 +494,7 @@ namespace AIC
                 {
                     // Channels of 100 or more give a tens value of 10 or more. That value is
                     // stored as it is, and Digit receives it.
-                    this.CHL_1 = Convert.ToByte((int) (number / 10));
+                    this.CHL_1 = Convert.ToByte(number / 10);
                     if (this.CHL_1 != 0)
                     {
                         number -= this.CHL_1 * 10;
@@ -661,7 +661,7 @@ namespace AIC
                     num10 = AIC.fclsMain.Digit(this.UHF_2);
                     // Adding 0x80 sets the high bit on the third digit's display code. This is the
                     // only place where that flag is added.
-                    num11 = Convert.ToByte((int) (AIC.fclsMain.Digit(this.UHF_3) + 0x80));
+                    num11 = Convert.ToByte(AIC.fclsMain.Digit(this.UHF_3) + 0x80);
                     num12 = AIC.fclsMain.Digit(this.UHF_4);
                     num13 = AIC.fclsMain.Digit(this.UHF_5);
                     num14 = AIC.fclsMain.Digit(this.UHF_6);
@@ -745,14 +745,14 @@ namespace AIC
                     {
                         // No places are blanked in this method, so 42 shows as 0, 0, 4, 2 in IFF
                         // mode and 0, 4, 2 in TACAN mode.
-                        this.TCN_1 = Convert.ToByte((int) (num / 0x3e8));
+                        this.TCN_1 = Convert.ToByte(num / 0x3e8);
                         if (this.TCN_1 != 0)
                         {
                             num -= this.TCN_1 * 0x3e8;
                         }
                         if (num >= 100)
                         {
-                            this.TCN_2 = Convert.ToByte((int) (num / 100));
+                            this.TCN_2 = Convert.ToByte(num / 100);
                         }
                         else
                         {
@@ -764,7 +764,7 @@ namespace AIC
                         }
                         if (num >= 10)
                         {
-                            this.TCN_3 = Convert.ToByte((int) (num / 10));
+                            this.TCN_3 = Convert.ToByte(num / 10);
                         }
                         else
                         {
@@ -776,7 +776,7 @@ namespace AIC
                         }
                         if (num >= 1)
                         {
-                            this.TCN_4 = Convert.ToByte((int) (num / 1));
+                            this.TCN_4 = Convert.ToByte(num / 1);
                         }
                         else
                         {
@@ -788,14 +788,14 @@ namespace AIC
                     {
                         // TACAN channels use three digits. A channel of 1000 or more gives a first
                         // digit of 10 or more.
-                        this.TCN_1 = Convert.ToByte((int) (num / 100));
+                        this.TCN_1 = Convert.ToByte(num / 100);
                         if (this.TCN_1 != 0)
                         {
                             num -= this.TCN_1 * 100;
                         }
                         if (num >= 10)
                         {
-                            this.TCN_2 = Convert.ToByte((int) (num / 10));
+                            this.TCN_2 = Convert.ToByte(num / 10);
                         }
                         else
                         {
@@ -807,7 +807,7 @@ namespace AIC
                         }
                         if (num >= 1)
                         {
-                            this.TCN_3 = Convert.ToByte((int) (num / 1));
+                            this.TCN_3 = Convert.ToByte(num / 1);
                         }
                         else
                         {
@@ -870,14 +870,14 @@ namespace AIC
                 // A negative value blanks all four places. Otherwise 1200 gives 1, 2, 0, 0.
                 if (num >= 0)
                 {
-                    this.TCN_1 = Convert.ToByte((int) (num / 0x3e8));
+                    this.TCN_1 = Convert.ToByte(num / 0x3e8);
                     if (this.TCN_1 != 0)
                     {
                         num -= this.TCN_1 * 0x3e8;
                     }
                     if (num >= 100)
                     {
-                        this.TCN_2 = Convert.ToByte((int) (num / 100));
+                        this.TCN_2 = Convert.ToByte(num / 100);
                     }
                     else
                     {
@@ -889,7 +889,7 @@ namespace AIC
                     }
                     if (num >= 10)
                     {
-                        this.TCN_3 = Convert.ToByte((int) (num / 10));
+                        this.TCN_3 = Convert.ToByte(num / 10);
                     }
                     else
                     {
@@ -901,7 +901,7 @@ namespace AIC
                     }
                     if (num >= 1)
                     {
-                        this.TCN_4 = Convert.ToByte((int) (num / 1));
+                        this.TCN_4 = Convert.ToByte(num / 1);
                     }
                     else
                     {
@@ -1040,10 +1040,10 @@ namespace AIC
             {
                 num = 1;
                 d = (decimal) (AIC.fclsMain.Byte70 - AIC.fclsMain.Byte60);
-                num4 = (decimal) 10M;
+                num4 = 10M;
                 // Linear interpolation between the two table points. With Byte60 = 150 and Byte70
                 // = 170, a value of 155 gives 0.5 × 20 + 150 = 160.
-                num2 = (decimal) ((((Value - 150M) / num4) * d) + AIC.fclsMain.Byte60);
+                num2 = (((Value - 150M) / num4) * d) + AIC.fclsMain.Byte60;
             }
             else if (Value == 160M)
             {
@@ -1054,8 +1054,8 @@ namespace AIC
             {
                 num = 1;
                 d = (decimal) (AIC.fclsMain.Byte80 - AIC.fclsMain.Byte70);
-                num4 = (decimal) 10M;
-                num2 = (decimal) ((((Value - 160M) / num4) * d) + AIC.fclsMain.Byte70);
+                num4 = 10M;
+                num2 = (((Value - 160M) / num4) * d) + AIC.fclsMain.Byte70;
             }
             else if (Value == 170M)
             {
@@ -1066,8 +1066,8 @@ namespace AIC
             {
                 num = 1;
                 d = (decimal) (0xff - AIC.fclsMain.Byte80);
-                num4 = (decimal) 10M;
-                num2 = (decimal) ((((Value - 170M) / num4) * d) + AIC.fclsMain.Byte80);
+                num4 = 10M;
+                num2 = (((Value - 170M) / num4) * d) + AIC.fclsMain.Byte80;
             }
             else if (Value == 180M)
             {
@@ -1078,7 +1078,7 @@ namespace AIC
             {
                 num = 2;
                 d = (decimal) AIC.fclsMain.Byte10;
-                num4 = (decimal) 10M;
+                num4 = 10M;
                 // Values between 180 and 190 start from 0 in quadrant 2, not from 255 in quadrant
                 // 1, because the end of one quadrant is the start of the next.
                 num2 = ((Value - 180M) / num4) * d;
@@ -1092,8 +1092,8 @@ namespace AIC
             {
                 num = 2;
                 d = (decimal) (AIC.fclsMain.Byte20 - AIC.fclsMain.Byte10);
-                num4 = (decimal) 10M;
-                num2 = (decimal) ((((Value - 190M) / num4) * d) + AIC.fclsMain.Byte10);
+                num4 = 10M;
+                num2 = (((Value - 190M) / num4) * d) + AIC.fclsMain.Byte10;
             }
             else if (Value == 200M)
             {
@@ -1222,9 +1222,9 @@ namespace AIC
             // Convert.ToByte rounds an interpolated decimal to the nearest whole number, sending
             // ties to the even number.
             AIC.fclsMain.arrEngine[3] = Convert.ToByte(num2);
-            AIC.fclsMain.arrEngine[5] = Convert.ToByte((int) 0);
-            AIC.fclsMain.arrEngine[7] = Convert.ToByte((int) 0);
-            AIC.fclsMain.arrEngine[9] = Convert.ToByte((int) 0);
+            AIC.fclsMain.arrEngine[5] = Convert.ToByte(0);
+            AIC.fclsMain.arrEngine[7] = Convert.ToByte(0);
+            AIC.fclsMain.arrEngine[9] = Convert.ToByte(0);
             SendEngine();
         }
 
@@ -1324,10 +1324,10 @@ namespace AIC
             {
                 num = 1;
                 d = (decimal) (AIC.fclsMain.Byte70 - AIC.fclsMain.Byte60);
-                num4 = (decimal) 10M;
+                num4 = 10M;
                 // This interpolates within the range from 150 to 160. With Byte60 = 150 and Byte70
                 // = 170, a value of 152 gives 154.
-                num2 = (decimal) ((((Value - 150M) / num4) * d) + AIC.fclsMain.Byte60);
+                num2 = (((Value - 150M) / num4) * d) + AIC.fclsMain.Byte60;
             }
             else if (Value == 160M)
             {
@@ -1338,8 +1338,8 @@ namespace AIC
             {
                 num = 1;
                 d = (decimal) (AIC.fclsMain.Byte80 - AIC.fclsMain.Byte70);
-                num4 = (decimal) 10M;
-                num2 = (decimal) ((((Value - 160M) / num4) * d) + AIC.fclsMain.Byte70);
+                num4 = 10M;
+                num2 = (((Value - 160M) / num4) * d) + AIC.fclsMain.Byte70;
             }
             else if (Value == 170M)
             {
@@ -1350,8 +1350,8 @@ namespace AIC
             {
                 num = 1;
                 d = (decimal) (0xff - AIC.fclsMain.Byte80);
-                num4 = (decimal) 10M;
-                num2 = (decimal) ((((Value - 170M) / num4) * d) + AIC.fclsMain.Byte80);
+                num4 = 10M;
+                num2 = (((Value - 170M) / num4) * d) + AIC.fclsMain.Byte80;
             }
             else if (Value == 180M)
             {
@@ -1362,7 +1362,7 @@ namespace AIC
             {
                 num = 2;
                 d = (decimal) AIC.fclsMain.Byte10;
-                num4 = (decimal) 10M;
+                num4 = 10M;
                 num2 = ((Value - 180M) / num4) * d;
             }
             else if (Value == 190M)
@@ -1374,8 +1374,8 @@ namespace AIC
             {
                 num = 2;
                 d = (decimal) (AIC.fclsMain.Byte20 - AIC.fclsMain.Byte10);
-                num4 = (decimal) 10M;
-                num2 = (decimal) ((((Value - 190M) / num4) * d) + AIC.fclsMain.Byte10);
+                num4 = 10M;
+                num2 = (((Value - 190M) / num4) * d) + AIC.fclsMain.Byte10;
             }
             else if (Value == 200M)
             {
@@ -1498,10 +1498,10 @@ namespace AIC
             AIC.fclsMain.arrEngine[4] = num;
             AIC.fclsMain.arrEngine[6] = 0;
             AIC.fclsMain.arrEngine[8] = 0;
-            AIC.fclsMain.arrEngine[3] = Convert.ToByte((int) 0);
+            AIC.fclsMain.arrEngine[3] = Convert.ToByte(0);
             AIC.fclsMain.arrEngine[5] = Convert.ToByte(num2);
-            AIC.fclsMain.arrEngine[7] = Convert.ToByte((int) 0);
-            AIC.fclsMain.arrEngine[9] = Convert.ToByte((int) 0);
+            AIC.fclsMain.arrEngine[7] = Convert.ToByte(0);
+            AIC.fclsMain.arrEngine[9] = Convert.ToByte(0);
             SendEngine();
         }
     }

@@ -344,7 +344,7 @@ namespace AIC
 
 			// EPU output occupies slots 15 (turn) and 16 (fine position) of arrRightAux.
 			arrRightAux[15] = ePos;
-			arrRightAux[16] = Convert.ToByte(xPos);
+			arrRightAux[16] = xPos;
 		}
 
 		private void ArrayCabAlt (float CabAlt) {
@@ -668,7 +668,7 @@ namespace AIC
 			// Cabin altitude output occupies slots 17 (turn) and 18 (fine position) of
 			// arrRightAux.
 			arrRightAux[17] = ePos;
-			arrRightAux[18] = Convert.ToByte(xPos);
+			arrRightAux[18] = xPos;
 		}
 		#endregion
 

@@ -333,7 +333,7 @@ namespace AIC
 					{
 						// If two lights share a name, the last match wins, because the inner loop
 						// does not stop at the first hit.
-						arrLightsLeft[count] = (byte)w;
+						arrLightsLeft[count] = w;
 					}
 				}
 			}

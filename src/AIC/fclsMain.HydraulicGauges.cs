@@ -446,8 +446,8 @@ namespace AIC
 
             // The page byte and the value byte go into fixed adjacent slots of the shared output
             // buffer. The gauge reads them as one two-byte command.
-            arrRightAux[11] = (byte)(iByteArray); //Array location for 'array' value
-            arrRightAux[12] = Convert.ToByte(iByteValue); //Array location for 'value' value
+            arrRightAux[11] = iByteArray; //Array location for 'array' value
+            arrRightAux[12] = iByteValue; //Array location for 'value' value
         }
 
         /// <summary>
@@ -863,8 +863,8 @@ namespace AIC
             {
                 iByteValue = 0;
             }
-            arrRightAux[13] = (byte)(iByteArray);
-            arrRightAux[14] = Convert.ToByte(iByteValue);
+            arrRightAux[13] = iByteArray;
+            arrRightAux[14] = iByteValue;
         }
     }
 }

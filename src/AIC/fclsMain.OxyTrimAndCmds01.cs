@@ -120,7 +120,7 @@ namespace AIC
         // Oxy=0.4, the fine value is 0.4/1*25 = 10. Equal neighbouring breakpoints would divide by
         // zero here.
         OutValue = ((((Oxy - arrOxy[0])
-                      / (float)ValueSpread) * ByteSpread) + 0.0F);
+                      / ValueSpread) * ByteSpread) + 0.0F);
       }
       else if (((Oxy > arrOxy[1])
                 && (Oxy <= arrOxy[2])))
@@ -129,7 +129,7 @@ namespace AIC
         ByteSpread = (Byte20 - Byte10);
         ValueSpread = (arrOxy[2] - arrOxy[1]);
         OutValue = ((((Oxy - arrOxy[1])
-                      / (float)ValueSpread) * ByteSpread) + Byte10);
+                      / ValueSpread) * ByteSpread) + Byte10);
       }
       else if (((Oxy > arrOxy[2])
                 && (Oxy <= arrOxy[3])))
@@ -138,7 +138,7 @@ namespace AIC
         ByteSpread = (Byte30 - Byte20);
         ValueSpread = (arrOxy[3] - arrOxy[2]);
         OutValue = ((((Oxy - arrOxy[2])
-                      / (float)ValueSpread) * ByteSpread) + Byte20);
+                      / ValueSpread) * ByteSpread) + Byte20);
       }
       else if (((Oxy > arrOxy[3])
                 && (Oxy <= arrOxy[4])))
@@ -147,7 +147,7 @@ namespace AIC
         ByteSpread = (Byte40 - Byte30);
         ValueSpread = (arrOxy[4] - arrOxy[3]);
         OutValue = ((((Oxy - arrOxy[3])
-                      / (float)ValueSpread) * ByteSpread) + Byte30);
+                      / ValueSpread) * ByteSpread) + Byte30);
       }
       else if (((Oxy > arrOxy[4])
                 && (Oxy <= arrOxy[5])))
@@ -156,7 +156,7 @@ namespace AIC
         ByteSpread = (Byte50 - Byte40);
         ValueSpread = (arrOxy[5] - arrOxy[4]);
         OutValue = ((((Oxy - arrOxy[4])
-                      / (float)ValueSpread) * ByteSpread) + Byte40);
+                      / ValueSpread) * ByteSpread) + Byte40);
       }
       else if (((Oxy > arrOxy[5])
                 && (Oxy <= arrOxy[6])))
@@ -165,7 +165,7 @@ namespace AIC
         ByteSpread = (Byte60 - Byte50);
         ValueSpread = (arrOxy[6] - arrOxy[5]);
         OutValue = ((((Oxy - arrOxy[5])
-                      / (float)ValueSpread) * ByteSpread) + Byte50);
+                      / ValueSpread) * ByteSpread) + Byte50);
       }
       else if (((Oxy > arrOxy[6])
                 && (Oxy <= arrOxy[7])))
@@ -174,7 +174,7 @@ namespace AIC
         ByteSpread = (Byte70 - Byte60);
         ValueSpread = (arrOxy[7] - arrOxy[6]);
         OutValue = ((((Oxy - arrOxy[6])
-                      / (float)ValueSpread) * ByteSpread) + Byte60);
+                      / ValueSpread) * ByteSpread) + Byte60);
       }
       else if (((Oxy > arrOxy[7])
                 && (Oxy <= arrOxy[8])))
@@ -183,7 +183,7 @@ namespace AIC
         ByteSpread = (Byte80 - Byte70);
         ValueSpread = (arrOxy[8] - arrOxy[7]);
         OutValue = ((((Oxy - arrOxy[7])
-                      / (float)ValueSpread) * ByteSpread) + Byte70);
+                      / ValueSpread) * ByteSpread) + Byte70);
       }
       else if (((Oxy > arrOxy[8])
                 && (Oxy <= arrOxy[9])))
@@ -194,7 +194,7 @@ namespace AIC
         ByteSpread = (255 - Byte80);
         ValueSpread = (arrOxy[9] - arrOxy[8]);
         OutValue = ((((Oxy - arrOxy[8])
-                      / (float)ValueSpread) * ByteSpread) + Byte80);
+                      / ValueSpread) * ByteSpread) + Byte80);
       }
       else if (((Oxy > arrOxy[9])
                 && (Oxy <= arrOxy[10])))
@@ -205,7 +205,7 @@ namespace AIC
         ByteSpread = Byte10;
         ValueSpread = (arrOxy[10] - arrOxy[9]);
         OutValue = (((Oxy - arrOxy[9])
-                               / (float)ValueSpread) * ByteSpread);
+                               / ValueSpread) * ByteSpread);
       }
       else if (((Oxy > arrOxy[10])
                 && (Oxy <= arrOxy[11])))
@@ -214,7 +214,7 @@ namespace AIC
         ByteSpread = (Byte20 - Byte10);
         ValueSpread = (arrOxy[11] - arrOxy[10]);
         OutValue = ((((Oxy - arrOxy[10])
-                      / (float)ValueSpread) * ByteSpread) + Byte10);
+                      / ValueSpread) * ByteSpread) + Byte10);
       }
       else if (((Oxy > arrOxy[11])
                 && (Oxy <= arrOxy[12])))
@@ -223,7 +223,7 @@ namespace AIC
         ByteSpread = (Byte30 - Byte20);
         ValueSpread = (arrOxy[12] - arrOxy[11]);
         OutValue = ((((Oxy - arrOxy[11])
-                      / (float)ValueSpread) * ByteSpread) + Byte20);
+                      / ValueSpread) * ByteSpread) + Byte20);
       }
       else if (((Oxy > arrOxy[12])
                 && (Oxy <= arrOxy[13])))
@@ -232,7 +232,7 @@ namespace AIC
         ByteSpread = (Byte40 - Byte30);
         ValueSpread = (arrOxy[13] - arrOxy[12]);
         OutValue = ((((Oxy - arrOxy[12])
-                      / (float)ValueSpread) * ByteSpread) + Byte30);
+                      / ValueSpread) * ByteSpread) + Byte30);
       }
       else if (((Oxy > arrOxy[13])
                 && (Oxy <= arrOxy[14])))
@@ -241,7 +241,7 @@ namespace AIC
         ByteSpread = (Byte50 - Byte40);
         ValueSpread = (arrOxy[14] - arrOxy[13]);
         OutValue = ((((Oxy - arrOxy[13])
-                      / (float)ValueSpread) * ByteSpread) + Byte40);
+                      / ValueSpread) * ByteSpread) + Byte40);
       }
       else if (((Oxy > arrOxy[14])
                 && (Oxy <= arrOxy[15])))
@@ -250,7 +250,7 @@ namespace AIC
         ByteSpread = (Byte60 - Byte50);
         ValueSpread = (arrOxy[15] - arrOxy[14]);
         OutValue = ((((Oxy - arrOxy[14])
-                      / (float)ValueSpread) * ByteSpread) + Byte50);
+                      / ValueSpread) * ByteSpread) + Byte50);
       }
       else if (((Oxy > arrOxy[15])
                 && (Oxy <= arrOxy[16])))
@@ -259,7 +259,7 @@ namespace AIC
         ByteSpread = (Byte70 - Byte60);
         ValueSpread = (arrOxy[16] - arrOxy[15]);
         OutValue = ((((Oxy - arrOxy[15])
-                      / (float)ValueSpread) * ByteSpread) + Byte60);
+                      / ValueSpread) * ByteSpread) + Byte60);
       }
       else if (((Oxy > arrOxy[16])
                 && (Oxy <= arrOxy[17])))
@@ -268,7 +268,7 @@ namespace AIC
         ByteSpread = (Byte80 - Byte70);
         ValueSpread = (arrOxy[17] - arrOxy[16]);
         OutValue = ((((Oxy - arrOxy[16])
-                      / (float)ValueSpread) * ByteSpread) + Byte70);
+                      / ValueSpread) * ByteSpread) + Byte70);
       }
       else if (((Oxy > arrOxy[17])
                 && (Oxy <= arrOxy[18])))
@@ -277,7 +277,7 @@ namespace AIC
         ByteSpread = (255 - Byte80);
         ValueSpread = (arrOxy[18] - arrOxy[17]);
         OutValue = ((((Oxy - arrOxy[17])
-                      / (float)ValueSpread) * ByteSpread) + Byte80);
+                      / ValueSpread) * ByteSpread) + Byte80);
       }
       else if (((Oxy > arrOxy[18])
                 && (Oxy <= arrOxy[19])))
@@ -286,7 +286,7 @@ namespace AIC
         ByteSpread = Byte10;
         ValueSpread = (arrOxy[19] - arrOxy[18]);
         OutValue = (((Oxy - arrOxy[18])
-                               / (float)ValueSpread) * ByteSpread);
+                               / ValueSpread) * ByteSpread);
       }
       else if (((Oxy > arrOxy[19])
                 && (Oxy <= arrOxy[20])))
@@ -295,7 +295,7 @@ namespace AIC
         ByteSpread = (Byte20 - Byte10);
         ValueSpread = (arrOxy[20] - arrOxy[19]);
         OutValue = ((((Oxy - arrOxy[19])
-                      / (float)ValueSpread) * ByteSpread) + Byte10);
+                      / ValueSpread) * ByteSpread) + Byte10);
       }
       else if (((Oxy > arrOxy[20])
                 && (Oxy <= arrOxy[21])))
@@ -304,7 +304,7 @@ namespace AIC
         ByteSpread = (Byte30 - Byte20);
         ValueSpread = (arrOxy[21] - arrOxy[20]);
         OutValue = ((((Oxy - arrOxy[20])
-                      / (float)ValueSpread) * ByteSpread) + Byte20);
+                      / ValueSpread) * ByteSpread) + Byte20);
       }
       else if (((Oxy > arrOxy[21])
                 && (Oxy <= arrOxy[22])))
@@ -313,7 +313,7 @@ namespace AIC
         ByteSpread = (Byte40 - Byte30);
         ValueSpread = (arrOxy[22] - arrOxy[21]);
         OutValue = ((((Oxy - arrOxy[21])
-                      / (float)ValueSpread) * ByteSpread) + Byte30);
+                      / ValueSpread) * ByteSpread) + Byte30);
       }
       else if (((Oxy > arrOxy[22])
                 && (Oxy <= arrOxy[23])))
@@ -322,7 +322,7 @@ namespace AIC
         ByteSpread = (Byte50 - Byte40);
         ValueSpread = (arrOxy[23] - arrOxy[22]);
         OutValue = ((((Oxy - arrOxy[22])
-                      / (float)ValueSpread) * ByteSpread) + Byte40);
+                      / ValueSpread) * ByteSpread) + Byte40);
       }
       else if (((Oxy > arrOxy[23])
                 && (Oxy <= arrOxy[24])))
@@ -331,7 +331,7 @@ namespace AIC
         ByteSpread = (Byte60 - Byte50);
         ValueSpread = (arrOxy[24] - arrOxy[23]);
         OutValue = ((((Oxy - arrOxy[23])
-                      / (float)ValueSpread) * ByteSpread) + Byte50);
+                      / ValueSpread) * ByteSpread) + Byte50);
       }
       else if (((Oxy > arrOxy[24])
                 && (Oxy <= arrOxy[25])))
@@ -340,7 +340,7 @@ namespace AIC
         ByteSpread = (Byte70 - Byte60);
         ValueSpread = (arrOxy[25] - arrOxy[24]);
         OutValue = ((((Oxy - arrOxy[24])
-                      / (float)ValueSpread) * ByteSpread) + Byte60);
+                      / ValueSpread) * ByteSpread) + Byte60);
       }
       else if (((Oxy > arrOxy[25])
                 && (Oxy <= arrOxy[26])))
@@ -349,7 +349,7 @@ namespace AIC
         ByteSpread = (Byte80 - Byte70);
         ValueSpread = (arrOxy[26] - arrOxy[25]);
         OutValue = ((((Oxy - arrOxy[25])
-                      / (float)ValueSpread) * ByteSpread) + Byte70);
+                      / ValueSpread) * ByteSpread) + Byte70);
       }
       else if (((Oxy > arrOxy[26])
                 && (Oxy <= arrOxy[27])))
@@ -358,7 +358,7 @@ namespace AIC
         ByteSpread = (255 - Byte80);
         ValueSpread = (arrOxy[27] - arrOxy[26]);
         OutValue = ((((Oxy - arrOxy[26])
-                      / (float)ValueSpread) * ByteSpread) + Byte80);
+                      / ValueSpread) * ByteSpread) + Byte80);
       }
       else if (((Oxy > arrOxy[27])
                 && (Oxy <= arrOxy[28])))
@@ -367,7 +367,7 @@ namespace AIC
         ByteSpread = Byte10;
         ValueSpread = (arrOxy[28] - arrOxy[27]);
         OutValue = (((Oxy - arrOxy[27])
-                               / (float)ValueSpread) * ByteSpread);
+                               / ValueSpread) * ByteSpread);
       }
       else if (((Oxy > arrOxy[28])
                 && (Oxy <= arrOxy[29])))
@@ -376,7 +376,7 @@ namespace AIC
         ByteSpread = (Byte20 - Byte10);
         ValueSpread = (arrOxy[29] - arrOxy[28]);
         OutValue = ((((Oxy - arrOxy[28])
-                      / (float)ValueSpread) * ByteSpread) + Byte10);
+                      / ValueSpread) * ByteSpread) + Byte10);
       }
       else if (((Oxy > arrOxy[29])
                 && (Oxy <= arrOxy[30])))
@@ -385,7 +385,7 @@ namespace AIC
         ByteSpread = (Byte30 - Byte20);
         ValueSpread = (arrOxy[30] - arrOxy[29]);
         OutValue = ((((Oxy - arrOxy[29])
-                      / (float)ValueSpread) * ByteSpread) + Byte20);
+                      / ValueSpread) * ByteSpread) + Byte20);
       }
       else if (((Oxy > arrOxy[30])
                 && (Oxy <= arrOxy[31])))
@@ -394,7 +394,7 @@ namespace AIC
         ByteSpread = (Byte40 - Byte30);
         ValueSpread = (arrOxy[31] - arrOxy[30]);
         OutValue = ((((Oxy - arrOxy[30])
-                      / (float)ValueSpread) * ByteSpread) + Byte30);
+                      / ValueSpread) * ByteSpread) + Byte30);
       }
       else if (((Oxy > arrOxy[31])
                 && (Oxy <= arrOxy[32])))
@@ -403,7 +403,7 @@ namespace AIC
         ByteSpread = (Byte50 - Byte40);
         ValueSpread = (arrOxy[32] - arrOxy[31]);
         OutValue = ((((Oxy - arrOxy[31])
-                      / (float)ValueSpread) * ByteSpread) + Byte40);
+                      / ValueSpread) * ByteSpread) + Byte40);
       }
       else if (((Oxy > arrOxy[32])
                 && (Oxy <= arrOxy[33])))
@@ -412,7 +412,7 @@ namespace AIC
         ByteSpread = (Byte60 - Byte50);
         ValueSpread = (arrOxy[33] - arrOxy[32]);
         OutValue = ((((Oxy - arrOxy[32])
-                      / (float)ValueSpread) * ByteSpread) + Byte50);
+                      / ValueSpread) * ByteSpread) + Byte50);
       }
       else if (((Oxy > arrOxy[33])
                 && (Oxy <= arrOxy[34])))
@@ -421,7 +421,7 @@ namespace AIC
         ByteSpread = (Byte70 - Byte60);
         ValueSpread = (arrOxy[34] - arrOxy[33]);
         OutValue = ((((Oxy - arrOxy[33])
-                      / (float)ValueSpread) * ByteSpread) + Byte60);
+                      / ValueSpread) * ByteSpread) + Byte60);
       }
       else if (((Oxy > arrOxy[34])
                 && (Oxy <= arrOxy[35])))
@@ -430,7 +430,7 @@ namespace AIC
         ByteSpread = (Byte80 - Byte70);
         ValueSpread = (arrOxy[35] - arrOxy[34]);
         OutValue = ((((Oxy - arrOxy[34])
-                      / (float)ValueSpread) * ByteSpread) + Byte70);
+                      / ValueSpread) * ByteSpread) + Byte70);
       }
       else if (((Oxy > arrOxy[35])
                 && (Oxy <= arrOxy[36])))
@@ -439,7 +439,7 @@ namespace AIC
         ByteSpread = (255 - Byte80);
         ValueSpread = (arrOxy[36] - arrOxy[35]);
         OutValue = ((((Oxy - arrOxy[35])
-                      / (float)ValueSpread) * ByteSpread) + Byte80);
+                      / ValueSpread) * ByteSpread) + Byte80);
       }
 
 
@@ -477,7 +477,7 @@ namespace AIC
 
       // OxyAdj is a calibration offset in fine units. It can push the value outside 0 to 255, and
       // the wrap below handles that case.
-      OutValue = (float)(OutValue + OxyAdj);
+      OutValue = OutValue + OxyAdj;
       // A negative fine value borrows from the coarse byte. For example, -5 becomes 250 and coarse
       // 1 becomes 0, while coarse 0 wraps around to 3, so coarse always stays within 0 to 3.
       if ((OutValue < 0))
@@ -526,7 +526,7 @@ namespace AIC
 
 
       arrRightAux[21] = arrByteCoordX;
-      arrRightAux[22] = Convert.ToByte(arrByteCoordY);
+      arrRightAux[22] = arrByteCoordY;
     }
 
     /// <summary>
@@ -563,7 +563,7 @@ namespace AIC
         ByteSpread = Byte10;
         ValueSpread = (arrPitch[1] - arrPitch[0]);
         OutValue = (((Pitch - arrPitch[0])
-                               / (float)ValueSpread) * ByteSpread);
+                               / ValueSpread) * ByteSpread);
       }
       else if (((Pitch > arrPitch[1])
                 && (Pitch <= arrPitch[2])))
@@ -572,7 +572,7 @@ namespace AIC
         ByteSpread = (Byte20 - Byte10);
         ValueSpread = (arrPitch[2] - arrPitch[1]);
         OutValue = ((((Pitch - arrPitch[1])
-                      / (float)ValueSpread) * ByteSpread) + Byte10);
+                      / ValueSpread) * ByteSpread) + Byte10);
       }
       else if (((Pitch > arrPitch[2])
                 && (Pitch <= arrPitch[3])))
@@ -581,7 +581,7 @@ namespace AIC
         ByteSpread = (Byte30 - Byte20);
         ValueSpread = (arrPitch[3] - arrPitch[2]);
         OutValue = ((((Pitch - arrPitch[2])
-                      / (float)ValueSpread) * ByteSpread) + Byte20);
+                      / ValueSpread) * ByteSpread) + Byte20);
       }
       else if (((Pitch > arrPitch[3])
                 && (Pitch <= arrPitch[4])))
@@ -590,7 +590,7 @@ namespace AIC
         ByteSpread = (Byte40 - Byte30);
         ValueSpread = (arrPitch[4] - arrPitch[3]);
         OutValue = ((((Pitch - arrPitch[3])
-                      / (float)ValueSpread) * ByteSpread) + Byte30);
+                      / ValueSpread) * ByteSpread) + Byte30);
       }
       else if (((Pitch > arrPitch[4])
                 && (Pitch <= arrPitch[5])))
@@ -599,7 +599,7 @@ namespace AIC
         ByteSpread = (Byte50 - Byte40);
         ValueSpread = (arrPitch[5] - arrPitch[4]);
         OutValue = ((((Pitch - arrPitch[4])
-                      / (float)ValueSpread) * ByteSpread) + Byte40);
+                      / ValueSpread) * ByteSpread) + Byte40);
       }
       else if (((Pitch > arrPitch[5])
                 && (Pitch <= arrPitch[6])))
@@ -608,7 +608,7 @@ namespace AIC
         ByteSpread = (Byte60 - Byte50);
         ValueSpread = (arrPitch[6] - arrPitch[5]);
         OutValue = ((((Pitch - arrPitch[5])
-                      / (float)ValueSpread) * ByteSpread) + Byte50);
+                      / ValueSpread) * ByteSpread) + Byte50);
       }
       else if (((Pitch > arrPitch[6])
                 && (Pitch <= arrPitch[7])))
@@ -617,7 +617,7 @@ namespace AIC
         ByteSpread = (Byte70 - Byte60);
         ValueSpread = (arrPitch[7] - arrPitch[6]);
         OutValue = ((((Pitch - arrPitch[6])
-                      / (float)ValueSpread) * ByteSpread) + Byte60);
+                      / ValueSpread) * ByteSpread) + Byte60);
       }
       else if (((Pitch > arrPitch[7])
                 && (Pitch <= arrPitch[8])))
@@ -626,7 +626,7 @@ namespace AIC
         ByteSpread = (Byte80 - Byte70);
         ValueSpread = (arrPitch[8] - arrPitch[7]);
         OutValue = ((((Pitch - arrPitch[7])
-                      / (float)ValueSpread) * ByteSpread) + Byte70);
+                      / ValueSpread) * ByteSpread) + Byte70);
       }
       else if (((Pitch > arrPitch[8])
                 && (Pitch <= arrPitch[9])))
@@ -635,7 +635,7 @@ namespace AIC
         ByteSpread = (255 - Byte80);
         ValueSpread = (arrPitch[9] - arrPitch[8]);
         OutValue = ((((Pitch - arrPitch[8])
-                      / (float)ValueSpread) * ByteSpread) + Byte80);
+                      / ValueSpread) * ByteSpread) + Byte80);
       }
       else if (((Pitch > arrPitch[9])
                 && (Pitch <= arrPitch[10])))
@@ -644,7 +644,7 @@ namespace AIC
         ByteSpread = Byte10;
         ValueSpread = (arrPitch[10] - arrPitch[9]);
         OutValue = (((Pitch - arrPitch[9])
-                               / (float)ValueSpread) * ByteSpread);
+                               / ValueSpread) * ByteSpread);
       }
       else if (((Pitch > arrPitch[10])
                 && (Pitch <= arrPitch[11])))
@@ -653,7 +653,7 @@ namespace AIC
         ByteSpread = (Byte20 - Byte10);
         ValueSpread = (arrPitch[11] - arrPitch[10]);
         OutValue = ((((Pitch - arrPitch[10])
-                      / (float)ValueSpread) * ByteSpread) + Byte10);
+                      / ValueSpread) * ByteSpread) + Byte10);
       }
       else if (((Pitch > arrPitch[11])
                 && (Pitch <= arrPitch[12])))
@@ -662,7 +662,7 @@ namespace AIC
         ByteSpread = (Byte30 - Byte20);
         ValueSpread = (arrPitch[12] - arrPitch[11]);
         OutValue = ((((Pitch - arrPitch[11])
-                      / (float)ValueSpread) * ByteSpread) + Byte20);
+                      / ValueSpread) * ByteSpread) + Byte20);
       }
       else if (((Pitch > arrPitch[12])
                 && (Pitch <= arrPitch[13])))
@@ -671,7 +671,7 @@ namespace AIC
         ByteSpread = (Byte40 - Byte30);
         ValueSpread = (arrPitch[13] - arrPitch[12]);
         OutValue = ((((Pitch - arrPitch[12])
-                      / (float)ValueSpread) * ByteSpread) + Byte30);
+                      / ValueSpread) * ByteSpread) + Byte30);
       }
       else if (((Pitch > arrPitch[13])
                 && (Pitch <= arrPitch[14])))
@@ -680,7 +680,7 @@ namespace AIC
         ByteSpread = (Byte50 - Byte40);
         ValueSpread = (arrPitch[14] - arrPitch[13]);
         OutValue = ((((Pitch - arrPitch[13])
-                      / (float)ValueSpread) * ByteSpread) + Byte40);
+                      / ValueSpread) * ByteSpread) + Byte40);
       }
       else if (((Pitch > arrPitch[14])
                 && (Pitch <= arrPitch[15])))
@@ -689,7 +689,7 @@ namespace AIC
         ByteSpread = (Byte60 - Byte50);
         ValueSpread = (arrPitch[15] - arrPitch[14]);
         OutValue = ((((Pitch - arrPitch[14])
-                      / (float)ValueSpread) * ByteSpread) + Byte50);
+                      / ValueSpread) * ByteSpread) + Byte50);
       }
       else if (((Pitch > arrPitch[15])
                 && (Pitch <= arrPitch[16])))
@@ -698,7 +698,7 @@ namespace AIC
         ByteSpread = (Byte70 - Byte60);
         ValueSpread = (arrPitch[16] - arrPitch[15]);
         OutValue = ((((Pitch - arrPitch[15])
-                      / (float)ValueSpread) * ByteSpread) + Byte60);
+                      / ValueSpread) * ByteSpread) + Byte60);
       }
       else if (((Pitch > arrPitch[16])
                 && (Pitch <= arrPitch[17])))
@@ -707,7 +707,7 @@ namespace AIC
         ByteSpread = (Byte80 - Byte70);
         ValueSpread = (arrPitch[17] - arrPitch[16]);
         OutValue = ((((Pitch - arrPitch[16])
-                      / (float)ValueSpread) * ByteSpread) + Byte70);
+                      / ValueSpread) * ByteSpread) + Byte70);
       }
       else if (((Pitch > arrPitch[17])
                 && (Pitch <= arrPitch[18])))
@@ -716,7 +716,7 @@ namespace AIC
         ByteSpread = (255 - Byte80);
         ValueSpread = (arrPitch[18] - arrPitch[17]);
         OutValue = ((((Pitch - arrPitch[17])
-                      / (float)ValueSpread) * ByteSpread) + Byte80);
+                      / ValueSpread) * ByteSpread) + Byte80);
       }
       else if ((Pitch > arrPitch[18]))
       {
@@ -727,7 +727,7 @@ namespace AIC
 
       // Unlike roll and oxygen, there is no carry into the coarse byte. A PitchAdj that pushes the
       // value below 0 or above 255 makes the fine byte 0.
-      OutValue = (float)(OutValue + PitchAdj);
+      OutValue = OutValue + PitchAdj;
 
       if (((OutValue >= 0)
                 && (OutValue <= 255)))
@@ -745,12 +745,12 @@ namespace AIC
       if (SwapTrim)
       {
         arrLeft[35] = arrByteCoordX;
-        arrLeft[36] = Convert.ToByte(arrByteCoordY);
+        arrLeft[36] = arrByteCoordY;
       }
       else
       {
         arrLeft[37] = arrByteCoordX;
-        arrLeft[38] = Convert.ToByte(arrByteCoordY);
+        arrLeft[38] = arrByteCoordY;
       }
     }
 
@@ -786,7 +786,7 @@ namespace AIC
         ByteSpread = Byte10;
         ValueSpread = (arrRoll[1] - arrRoll[0]);
         OutValue = ((((Roll - arrRoll[0])
-                      / (float)ValueSpread) * ByteSpread) + 0.0F);
+                      / ValueSpread) * ByteSpread) + 0.0F);
       }
       else if (((Roll > arrRoll[1])
                 && (Roll <= arrRoll[2])))
@@ -795,7 +795,7 @@ namespace AIC
         ByteSpread = (Byte20 - Byte10);
         ValueSpread = (arrRoll[2] - arrRoll[1]);
         OutValue = ((((Roll - arrRoll[1])
-                      / (float)ValueSpread) * ByteSpread) + Byte10);
+                      / ValueSpread) * ByteSpread) + Byte10);
       }
       else if (((Roll > arrRoll[2])
                 && (Roll <= arrRoll[3])))
@@ -804,7 +804,7 @@ namespace AIC
         ByteSpread = (Byte30 - Byte20);
         ValueSpread = (arrRoll[3] - arrRoll[2]);
         OutValue = ((((Roll - arrRoll[2])
-                      / (float)ValueSpread) * ByteSpread) + Byte20);
+                      / ValueSpread) * ByteSpread) + Byte20);
       }
       else if (((Roll > arrRoll[3])
                 && (Roll <= arrRoll[4])))
@@ -813,7 +813,7 @@ namespace AIC
         ByteSpread = (Byte40 - Byte30);
         ValueSpread = (arrRoll[4] - arrRoll[3]);
         OutValue = ((((Roll - arrRoll[3])
-                      / (float)ValueSpread) * ByteSpread) + Byte30);
+                      / ValueSpread) * ByteSpread) + Byte30);
       }
       else if (((Roll > arrRoll[4])
                 && (Roll <= arrRoll[5])))
@@ -822,7 +822,7 @@ namespace AIC
         ByteSpread = (Byte50 - Byte40);
         ValueSpread = (arrRoll[5] - arrRoll[4]);
         OutValue = ((((Roll - arrRoll[4])
-                      / (float)ValueSpread) * ByteSpread) + Byte40);
+                      / ValueSpread) * ByteSpread) + Byte40);
       }
       else if (((Roll > arrRoll[5])
                 && (Roll <= arrRoll[6])))
@@ -831,7 +831,7 @@ namespace AIC
         ByteSpread = (Byte60 - Byte50);
         ValueSpread = (arrRoll[6] - arrRoll[5]);
         OutValue = ((((Roll - arrRoll[5])
-                      / (float)ValueSpread) * ByteSpread) + Byte50);
+                      / ValueSpread) * ByteSpread) + Byte50);
       }
       else if (((Roll > arrRoll[6])
                 && (Roll <= arrRoll[7])))
@@ -840,7 +840,7 @@ namespace AIC
         ByteSpread = (Byte70 - Byte60);
         ValueSpread = (arrRoll[7] - arrRoll[6]);
         OutValue = ((((Roll - arrRoll[6])
-                      / (float)ValueSpread) * ByteSpread) + Byte60);
+                      / ValueSpread) * ByteSpread) + Byte60);
       }
       else if (((Roll > arrRoll[7])
                 && (Roll <= arrRoll[8])))
@@ -849,7 +849,7 @@ namespace AIC
         ByteSpread = (Byte80 - Byte70);
         ValueSpread = (arrRoll[8] - arrRoll[7]);
         OutValue = ((((Roll - arrRoll[7])
-                      / (float)ValueSpread) * ByteSpread) + Byte70);
+                      / ValueSpread) * ByteSpread) + Byte70);
       }
       else if (((Roll > arrRoll[8])
                 && (Roll <= arrRoll[9])))
@@ -858,7 +858,7 @@ namespace AIC
         ByteSpread = (255 - Byte80);
         ValueSpread = (arrRoll[9] - arrRoll[8]);
         OutValue = ((((Roll - arrRoll[8])
-                      / (float)ValueSpread) * ByteSpread) + Byte80);
+                      / ValueSpread) * ByteSpread) + Byte80);
       }
       else if (((Roll > arrRoll[9])
                 && (Roll <= arrRoll[10])))
@@ -867,7 +867,7 @@ namespace AIC
         ByteSpread = Byte10;
         ValueSpread = (arrRoll[10] - arrRoll[9]);
         OutValue = (((Roll - arrRoll[9])
-                               / (float)ValueSpread) * ByteSpread);
+                               / ValueSpread) * ByteSpread);
       }
       else if (((Roll > arrRoll[10])
                 && (Roll <= arrRoll[11])))
@@ -876,7 +876,7 @@ namespace AIC
         ByteSpread = (Byte20 - Byte10);
         ValueSpread = (arrRoll[11] - arrRoll[10]);
         OutValue = ((((Roll - arrRoll[10])
-                      / (float)ValueSpread) * ByteSpread) + Byte10);
+                      / ValueSpread) * ByteSpread) + Byte10);
       }
       else if (((Roll > arrRoll[11])
                 && (Roll <= arrRoll[12])))
@@ -885,7 +885,7 @@ namespace AIC
         ByteSpread = (Byte30 - Byte20);
         ValueSpread = (arrRoll[12] - arrRoll[11]);
         OutValue = ((((Roll - arrRoll[11])
-                      / (float)ValueSpread) * ByteSpread) + Byte20);
+                      / ValueSpread) * ByteSpread) + Byte20);
       }
       else if (((Roll > arrRoll[12])
                 && (Roll <= arrRoll[13])))
@@ -894,7 +894,7 @@ namespace AIC
         ByteSpread = (Byte40 - Byte30);
         ValueSpread = (arrRoll[13] - arrRoll[12]);
         OutValue = ((((Roll - arrRoll[12])
-                      / (float)ValueSpread) * ByteSpread) + Byte30);
+                      / ValueSpread) * ByteSpread) + Byte30);
       }
       else if (((Roll > arrRoll[13])
                 && (Roll <= arrRoll[14])))
@@ -903,7 +903,7 @@ namespace AIC
         ByteSpread = (Byte50 - Byte40);
         ValueSpread = (arrRoll[14] - arrRoll[13]);
         OutValue = ((((Roll - arrRoll[13])
-                      / (float)ValueSpread) * ByteSpread) + Byte40);
+                      / ValueSpread) * ByteSpread) + Byte40);
       }
       else if (((Roll > arrRoll[14])
                 && (Roll <= arrRoll[15])))
@@ -912,7 +912,7 @@ namespace AIC
         ByteSpread = (Byte60 - Byte50);
         ValueSpread = (arrRoll[15] - arrRoll[14]);
         OutValue = ((((Roll - arrRoll[14])
-                      / (float)ValueSpread) * ByteSpread) + Byte50);
+                      / ValueSpread) * ByteSpread) + Byte50);
       }
       else if (((Roll > arrRoll[15])
                 && (Roll <= arrRoll[16])))
@@ -921,7 +921,7 @@ namespace AIC
         ByteSpread = (Byte70 - Byte60);
         ValueSpread = (arrRoll[16] - arrRoll[15]);
         OutValue = ((((Roll - arrRoll[15])
-                      / (float)ValueSpread) * ByteSpread) + Byte60);
+                      / ValueSpread) * ByteSpread) + Byte60);
       }
       else if (((Roll > arrRoll[16])
                 && (Roll <= arrRoll[17])))
@@ -930,7 +930,7 @@ namespace AIC
         ByteSpread = (Byte80 - Byte70);
         ValueSpread = (arrRoll[17] - arrRoll[16]);
         OutValue = ((((Roll - arrRoll[16])
-                      / (float)ValueSpread) * ByteSpread) + Byte70);
+                      / ValueSpread) * ByteSpread) + Byte70);
       }
       else if (((Roll > arrRoll[17])
                 && (Roll <= arrRoll[18])))
@@ -939,7 +939,7 @@ namespace AIC
         ByteSpread = (255 - Byte80);
         ValueSpread = (arrRoll[18] - arrRoll[17]);
         OutValue = ((((Roll - arrRoll[17])
-                      / (float)ValueSpread) * ByteSpread) + Byte80);
+                      / ValueSpread) * ByteSpread) + Byte80);
       }
       else if ((Roll > arrRoll[18]))
       {
@@ -948,7 +948,7 @@ namespace AIC
       }
 
 
-      OutValue = (float)(OutValue + RollAdj);
+      OutValue = OutValue + RollAdj;
       // The carry rules are the same as for oxygen: -5 becomes 250 with one coarse step down and 0
       // wrapping to 3, and 260 becomes 5 with one coarse step up and 3 wrapping to 0.
       if ((OutValue < 0))
@@ -994,12 +994,12 @@ namespace AIC
       if (SwapTrim)
       {
         arrLeft[37] = arrByteCoordX;
-        arrLeft[38] = Convert.ToByte(arrByteCoordY);
+        arrLeft[38] = arrByteCoordY;
       }
       else
       {
         arrLeft[35] = arrByteCoordX;
-        arrLeft[36] = Convert.ToByte(arrByteCoordY);
+        arrLeft[36] = arrByteCoordY;
       }
 
     }

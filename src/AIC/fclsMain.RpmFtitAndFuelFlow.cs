@@ -446,7 +446,7 @@ namespace AIC
             // arrEngine slots 6 and 7 carry the RPM motor index and position. Slots 8 and 9 are
             // used by FTIT and slots 10 to 14 by fuel flow, so the indices must stay distinct.
             arrEngine[6] = Motor;
-            arrEngine[7] = Convert.ToByte(Value);
+            arrEngine[7] = Value;
             return;
         }
 
@@ -825,7 +825,7 @@ namespace AIC
 
             // FTIT results go to arrEngine slots 8 and 9.
             arrEngine[8] = Motor;
-            arrEngine[9] = Convert.ToByte(Value);
+            arrEngine[9] = Value;
 
             return;
         }

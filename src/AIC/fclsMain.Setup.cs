@@ -76,25 +76,25 @@ namespace AIC
                 try
                 {
                     //set all values to the setup form
-                    runstartup = Convert.ToString(myIni.IniReadValue("Main", "RunStartup"));
-                    minimized = Convert.ToString(myIni.IniReadValue("Main", "Minimized"));
-                    blankzero = Convert.ToString(myIni.IniReadValue("Main", "BlankZero"));
-                    ffdigit = Convert.ToString(myIni.IniReadValue("Main", "FFDigit"));
-                    useded = Convert.ToString(myIni.IniReadValue("Main", "UseDED"));
-                    usepfl = Convert.ToString(myIni.IniReadValue("Main", "UsePFL"));
-                    perfl = Convert.ToString(myIni.IniReadValue("Main", "MLU"));
-                    hascmds = Convert.ToString(myIni.IniReadValue("Main", "HasCMDS"));
-                    improvedcmds = Convert.ToString(myIni.IniReadValue("Main", "ImprovedCMDS"));
-                    flaps = Convert.ToString(myIni.IniReadValue("Main", "Flaps"));
-                    aleftf = Convert.ToString(myIni.IniReadValue("Main", "LeftAllFunc"));
-                    acntf = Convert.ToString(myIni.IniReadValue("Main", "CntAllFunc"));
-                    marker = Convert.ToString(myIni.IniReadValue("Main", "LinkMarker"));
-                    logi = Convert.ToString(myIni.IniReadValue("Main", "Logitech"));
-                    oxy = Convert.ToString(myIni.IniReadValue("Main", "Oxygen"));
-                    mcresp = Convert.ToString(myIni.IniReadValue("Main", "MCannounce"));
-                    n1 =  Convert.ToString(myIni.IniReadValue("Main", "N1"));
-                    var solenoidReverse =  Convert.ToString(myIni.IniReadValue("Main", "SolenoidReverse"));
-                    var solenoidDelay =  Convert.ToString(myIni.IniReadValue("Main", "SolenoidDelay"));
+                    runstartup = myIni.IniReadValue("Main", "RunStartup");
+                    minimized = myIni.IniReadValue("Main", "Minimized");
+                    blankzero = myIni.IniReadValue("Main", "BlankZero");
+                    ffdigit = myIni.IniReadValue("Main", "FFDigit");
+                    useded = myIni.IniReadValue("Main", "UseDED");
+                    usepfl = myIni.IniReadValue("Main", "UsePFL");
+                    perfl = myIni.IniReadValue("Main", "MLU");
+                    hascmds = myIni.IniReadValue("Main", "HasCMDS");
+                    improvedcmds = myIni.IniReadValue("Main", "ImprovedCMDS");
+                    flaps = myIni.IniReadValue("Main", "Flaps");
+                    aleftf = myIni.IniReadValue("Main", "LeftAllFunc");
+                    acntf = myIni.IniReadValue("Main", "CntAllFunc");
+                    marker = myIni.IniReadValue("Main", "LinkMarker");
+                    logi = myIni.IniReadValue("Main", "Logitech");
+                    oxy = myIni.IniReadValue("Main", "Oxygen");
+                    mcresp = myIni.IniReadValue("Main", "MCannounce");
+                    n1 =  myIni.IniReadValue("Main", "N1");
+                    var solenoidReverse =  myIni.IniReadValue("Main", "SolenoidReverse");
+                    var solenoidDelay =  myIni.IniReadValue("Main", "SolenoidDelay");
 					
                     // A value that does not parse as a 16-bit integer resets both coordinates
                     // together, so a half-valid pair never positions the window.
@@ -714,7 +714,7 @@ namespace AIC
                     // A failure reading SwapTrim leaves its previous value unchanged.
                     try
                     {
-                        pedalval = System.Convert.ToString(myIni.IniReadValue("Main", "SwapTrim"));
+                        pedalval = myIni.IniReadValue("Main", "SwapTrim");
                         if (pedalval == "True" || pedalval == "1")
                         {
                             SwapTrim = true;

@@ -591,7 +591,7 @@ namespace AIC
                     {
                         Compass = Compass + 1;
                     }
-                    CompassMemVal = Convert.ToSingle(Compass);
+                    CompassMemVal = Compass;
                     lblCompassValue.Text = CompassMemVal.ToString();
                     ArrayCompass(CompassMemVal);
                     lblAltCal.Text = ("Comp Quad: " + arrRightAux[19].ToString());
@@ -648,7 +648,7 @@ namespace AIC
                             FwdUpDown = true;
                         }
                     }
-                    FuelFwdMemVal = Convert.ToSingle(FuelFwd);
+                    FuelFwdMemVal = FuelFwd;
                     lblFuelFwdValue.Text = FuelFwdMemVal.ToString();
                     ArrayFuelFwd(FuelFwdMemVal, true);
                     lblAltBit.Text = ("FWD High: " + arrRightAux[4].ToString());
@@ -698,7 +698,7 @@ namespace AIC
                             AftUpDown = true;
                         }
                     }
-                    FuelAftMemVal = Convert.ToSingle(FuelAft);
+                    FuelAftMemVal = FuelAft;
                     lblFuelAftValue.Text = FuelAftMemVal.ToString();
                     ArrayFuelAft(FuelAftMemVal, true);
                     lblAftFull.Text = ("AFT High: " + arrRightAux[2].ToString());
@@ -734,7 +734,7 @@ namespace AIC
                     {
                         HydA = HydA + 10;
                     }
-                    HydAMemVal = Convert.ToSingle(HydA);
+                    HydAMemVal = HydA;
                     lblHydAValue.Text = HydAMemVal.ToString();
                     ArrayHydA(HydAMemVal);
                 }));
@@ -749,7 +749,7 @@ namespace AIC
                     {
                         HydB = HydB + 10;
                     }
-                    HydBMemVal = Convert.ToSingle(HydB);
+                    HydBMemVal = HydB;
                     lblHydBValue.Text = HydBMemVal.ToString();
                     ArrayHydB(HydBMemVal);
                 }));
@@ -764,7 +764,7 @@ namespace AIC
                     {
                         Epu = Epu + 0.1f;
                     }
-                    EpuMemVal = Convert.ToSingle(Epu);
+                    EpuMemVal = Epu;
                     lblEpuValue.Text = Math.Round(EpuMemVal, 0).ToString();
                     ArrayEpu(EpuMemVal);
                 }));
@@ -779,7 +779,7 @@ namespace AIC
                     {
                         CabinAlt = CabinAlt + 100;
                     }
-                    CabAltMemVal = Convert.ToSingle(CabinAlt);
+                    CabAltMemVal = CabinAlt;
                     lblCabinAltValue.Text = CabAltMemVal.ToString();
                     ArrayCabAlt(CabAltMemVal);
                 }));
@@ -795,7 +795,7 @@ namespace AIC
                     {
                         Oxy = Oxy + 0.005f;
                     }
-                    OxyMemVal = Convert.ToSingle(Oxy);
+                    OxyMemVal = Oxy;
                     lblOxyValue.Text = string.Format("{0:0.00}", OxyMemVal).ToString();
                     ArrayOxy(OxyMemVal, false);
                 }));

@@ -27,10 +27,10 @@ namespace AIC
                 {
                     // The thousands digit is taken without a guard. Any count of 256000 or more
                     // makes Convert.ToByte throw an OverflowException.
-                    this.CMDS02_1 = Convert.ToByte(num / 0x3e8);
+                    this.CMDS02_1 = Convert.ToByte(num / 1000);
                     if (this.CMDS02_1 != 0)
                     {
-                        num -= this.CMDS02_1 * 0x3e8;
+                        num -= this.CMDS02_1 * 1000;
                     }
                     else
                     {
@@ -77,12 +77,12 @@ namespace AIC
                         this.CMDS02_3 = 0;
                         this.CMDS02_4 = 0;
                     }
-                    // Leading zeros are replaced by 0x20, the blank marker. The marker also shows
+                    // Leading zeros are replaced by 32, the blank marker. The marker also shows
                     // as an empty label.
                     if (this.CMDS02_1 == 0)
                     {
                         this.lbl02_1.Text = "";
-                        this.CMDS02_1 = 0x20;
+                        this.CMDS02_1 = 32;
                     }
                     else
                     {
@@ -91,7 +91,7 @@ namespace AIC
                     if (this.CMDS02_2 == 0)
                     {
                         this.lbl02_2.Text = "";
-                        this.CMDS02_2 = 0x20;
+                        this.CMDS02_2 = 32;
                     }
                     else
                     {
@@ -100,10 +100,10 @@ namespace AIC
                     // The tens digit is blanked only when the hundreds place is already blank. For
                     // 105 the digits become blank, 1, 0, 5, and for 5 they become blank, blank,
                     // blank, 5.
-                    if ((this.CMDS02_3 == 0) && (this.CMDS02_2 == 0x20))
+                    if ((this.CMDS02_3 == 0) && (this.CMDS02_2 == 32))
                     {
                         this.lbl02_3.Text = "";
-                        this.CMDS02_3 = 0x20;
+                        this.CMDS02_3 = 32;
                     }
                     else
                     {
@@ -137,10 +137,10 @@ namespace AIC
                             char ch6 = Convert.ToChar(" ");
                             char ch7 = Convert.ToChar(" ");
                             char ch8 = Convert.ToChar(" ");
-                            num2 = AIC.fclsMain.Digit(0x20);
-                            num3 = AIC.fclsMain.Digit(0x20);
-                            num4 = AIC.fclsMain.Digit(0x20);
-                            num5 = AIC.fclsMain.Digit(0x20);
+                            num2 = AIC.fclsMain.Digit(32);
+                            num3 = AIC.fclsMain.Digit(32);
+                            num4 = AIC.fclsMain.Digit(32);
+                            num5 = AIC.fclsMain.Digit(32);
                             this.lbl02_1.Text = ch5.ToString();
                             this.lbl02_2.Text = ch6.ToString();
                             this.lbl02_3.Text = ch7.ToString();
@@ -161,10 +161,10 @@ namespace AIC
                         // The bytes already taken from them in num2 to num5 are still sent.
                         if (!this.blnTest)
                         {
-                            this.CMDS02_1 = 0x20;
-                            this.CMDS02_2 = 0x20;
-                            this.CMDS02_3 = 0x20;
-                            this.CMDS02_4 = 0x20;
+                            this.CMDS02_1 = 32;
+                            this.CMDS02_2 = 32;
+                            this.CMDS02_3 = 32;
+                            this.CMDS02_4 = 32;
                             this.lbl02_1.Text = "";
                             this.lbl02_2.Text = "";
                             this.lbl02_3.Text = "";
@@ -178,10 +178,10 @@ namespace AIC
                     this.lbl02_2.Text = "";
                     this.lbl02_3.Text = "";
                     this.lbl02_4.Text = "";
-                    this.CMDS02_1 = 0x20;
-                    this.CMDS02_2 = 0x20;
-                    this.CMDS02_3 = 0x20;
-                    this.CMDS02_4 = 0x20;
+                    this.CMDS02_1 = 32;
+                    this.CMDS02_2 = 32;
+                    this.CMDS02_3 = 32;
+                    this.CMDS02_4 = 32;
                     num2 = AIC.fclsMain.Digit(this.CMDS02_1);
                     num3 = AIC.fclsMain.Digit(this.CMDS02_2);
                     num4 = AIC.fclsMain.Digit(this.CMDS02_3);
@@ -208,9 +208,9 @@ namespace AIC
                 {
                     // Example: 1234 gives 1, 2, 3, 4. 57 gives 0, 0, 5, 7 before the blanking,
                     // which turns it into blank, blank, 5, 7.
-                    if (num >= 0x3e8)
+                    if (num >= 1000)
                     {
-                        this.CH_1 = Convert.ToByte(num / 0x3e8);
+                        this.CH_1 = Convert.ToByte(num / 1000);
                     }
                     else
                     {
@@ -220,7 +220,7 @@ namespace AIC
                     // subtracting zero.
                     if (this.CH_1 != 0)
                     {
-                        num -= this.CH_1 * 0x3e8;
+                        num -= this.CH_1 * 1000;
                     }
                     if (num >= 100)
                     {
@@ -267,15 +267,15 @@ namespace AIC
                     if (this.blnChaffLow)
                     {
                         this.lblCH_1.Text = "L";
-                        this.CH_1 = 0x4c;
+                        this.CH_1 = 76;
                         this.lblCH_2.Text = "o";
-                        this.CH_2 = 0x6f;
+                        this.CH_2 = 111;
                         // In low mode a zero tens digit is always blanked. This is unlike the
                         // normal path, where it stays when the hundreds digit is shown.
                         if (this.CH_3 == 0)
                         {
                             this.lblCH_3.Text = "";
-                            this.CH_3 = 0x20;
+                            this.CH_3 = 32;
                         }
                         else
                         {
@@ -287,7 +287,7 @@ namespace AIC
                         if (this.CH_1 == 0)
                         {
                             this.lblCH_1.Text = "";
-                            this.CH_1 = 0x20;
+                            this.CH_1 = 32;
                         }
                         else
                         {
@@ -296,18 +296,18 @@ namespace AIC
                         if (this.CH_2 == 0)
                         {
                             this.lblCH_2.Text = "";
-                            this.CH_2 = 0x20;
+                            this.CH_2 = 32;
                         }
                         else
                         {
                             this.lblCH_2.Text = this.CH_2.ToString();
                         }
-                        // This test must come after the hundreds place has been turned into 0x20,
+                        // This test must come after the hundreds place has been turned into 32,
                         // because it checks for the blank marker and not for 0.
-                        if ((this.CH_3 == 0) && (this.CH_2 == 0x20))
+                        if ((this.CH_3 == 0) && (this.CH_2 == 32))
                         {
                             this.lblCH_3.Text = "";
-                            this.CH_3 = 0x20;
+                            this.CH_3 = 32;
                         }
                         else
                         {
@@ -319,16 +319,16 @@ namespace AIC
                 }
                 else
                 {
-                    this.CH_1 = 0x20;
-                    this.CH_2 = 0x20;
-                    this.CH_3 = 0x20;
-                    this.CH_4 = 0x20;
+                    this.CH_1 = 32;
+                    this.CH_2 = 32;
+                    this.CH_3 = 32;
+                    this.CH_4 = 32;
                     this.lblCH_1.Text = "";
                     this.lblCH_2.Text = "";
                     this.lblCH_3.Text = "";
                     this.lblCH_4.Text = "";
                 }
-                // Every place goes through Digit, including the blank marker 0x20 and the letter
+                // Every place goes through Digit, including the blank marker 32 and the letter
                 // codes set above.
                 byte num2 = AIC.fclsMain.Digit(this.CH_1);
                 byte num3 = AIC.fclsMain.Digit(this.CH_2);
@@ -353,9 +353,9 @@ namespace AIC
                 int num = Convert.ToInt32(this.FlareMemVal);
                 if (num >= 0)
                 {
-                    if (num >= 0x3e8)
+                    if (num >= 1000)
                     {
-                        this.FL_1 = Convert.ToByte(num / 0x3e8);
+                        this.FL_1 = Convert.ToByte(num / 1000);
                     }
                     else
                     {
@@ -363,7 +363,7 @@ namespace AIC
                     }
                     if (this.FL_1 != 0)
                     {
-                        num -= this.FL_1 * 0x3e8;
+                        num -= this.FL_1 * 1000;
                     }
                     if (num >= 100)
                     {
@@ -409,13 +409,13 @@ namespace AIC
                     if (this.blnFlareLow)
                     {
                         this.lblFL_1.Text = "L";
-                        this.FL_1 = 0x4c;
+                        this.FL_1 = 76;
                         this.lblFL_2.Text = "o";
-                        this.FL_2 = 0x6f;
+                        this.FL_2 = 111;
                         if (this.FL_3 == 0)
                         {
                             this.lblFL_3.Text = "";
-                            this.FL_3 = 0x20;
+                            this.FL_3 = 32;
                         }
                         else
                         {
@@ -427,7 +427,7 @@ namespace AIC
                         if (this.FL_1 == 0)
                         {
                             this.lblFL_1.Text = "";
-                            this.FL_1 = 0x20;
+                            this.FL_1 = 32;
                         }
                         else
                         {
@@ -436,7 +436,7 @@ namespace AIC
                         if (this.FL_2 == 0)
                         {
                             this.lblFL_2.Text = "";
-                            this.FL_2 = 0x20;
+                            this.FL_2 = 32;
                         }
                         else
                         {
@@ -444,10 +444,10 @@ namespace AIC
                         }
                         // The tens place is blanked only when the hundreds place already holds the
                         // blank marker, so 105 keeps its 0.
-                        if ((this.FL_3 == 0) && (this.FL_2 == 0x20))
+                        if ((this.FL_3 == 0) && (this.FL_2 == 32))
                         {
                             this.lblFL_3.Text = "";
-                            this.FL_3 = 0x20;
+                            this.FL_3 = 32;
                         }
                         else
                         {
@@ -458,10 +458,10 @@ namespace AIC
                 }
                 else
                 {
-                    this.FL_1 = 0x20;
-                    this.FL_2 = 0x20;
-                    this.FL_3 = 0x20;
-                    this.FL_4 = 0x20;
+                    this.FL_1 = 32;
+                    this.FL_2 = 32;
+                    this.FL_3 = 32;
+                    this.FL_4 = 32;
                     this.lblFL_1.Text = "";
                     this.lblFL_2.Text = "";
                     this.lblFL_3.Text = "";
@@ -482,7 +482,7 @@ namespace AIC
 
         /// <summary>
         /// Shows a UHF channel as two digits and writes arrLeft slots 19 and 18. Slot 20 is a
-        /// brightness byte that is zeroed only when both places are 0x20.
+        /// brightness byte that is zeroed only when both places are 32.
         /// </summary>
         private void ArrayUhfChl(float UhfChnl)
         {
@@ -516,8 +516,8 @@ namespace AIC
                 }
                 else
                 {
-                    this.CHL_1 = 0x20;
-                    this.CHL_2 = 0x20;
+                    this.CHL_1 = 32;
+                    this.CHL_2 = 32;
                     this.txtCHL_1.Text = "";
                     this.txtCHL_2.Text = "";
                     // For a negative channel the raw value 15 is sent directly, without going
@@ -526,11 +526,11 @@ namespace AIC
                     num2 = 15;
                 }
                 this.lblChnl.Text = this.txtCHL_1.Text + this.txtCHL_2.Text;
-                arrLeft[0x13] = num;
-                arrLeft[0x12] = num2;
+                arrLeft[19] = num;
+                arrLeft[18] = num2;
                 // num and num2 are Digit outputs, or 15, so this compares the translated codes and
-                // not the 0x20 marker itself.
-                if ((num == 0x20) && (num2 == 0x20))
+                // not the 32 marker itself.
+                if ((num == 32) && (num2 == 32))
                 {
                     arrLeft[20] = 0;
                 }
@@ -668,12 +668,12 @@ namespace AIC
                 }
                 else
                 {
-                    this.UHF_1 = 0x20;
-                    this.UHF_2 = 0x20;
-                    this.UHF_3 = 0x20;
-                    this.UHF_4 = 0x20;
-                    this.UHF_5 = 0x20;
-                    this.UHF_6 = 0x20;
+                    this.UHF_1 = 32;
+                    this.UHF_2 = 32;
+                    this.UHF_3 = 32;
+                    this.UHF_4 = 32;
+                    this.UHF_5 = 32;
+                    this.UHF_6 = 32;
                     this.txtUHF_1.Text = "";
                     this.txtUHF_2.Text = "";
                     this.txtUHF_3.Text = "";
@@ -694,12 +694,12 @@ namespace AIC
                     num13 = 15;
                     num14 = 15;
                 }
-                arrLeft[0x1a] = num9;
-                arrLeft[0x19] = num10;
-                arrLeft[0x18] = num11;
-                arrLeft[0x17] = num12;
-                arrLeft[0x16] = num13;
-                arrLeft[0x15] = num14;
+                arrLeft[26] = num9;
+                arrLeft[25] = num10;
+                arrLeft[24] = num11;
+                arrLeft[23] = num12;
+                arrLeft[22] = num13;
+                arrLeft[21] = num14;
                 // number holds only the last fractional remainder at this point, or the negative
                 // input, so this test is false for negative frequencies. UHF_A2 and UHF_A3 are
                 // button indexes, and -1 means unassigned.
@@ -714,7 +714,7 @@ namespace AIC
                             // When neither button is pressed, the first place shows a dash and
                             // slot 26 gets the raw code 10.
                             this.lblUHF_1.Text = "-";
-                            arrLeft[0x1a] = 10;
+                            arrLeft[26] = 10;
                         }
                     }
                     catch
@@ -745,10 +745,10 @@ namespace AIC
                     {
                         // No places are blanked in this method, so 42 shows as 0, 0, 4, 2 in IFF
                         // mode and 0, 4, 2 in TACAN mode.
-                        this.TCN_1 = Convert.ToByte(num / 0x3e8);
+                        this.TCN_1 = Convert.ToByte(num / 1000);
                         if (this.TCN_1 != 0)
                         {
-                            num -= this.TCN_1 * 0x3e8;
+                            num -= this.TCN_1 * 1000;
                         }
                         if (num >= 100)
                         {
@@ -814,16 +814,16 @@ namespace AIC
                             this.TCN_3 = 0;
                         }
                         // The fourth place holds the band letter, Y when AuxTcnBand is set and X
-                        // otherwise, stored as the codes 0x3b and 0x3a.
+                        // otherwise, stored as the codes 59 and 58.
                         if (this.AuxTcnBand)
                         {
                             this.lblTCN_4.Text = "Y";
-                            this.TCN_4 = 0x3b;
+                            this.TCN_4 = 59;
                         }
                         else
                         {
                             this.lblTCN_4.Text = "X";
-                            this.TCN_4 = 0x3a;
+                            this.TCN_4 = 58;
                         }
                     }
                     this.lblTCN_1.Text = this.TCN_1.ToString();
@@ -832,29 +832,29 @@ namespace AIC
                 }
                 else
                 {
-                    this.TCN_1 = 0x20;
-                    this.TCN_2 = 0x20;
-                    this.TCN_3 = 0x20;
-                    this.TCN_4 = 0x20;
+                    this.TCN_1 = 32;
+                    this.TCN_2 = 32;
+                    this.TCN_3 = 32;
+                    this.TCN_4 = 32;
                     this.lblTCN_1.Text = "";
                     this.lblTCN_2.Text = "";
                     this.lblTCN_3.Text = "";
                     this.lblTCN_4.Text = "";
                 }
-                // The blank code from Digit(0x20) fills the even slots 34, 32, 30 and 28. The four
+                // The blank code from Digit(32) fills the even slots 34, 32, 30 and 28. The four
                 // places go in the odd slots 33, 31, 29 and 27.
                 byte num2 = AIC.fclsMain.Digit(this.TCN_1);
                 byte num3 = AIC.fclsMain.Digit(this.TCN_2);
                 byte num4 = AIC.fclsMain.Digit(this.TCN_3);
                 byte num5 = AIC.fclsMain.Digit(this.TCN_4);
-                arrLeft[0x22] = AIC.fclsMain.Digit(0x20);
-                arrLeft[0x21] = num2;
-                arrLeft[0x20] = AIC.fclsMain.Digit(0x20);
-                arrLeft[0x1f] = num3;
-                arrLeft[30] = AIC.fclsMain.Digit(0x20);
-                arrLeft[0x1d] = num4;
-                arrLeft[0x1c] = AIC.fclsMain.Digit(0x20);
-                arrLeft[0x1b] = num5;
+                arrLeft[34] = AIC.fclsMain.Digit(32);
+                arrLeft[33] = num2;
+                arrLeft[32] = AIC.fclsMain.Digit(32);
+                arrLeft[31] = num3;
+                arrLeft[30] = AIC.fclsMain.Digit(32);
+                arrLeft[29] = num4;
+                arrLeft[28] = AIC.fclsMain.Digit(32);
+                arrLeft[27] = num5;
             }));
         }
 
@@ -870,10 +870,10 @@ namespace AIC
                 // A negative value blanks all four places. Otherwise 1200 gives 1, 2, 0, 0.
                 if (num >= 0)
                 {
-                    this.TCN_1 = Convert.ToByte(num / 0x3e8);
+                    this.TCN_1 = Convert.ToByte(num / 1000);
                     if (this.TCN_1 != 0)
                     {
-                        num -= this.TCN_1 * 0x3e8;
+                        num -= this.TCN_1 * 1000;
                     }
                     if (num >= 100)
                     {
@@ -914,10 +914,10 @@ namespace AIC
                 }
                 else
                 {
-                    this.TCN_1 = 0x20;
-                    this.TCN_2 = 0x20;
-                    this.TCN_3 = 0x20;
-                    this.TCN_4 = 0x20;
+                    this.TCN_1 = 32;
+                    this.TCN_2 = 32;
+                    this.TCN_3 = 32;
+                    this.TCN_4 = 32;
                     this.lblTCN_1.Text = "";
                     this.lblTCN_2.Text = "";
                     this.lblTCN_3.Text = "";
@@ -929,14 +929,14 @@ namespace AIC
                 byte num5 = AIC.fclsMain.Digit(this.TCN_4);
                 // This uses the same layout as ArrayAuxTCN, with blank codes in the even slots and
                 // digits in the odd slots.
-                arrLeft[0x22] = AIC.fclsMain.Digit(0x20);
-                arrLeft[0x21] = num2;
-                arrLeft[0x20] = AIC.fclsMain.Digit(0x20);
-                arrLeft[0x1f] = num3;
-                arrLeft[30] = AIC.fclsMain.Digit(0x20);
-                arrLeft[0x1d] = num4;
-                arrLeft[0x1c] = AIC.fclsMain.Digit(0x20);
-                arrLeft[0x1b] = num5;
+                arrLeft[34] = AIC.fclsMain.Digit(32);
+                arrLeft[33] = num2;
+                arrLeft[32] = AIC.fclsMain.Digit(32);
+                arrLeft[31] = num3;
+                arrLeft[30] = AIC.fclsMain.Digit(32);
+                arrLeft[29] = num4;
+                arrLeft[28] = AIC.fclsMain.Digit(32);
+                arrLeft[27] = num5;
             }));
         }
 
@@ -1004,7 +1004,7 @@ namespace AIC
             else if (Value == 90M)
             {
                 num = 0;
-                num2 = (decimal) 0xff;
+                num2 = (decimal) 255;
             }
             else if (Value == 100M)
             {
@@ -1065,14 +1065,14 @@ namespace AIC
             else if ((Value > 170M) && (Value < 180M))
             {
                 num = 1;
-                d = (decimal) (0xff - AIC.fclsMain.Byte80);
+                d = (decimal) (255 - AIC.fclsMain.Byte80);
                 num4 = 10M;
                 num2 = (((Value - 170M) / num4) * d) + AIC.fclsMain.Byte80;
             }
             else if (Value == 180M)
             {
                 num = 1;
-                num2 = (decimal) 0xff;
+                num2 = (decimal) 255;
             }
             else if ((Value > 180M) && (Value < 190M))
             {
@@ -1133,7 +1133,7 @@ namespace AIC
             else if (Value == 270M)
             {
                 num = 2;
-                num2 = (decimal) 0xff;
+                num2 = (decimal) 255;
             }
             else if (Value == 280M)
             {
@@ -1178,7 +1178,7 @@ namespace AIC
             else if (Value == 360M)
             {
                 num = 3;
-                num2 = (decimal) 0xff;
+                num2 = (decimal) 255;
             }
             // OilAdj shifts the needle by a fixed amount. The result can cross a quadrant edge and
             // is wrapped below.
@@ -1190,7 +1190,7 @@ namespace AIC
                 // The wrap is by 255, not 256, so crossing an edge shifts the position by one
                 // step. An adjustment larger than 255 still leaves the position out of range, and
                 // Convert.ToByte then throws.
-                num2 += 0xff;
+                num2 += 255;
                 if (num == 0)
                 {
                     num = 3;
@@ -1200,10 +1200,10 @@ namespace AIC
                     num = (byte) (num - 1);
                 }
             }
-            else if (num2 > 0xff)
+            else if (num2 > 255)
             {
                 // A position above 255 moves forward one quadrant, and quadrant 3 wraps to 0.
-                num2 -= 0xff;
+                num2 -= 255;
                 if (num == 3)
                 {
                     num = 0;
@@ -1288,7 +1288,7 @@ namespace AIC
             else if (Value == 90M)
             {
                 num = 0;
-                num2 = (decimal) 0xff;
+                num2 = (decimal) 255;
             }
             else if (Value == 100M)
             {
@@ -1349,14 +1349,14 @@ namespace AIC
             else if ((Value > 170M) && (Value < 180M))
             {
                 num = 1;
-                d = (decimal) (0xff - AIC.fclsMain.Byte80);
+                d = (decimal) (255 - AIC.fclsMain.Byte80);
                 num4 = 10M;
                 num2 = (((Value - 170M) / num4) * d) + AIC.fclsMain.Byte80;
             }
             else if (Value == 180M)
             {
                 num = 1;
-                num2 = (decimal) 0xff;
+                num2 = (decimal) 255;
             }
             else if ((Value > 180M) && (Value < 190M))
             {
@@ -1415,7 +1415,7 @@ namespace AIC
             else if (Value == 270M)
             {
                 num = 2;
-                num2 = (decimal) 0xff;
+                num2 = (decimal) 255;
             }
             else if (Value == 280M)
             {
@@ -1460,7 +1460,7 @@ namespace AIC
             else if (Value == 360M)
             {
                 num = 3;
-                num2 = (decimal) 0xff;
+                num2 = (decimal) 255;
             }
             // NozAdj is added after the lookup, and the wrap below can change the quadrant.
             num2 += (decimal) NozAdj;
@@ -1468,7 +1468,7 @@ namespace AIC
             {
                 // Below 0, the position gains 255 and the quadrant steps back, wrapping from 0 to
                 // 3.
-                num2 += 0xff;
+                num2 += 255;
                 if (num == 0)
                 {
                     num = 3;
@@ -1478,11 +1478,11 @@ namespace AIC
                     num = (byte) (num - 1);
                 }
             }
-            else if (num2 > 0xff)
+            else if (num2 > 255)
             {
                 // Above 255, the position loses 255 and the quadrant steps forward, wrapping from
                 // 3 to 0.
-                num2 -= 0xff;
+                num2 -= 255;
                 if (num == 3)
                 {
                     num = 0;

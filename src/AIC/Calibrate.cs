@@ -6,7 +6,7 @@ namespace AIC
     public static class Calibrate
     {
         public const int Oil = 0;
-        public const int Needle = 1;
+        public const int Noz = 1;
         public const int Rpm = 2;
         public const int Ftit = 3;
         public const int Compass = 4;

@@ -143,10 +143,10 @@ namespace AIC
 
 					// NEEDLE
 
-					else if (Instrument == Calibrate.Needle)
+					else if (Instrument == Calibrate.Noz)
 					{
 
-						// Needle uses the same state order as Oil, with NozDeg, m_Noz and the
+						// Noz uses the same state order as Oil, with NozDeg, m_Noz and the
 						// CalibrateNoz calls.
 						if (blnAutoHysHigh == true)
 						{

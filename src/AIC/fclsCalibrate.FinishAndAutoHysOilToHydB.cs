@@ -19,7 +19,7 @@ namespace AIC
             // the only feedback until they finish.
             this.Cursor = Cursors.WaitCursor;
 
-            if (this.Instrument == 0)
+            if (this.Instrument == Calibrate.Oil)
             {
                 // AutoHysOil reads m_Oil[18], m_Oil[19] and the two 180 degree sweep readings, so
                 // it runs while the dialog's data is still the current set.
@@ -32,7 +32,7 @@ namespace AIC
                 }
                 this.WriteOil();
             }
-            else if (this.Instrument == 1)
+            else if (this.Instrument == Calibrate.Noz)
             {
                 this.AutoHysNoz();
                 for (int i = 0; i <= 36; i++)
@@ -41,7 +41,7 @@ namespace AIC
                 }
                 this.WriteNoz();
             }
-            else if (this.Instrument == 2)
+            else if (this.Instrument == Calibrate.Rpm)
             {
                 this.AutoHysRpm();
                 for (int i = 0; i <= 36; i++)
@@ -50,7 +50,7 @@ namespace AIC
                 }
                 this.WriteRpm();
             }
-            else if (this.Instrument == 3)
+            else if (this.Instrument == Calibrate.Ftit)
             {
                 this.AutoHysFtit();
                 for (int i = 0; i <= 36; i++)
@@ -59,7 +59,7 @@ namespace AIC
                 }
                 this.WriteFtit();
             }
-            else if (this.Instrument == 4)
+            else if (this.Instrument == Calibrate.Compass)
             {
                 this.AutoHysCompass();
                 for (int i = 0; i <= 36; i++)
@@ -68,7 +68,7 @@ namespace AIC
                 }
                 this.WriteCompass();
             }
-            else if (this.Instrument == 5)
+            else if (this.Instrument == Calibrate.FuelFwd)
             {
                 // The two fuel instruments get no friction step. Only their tables are copied and
                 // written.
@@ -78,7 +78,7 @@ namespace AIC
                 }
                 this.WriteFuelFwd();
             }
-            else if (this.Instrument == 6)
+            else if (this.Instrument == Calibrate.FuelAft)
             {
                 for (int i = 0; i <= 36; i++)
                 {
@@ -86,7 +86,7 @@ namespace AIC
                 }
                 this.WriteFuelAft();
             }
-            else if (this.Instrument == 7)
+            else if (this.Instrument == Calibrate.HydA)
             {
                 this.AutoHysHydA();
                 for (int i = 0; i <= 36; i++)
@@ -95,7 +95,7 @@ namespace AIC
                 }
                 this.WriteHydA();
             }
-            else if (this.Instrument == 8)
+            else if (this.Instrument == Calibrate.HydB)
             {
                 this.AutoHysHydB();
                 for (int i = 0; i <= 36; i++)
@@ -104,7 +104,7 @@ namespace AIC
                 }
                 this.WriteHydB();
             }
-            else if (this.Instrument == 9)
+            else if (this.Instrument == Calibrate.Epu)
             {
                 this.AutoHysEpu();
                 for (int i = 0; i <= 36; i++)
@@ -113,7 +113,7 @@ namespace AIC
                 }
                 this.WriteEpu();
             }
-            else if (this.Instrument == 10)
+            else if (this.Instrument == Calibrate.CabAlt)
             {
                 this.AutoHysCabAlt();
                 for (int i = 0; i <= 36; i++)
@@ -122,7 +122,7 @@ namespace AIC
                 }
                 this.WriteCabAlt();
             }
-            else if (this.Instrument == 11)
+            else if (this.Instrument == Calibrate.Pitch)
             {
                 this.AutoHysPitch();
                 // Pitch and roll tables have 19 entries, indexes 0 to 18, instead of the 37 used
@@ -133,7 +133,7 @@ namespace AIC
                 }
                 this.WritePitch();
             }
-            else if (this.Instrument == 12)
+            else if (this.Instrument == Calibrate.Roll)
             {
                 this.AutoHysRoll();
                 for (int i = 0; i <= 18; i++)
@@ -142,7 +142,7 @@ namespace AIC
                 }
                 this.WriteRoll();
             }
-            else if (this.Instrument == 13)
+            else if (this.Instrument == Calibrate.Oxy)
             {
                 this.AutoHysOxy();
                 for (int i = 0; i <= 36; i++)

@@ -24,10 +24,10 @@ namespace AIC
                 // Instruments 11 and 12 take their readings in the plain text box, which their
                 // steps fill with one-decimal values such as "12.5". Every other instrument uses
                 // the masked box, whose formats below rely on a fixed digit count.
-                if (Instrument == 11) {
+                if (Instrument == Calibrate.Pitch) {
                     txtValue.Visible = true;
                     mxtValue.Visible = false;
-                } else if (Instrument == 12) {
+                } else if (Instrument == Calibrate.Roll) {
                     txtValue.Visible = true;
                     mxtValue.Visible = false;
                 } else {
@@ -38,7 +38,7 @@ namespace AIC
             // Each instrument branch below repeats the same four-phase pattern. A change to the
             // order, or to how the flags are set, must be made in every branch or the wizards will
             // drift apart.
-            if (Instrument == 0) {
+            if (Instrument == Calibrate.Oil) {
                 // blnSaveHysLow and blnSaveHysHigh are cleared at the start of each branch. Only
                 // the pass that ran on this click can then leave its flag set, for one click. The
                 // low pass sets the low flag and the high pass sets the high flag.
@@ -113,7 +113,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 1) {
+            } else if (Instrument == Calibrate.Noz) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;
@@ -170,7 +170,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 2) {
+            } else if (Instrument == Calibrate.Rpm) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;
@@ -234,7 +234,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 3) {
+            } else if (Instrument == Calibrate.Ftit) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;
@@ -290,7 +290,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 4) {
+            } else if (Instrument == Calibrate.Compass) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;
@@ -347,7 +347,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 5) {
+            } else if (Instrument == Calibrate.FuelFwd) {
                 // The forward and aft fuel instruments call no hysteresis or calibration routine,
                 // but the flags still advance through every phase. Their wizard therefore takes
                 // the same number of clicks as the others and still reaches angle stepping.
@@ -403,7 +403,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 6) {
+            } else if (Instrument == Calibrate.FuelAft) {
                 // Same flag-only phase sequence as the forward fuel instrument: no routine runs
                 // until angle stepping.
                 if (blnAutoHysLow == true) {
@@ -456,7 +456,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 7) {
+            } else if (Instrument == Calibrate.HydA) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;
@@ -515,7 +515,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 8) {
+            } else if (Instrument == Calibrate.HydB) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;
@@ -570,7 +570,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 9) {
+            } else if (Instrument == Calibrate.Epu) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;
@@ -627,7 +627,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 10) {
+            } else if (Instrument == Calibrate.CabAlt) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;
@@ -692,7 +692,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 11) {
+            } else if (Instrument == Calibrate.Pitch) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;
@@ -760,7 +760,7 @@ namespace AIC
                         lblTest.Text = "Q: " + fclsMain.arrLeft[35].ToString() + " / B: " + fclsMain.arrLeft[36].ToString();
                     }
                 }
-            } else if (Instrument == 12) {
+            } else if (Instrument == Calibrate.Roll) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;
@@ -816,7 +816,7 @@ namespace AIC
                         DialogResult = DialogResult.OK;
                     }
                 }
-            } else if (Instrument == 13) {
+            } else if (Instrument == Calibrate.Oxy) {
                 if (blnAutoHysLow == true) {
                     blnSaveHysLow = false;
                     blnSaveHysHigh = false;

@@ -122,7 +122,7 @@ namespace AIC
 			}
 
 			//Set the form labels			
-			if (this.Instrument == 0)
+			if (this.Instrument == Calibrate.Oil)
 			{
 				lblName.Text = "Calibrate Oil Pressure";
 				Insert = "Adjust your instrument to zero.";
@@ -138,7 +138,7 @@ namespace AIC
 				lblDeg.Text = this.OilDeg.ToString() + " deg";
 				fclsMain.CalibrateOil(Convert.ToDecimal(this.OilDeg));
 			}
-			else if (this.Instrument == 1)
+			else if (this.Instrument == Calibrate.Noz)
 			{
 				lblName.Text = "Calibrate Nozzle";
 				Insert = "Adjust your instrument to zero.";
@@ -150,7 +150,7 @@ namespace AIC
 				lblDeg.Text = this.NozDeg.ToString() + " deg";
 				fclsMain.CalibrateNoz(Convert.ToDecimal(this.NozDeg));
 			}
-			else if (this.Instrument == 2)
+			else if (this.Instrument == Calibrate.Rpm)
 			{
 				lblName.Text = "Calibrate RPM";
 				Insert = "Adjust your instrument to zero.";
@@ -162,7 +162,7 @@ namespace AIC
 				lblDeg.Text = this.RpmDeg.ToString() + " deg";
 				fclsMain.CalibrateRpm(Convert.ToDecimal(this.RpmDeg));
 			}
-			else if (this.Instrument == 3)
+			else if (this.Instrument == Calibrate.Ftit)
 			{
 				lblName.Text = "Calibrate FTIT";
 				// FTIT is the only gauge whose needle rests at 200 deg instead of 0, so the prompt
@@ -177,7 +177,7 @@ namespace AIC
 				lblDeg.Text = this.FtitDeg.ToString() + " deg";
 				fclsMain.CalibrateFtit(Convert.ToDecimal(this.FtitDeg));
 			}
-			else if (this.Instrument == 4)
+			else if (this.Instrument == Calibrate.Compass)
 			{
 				lblName.Text = "Calibrate Compass";
 				Insert = "Adjust your instrument to zero.";
@@ -189,7 +189,7 @@ namespace AIC
 				lblDeg.Text = this.CompassDeg.ToString() + " deg";
 				fclsMain.CalibrateCompass(Convert.ToDecimal(this.CompassDeg));
 			}
-			else if (this.Instrument == 5)
+			else if (this.Instrument == Calibrate.FuelFwd)
 			{
 				lblName.Text = "Calibrate Fuel Fwd";
 				Insert = "Adjust your instrument to zero.";
@@ -201,7 +201,7 @@ namespace AIC
 				lblDeg.Text = this.FuelFwdDeg.ToString() + " deg";
 				fclsMain.CalibrateFuelFwd(this.FuelFwdDeg);
 			}
-			else if (this.Instrument == 6)
+			else if (this.Instrument == Calibrate.FuelAft)
 			{
 				lblName.Text = "Calibrate Fuel Aft";
 				Insert = "Adjust your instrument to zero.";
@@ -213,7 +213,7 @@ namespace AIC
 				lblDeg.Text = this.FuelAftDeg.ToString() + " deg";
 				fclsMain.CalibrateFuelAft(this.FuelAftDeg);
 			}
-			else if (this.Instrument == 7)
+			else if (this.Instrument == Calibrate.HydA)
 			{
 				lblName.Text = "Calibrate HYD A";
 				Insert = "Adjust your instrument to zero.";
@@ -225,7 +225,7 @@ namespace AIC
 				lblDeg.Text = this.HydADeg.ToString() + " deg";
 				fclsMain.CalibrateHydA(Convert.ToDecimal(this.HydADeg));
 			}
-			else if (this.Instrument == 8)
+			else if (this.Instrument == Calibrate.HydB)
 			{
 				lblName.Text = "Calibrate HYD B";
 				Insert = "Adjust your instrument to zero.";
@@ -237,7 +237,7 @@ namespace AIC
 				lblDeg.Text = this.HydBDeg.ToString() + " deg";
 				fclsMain.CalibrateHydB(Convert.ToDecimal(this.HydBDeg));
 			}
-			else if (this.Instrument == 9)
+			else if (this.Instrument == Calibrate.Epu)
 			{
 				lblName.Text = "Calibrate EPU";
 				Insert = "Adjust your instrument to zero.";
@@ -249,7 +249,7 @@ namespace AIC
 				lblDeg.Text = this.EpuDeg.ToString() + " deg";
 				fclsMain.CalibrateEpu(Convert.ToDecimal(this.EpuDeg));
 			}
-			else if (this.Instrument == 10)
+			else if (this.Instrument == Calibrate.CabAlt)
 			{
 				lblName.Text = "Calibrate Cabin Alt";
 				Insert = "Adjust your instrument to zero.";
@@ -261,7 +261,7 @@ namespace AIC
 				lblDeg.Text = this.CabAltDeg.ToString() + " deg";
 				fclsMain.CalibrateCabAlt(Convert.ToDecimal(this.CabAltDeg));
 			}
-			else if (this.Instrument == 11) //Pitch Trim
+			else if (this.Instrument == Calibrate.Pitch) //Pitch Trim
 			{
 				lblName.Text = "Calibrate Pitch Trim";
 				// Pitch and roll set no mask or table text here; their values are entered through
@@ -273,7 +273,7 @@ namespace AIC
 				lblDeg.Text = this.PitchDeg.ToString() + " deg";
 				fclsMain.CalibratePitch(Convert.ToDecimal(PitchDeg));
 			}
-			else if (this.Instrument == 12) //Roll Trim
+			else if (this.Instrument == Calibrate.Roll) //Roll Trim
 			{
 				lblName.Text = "Calibrate Roll Trim";
 				Insert = "Adjust your instrument to zero.";
@@ -283,7 +283,7 @@ namespace AIC
 				lblDeg.Text = this.RollDeg.ToString() + " deg";
 				fclsMain.CalibrateRoll(Convert.ToDecimal(RollDeg));
 			}
-			else if (this.Instrument == 13)
+			else if (this.Instrument == Calibrate.Oxy)
 			{
 				lblName.Text = "Calibrate Oxy";
 				Insert = "Adjust your instrument to zero.";
@@ -324,7 +324,7 @@ namespace AIC
 			{Value = Convert.ToSingle(mxtValue.MaskedTextProvider.ToString(true, true));}
 			catch
 			{Value = 0;}
-			if (this.Instrument == 0)
+			if (this.Instrument == Calibrate.Oil)
 			{
 				if (CheckOil(Value))
 				{
@@ -345,7 +345,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}
-			else if (this.Instrument == 1)
+			else if (this.Instrument == Calibrate.Noz)
 			{
 				if (CheckNoz(Value))
 				{
@@ -364,7 +364,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}
-			else if (this.Instrument == 2)
+			else if (this.Instrument == Calibrate.Rpm)
 			{
 				if (CheckRpm(Value))
 				{
@@ -384,7 +384,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}
-			else if (this.Instrument == 3)
+			else if (this.Instrument == Calibrate.Ftit)
 			{
 				if (CheckFtit(Value))
 				{
@@ -403,7 +403,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}
-			else if (this.Instrument == 4)
+			else if (this.Instrument == Calibrate.Compass)
 			{
 				if (CheckCompass(Value))
 				{
@@ -422,7 +422,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}
-			else if (this.Instrument == 5)
+			else if (this.Instrument == Calibrate.FuelFwd)
 			{
 				if (CheckFuelFWD(Value))
 				{
@@ -441,7 +441,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}
-			else if (this.Instrument == 6)
+			else if (this.Instrument == Calibrate.FuelAft)
 			{
 				if (CheckFuelAFT(Value))
 				{
@@ -460,7 +460,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}						
-			else if (this.Instrument == 7)
+			else if (this.Instrument == Calibrate.HydA)
 			{
 				if (CheckHydA(Value))
 				{
@@ -479,7 +479,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}		
-			else if (this.Instrument == 8)
+			else if (this.Instrument == Calibrate.HydB)
 			{
 				if (CheckHydB(Value))
 				{
@@ -498,7 +498,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}				
-			else if (this.Instrument == 9)
+			else if (this.Instrument == Calibrate.Epu)
 			{
 				if (CheckEPU(Value))
 				{
@@ -522,7 +522,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}
-			else if (this.Instrument == 10)
+			else if (this.Instrument == Calibrate.CabAlt)
 			{
 				if (CheckCabAlt(Value))
 				{
@@ -541,7 +541,7 @@ namespace AIC
 					mxtValue.Text = "0";
 				}
 			}
-			else if (this.Instrument == 13)
+			else if (this.Instrument == Calibrate.Oxy)
 			{
 				if (this.blnSaveHysLow == true)
 				{fclsMain.Oxy180Low = Value;}
@@ -573,7 +573,7 @@ namespace AIC
 				Value = 0;
 				txtValue.Text = Value.ToString();
 			}			
-			if (this.Instrument == 11) //PITCH
+			if (this.Instrument == Calibrate.Pitch) //PITCH
 			{
 				if (CheckPitch(Value))
 				{
@@ -594,7 +594,7 @@ namespace AIC
 					txtValue.Text = "0";
 				}
 			}
-			else if (this.Instrument == 12)
+			else if (this.Instrument == Calibrate.Roll)
 			{
 				if (CheckRoll(Value))
 				{
@@ -810,7 +810,7 @@ namespace AIC
 			// from writing back or moving the gauge.
 			if (!blnLoaded) {return;}
 
-			if (this.Instrument == 0) 
+			if (this.Instrument == Calibrate.Oil) 
 			{
 				// Convert.ToInt16 rounds the decimal to the nearest whole number, with ties going
 				// to the even one: 2.5 gives 2 and 3.5 gives 4. A value outside the short range
@@ -820,67 +820,67 @@ namespace AIC
 				// the effect of each step is visible at once.
 				fclsMain.CalibrateOil(0);
 			}
-			else if (this.Instrument == 1)
+			else if (this.Instrument == Calibrate.Noz)
 			{
 				fclsMain.NozAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateNoz(0);
 			}
-			else if (this.Instrument == 2)
+			else if (this.Instrument == Calibrate.Rpm)
 			{
 				fclsMain.RpmAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateRpm(0);
 			}
-			else if (this.Instrument == 3)
+			else if (this.Instrument == Calibrate.Ftit)
 			{
 				fclsMain.FtitAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateFtit(0);
 			}
-			else if (this.Instrument == 4)
+			else if (this.Instrument == Calibrate.Compass)
 			{
 				fclsMain.CompassAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateCompass(0);
 			}
-			else if (this.Instrument == 5)
+			else if (this.Instrument == Calibrate.FuelFwd)
 			{
 				fclsMain.FuelFwdAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateFuelFwd(0);
 			}
-			else if (this.Instrument == 6)
+			else if (this.Instrument == Calibrate.FuelAft)
 			{
 				fclsMain.FuelAftAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateFuelAft(0);
 			}
-			else if (this.Instrument == 7)
+			else if (this.Instrument == Calibrate.HydA)
 			{
 				fclsMain.HydAAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateHydA(0);
 			}
-			else if (this.Instrument == 8)
+			else if (this.Instrument == Calibrate.HydB)
 			{
 				fclsMain.HydBAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateHydB(0);
 			}
-			else if (this.Instrument == 9)
+			else if (this.Instrument == Calibrate.Epu)
 			{
 				fclsMain.EpuAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateEpu(0);
 			}
-			else if (this.Instrument == 10)
+			else if (this.Instrument == Calibrate.CabAlt)
 			{
 				fclsMain.CabAltAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateCabAlt(0);
 			}
-			else if (this.Instrument == 11)
+			else if (this.Instrument == Calibrate.Pitch)
 			{
 				fclsMain.PitchAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibratePitch(0);
 			}
-			else if (this.Instrument == 12)
+			else if (this.Instrument == Calibrate.Roll)
 			{
 				fclsMain.RollAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateRoll(0);
 			}
-			else if (this.Instrument == 13)
+			else if (this.Instrument == Calibrate.Oxy)
 			{
 				fclsMain.OxyAdj = Convert.ToInt16(numZeroAdj.Value);
 				fclsMain.CalibrateOxy(0);

@@ -1184,7 +1184,7 @@ namespace AIC
 
 			// The Instrument number selects the gauge in the calibration dialog. All of 0..13 go
 			// to fclsCalibrate, the fuel gauges 5 and 6 included.
-			f1.Instrument = 0;
+			f1.Instrument = Calibrate.Oil;
 			f1.ShowDialog();
 
 			blnCalibrate = false;
@@ -1196,7 +1196,7 @@ namespace AIC
 
 			blnCalibrate = true;
 
-			f1.Instrument = 1;
+			f1.Instrument = Calibrate.Noz;
 			f1.ShowDialog();
 
 			blnCalibrate = false;
@@ -1208,7 +1208,7 @@ namespace AIC
 
 			blnCalibrate = true;
 
-			f1.Instrument = 2;
+			f1.Instrument = Calibrate.Rpm;
 			f1.ShowDialog();
 
 			blnCalibrate = false;
@@ -1220,7 +1220,7 @@ namespace AIC
 
 			blnCalibrate = true;
 
-			f1.Instrument = 3;
+			f1.Instrument = Calibrate.Ftit;
 			f1.ShowDialog();
 
 			blnCalibrate = false;
@@ -1232,7 +1232,7 @@ namespace AIC
 
 			blnCalibrate = true;
 
-			f1.Instrument = 4;
+			f1.Instrument = Calibrate.Compass;
 			f1.ShowDialog();
 
 			blnCalibrate = false;
@@ -1250,7 +1250,7 @@ namespace AIC
 
 			blnCalibrate = true;
 
-			f1.Instrument = 5;
+			f1.Instrument = Calibrate.FuelFwd;
 			f1.ShowDialog();
 
 			// The fuel total is zeroed after the dialog closes but before blnCalibrate is cleared.
@@ -1270,7 +1270,7 @@ namespace AIC
 
 			blnCalibrate = true;
 
-			f1.Instrument = 6;
+			f1.Instrument = Calibrate.FuelAft;
 			f1.ShowDialog();
 
 			ZeroFuelTotal();
@@ -1284,7 +1284,7 @@ namespace AIC
 
 			blnCalibrate = true;
 
-			f1.Instrument = 7;
+			f1.Instrument = Calibrate.HydA;
 			f1.ShowDialog();
 
 			blnCalibrate = false;
@@ -1296,7 +1296,7 @@ namespace AIC
 
 			blnCalibrate = true;
 
-			f1.Instrument = 8;
+			f1.Instrument = Calibrate.HydB;
 			f1.ShowDialog();
 
 			blnCalibrate = false;

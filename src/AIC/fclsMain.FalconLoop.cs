@@ -357,7 +357,7 @@ namespace AIC
 
                             if (chbOxy.Checked) { OxyLight(); }
 
-                            if (chbMarker.Checked) { if (arrLights[113].Status) { arrLights[112].Status = true; arrLights[112].Blink = true; arrLights[112].Speed = arrLights[113].Speed; } }
+                            if (chbMarker.Checked) { if (arrLights[(int)LampName.ADI_MARKER_MIDDLE].Status) { arrLights[(int)LampName.ADI_MARKER_OUTER].Status = true; arrLights[(int)LampName.ADI_MARKER_OUTER].Blink = true; arrLights[(int)LampName.ADI_MARKER_OUTER].Speed = arrLights[(int)LampName.ADI_MARKER_MIDDLE].Speed; } }
 
                             // The same mask is tested on all three light words. If any one word
                             // has every bit of 0xBFFFFFEF set, the panel is taken to be in its
@@ -642,12 +642,12 @@ namespace AIC
                                     }
                                 }
 
-                                arrLights[38].Status = false;
-                                arrLights[39].Status = false;
-                                arrLights[40].Status = false;
-                                arrLights[41].Status = false;
-                                arrLights[42].Status = false;
-                                arrLights[43].Status = false;
+                                arrLights[(int)LampName.CMDS_GO].Status = false;
+                                arrLights[(int)LampName.CMDS_NOGO].Status = false;
+                                arrLights[(int)LampName.CMDS_DEGR].Status = false;
+                                arrLights[(int)LampName.CMDS_RDY].Status = false;
+                                arrLights[(int)LampName.CMDS_CHAFF_LO].Status = false;
+                                arrLights[(int)LampName.CMDS_FLARE_LO].Status = false;
                             }
 
 

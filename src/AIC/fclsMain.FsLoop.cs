@@ -324,18 +324,18 @@ namespace AIC
 						// Linked markers: the middle marker (113) also lights the outer marker (112).
 						// It is never cleared here, so clearing relies on the SetHSIBits call
 						// earlier in the pass.
-						if (chbMarker.Checked && arrLights[113].Status == true) {
-							arrLights[112].Status = true;
+						if (chbMarker.Checked && arrLights[(int)LampName.ADI_MARKER_MIDDLE].Status == true) {
+							arrLights[(int)LampName.ADI_MARKER_OUTER].Status = true;
 						}
 						// When light 47 is off, lights 32–37 are forced off whatever the bit words
 						// say.
-						if (!arrLights[47].Status) {
-							arrLights[32].Status = false;
-							arrLights[33].Status = false;
-							arrLights[34].Status = false;
-							arrLights[35].Status = false;
-							arrLights[36].Status = false;
-							arrLights[37].Status = false;
+						if (!arrLights[(int)LampName.TWA_POWER].Status) {
+							arrLights[(int)LampName.TWP_HANDOFF].Status = false;
+							arrLights[(int)LampName.TWP_LAUNCH].Status = false;
+							arrLights[(int)LampName.TWP_PRI].Status = false;
+							arrLights[(int)LampName.TWP_NAVAL].Status = false;
+							arrLights[(int)LampName.TWP_UNK].Status = false;
+							arrLights[(int)LampName.TWP_TGT].Status = false;
 						}
 
 						PowerStates(FsData.powerBits);
@@ -360,22 +360,22 @@ namespace AIC
 							// blnMainGen true, both are off.
 							if (!blnMainGen) {
 								if (FsData.ChaffCount >= 0) {
-									arrLights[38].Status = true;
-									arrLights[39].Status = false;
+									arrLights[(int)LampName.CMDS_GO].Status = true;
+									arrLights[(int)LampName.CMDS_NOGO].Status = false;
 								}
 								else if (FsData.FlareCount >= 0){
-									arrLights[38].Status = true;
-									arrLights[39].Status = false;									
+									arrLights[(int)LampName.CMDS_GO].Status = true;
+									arrLights[(int)LampName.CMDS_NOGO].Status = false;									
 								}
 								else {
-									arrLights[38].Status = false;
-									arrLights[39].Status = true;
+									arrLights[(int)LampName.CMDS_GO].Status = false;
+									arrLights[(int)LampName.CMDS_NOGO].Status = true;
 								}
 								
 							}
 							else {
-								arrLights[38].Status = false;
-								arrLights[39].Status = false;
+								arrLights[(int)LampName.CMDS_GO].Status = false;
+								arrLights[(int)LampName.CMDS_NOGO].Status = false;
 							}
 						}
 						

@@ -878,7 +878,7 @@ namespace AIC
 
         private void DEGR()
         {
-            if (arrLights[40].Status == true)
+            if (arrLights[(int)LampName.CMDS_DEGR].Status == true)
                 blnAutoDegr = true;
             else
                 blnAutoDegr = false;
@@ -910,32 +910,32 @@ namespace AIC
         {
             if (thisBit == 0)
             {
-                arrLights[144].Status = false;      //"electronic countermeasures set test"
-                arrLights[145].Status = false;      //"electronic countermeasures set stand by"
+                arrLights[(int)LampName.ECMOPR].Status = false;      //"electronic countermeasures set test"
+                arrLights[(int)LampName.ECMSTBY].Status = false;      //"electronic countermeasures set stand by"
                 return;
             }
             else if (thisBit == 1)
             {
-                arrLights[144].Status = false;      //"electronic countermeasures set test"
-                arrLights[145].Status = true;       //"electronic countermeasures set stand by"
+                arrLights[(int)LampName.ECMOPR].Status = false;      //"electronic countermeasures set test"
+                arrLights[(int)LampName.ECMSTBY].Status = true;       //"electronic countermeasures set stand by"
                 return;
             }
             else if (thisBit == 2)
             {
-                arrLights[144].Status = true;       //"electronic countermeasures set test"
-                arrLights[145].Status = false;      //"electronic countermeasures set stand by"
+                arrLights[(int)LampName.ECMOPR].Status = true;       //"electronic countermeasures set test"
+                arrLights[(int)LampName.ECMSTBY].Status = false;      //"electronic countermeasures set stand by"
                 return;
             }
             else if (thisBit == 3)
             {
-                arrLights[144].Status = true;       //"electronic countermeasures set test"
-                arrLights[145].Status = true;       //"electronic countermeasures set stand by"
+                arrLights[(int)LampName.ECMOPR].Status = true;       //"electronic countermeasures set test"
+                arrLights[(int)LampName.ECMSTBY].Status = true;       //"electronic countermeasures set stand by"
                 return;
             }
             else
             {
-                arrLights[144].Status = false;      //"electronic countermeasures set test"
-                arrLights[145].Status = false;      //"electronic countermeasures set stand by"
+                arrLights[(int)LampName.ECMOPR].Status = false;      //"electronic countermeasures set test"
+                arrLights[(int)LampName.ECMSTBY].Status = false;      //"electronic countermeasures set stand by"
                 return;
             }
 
@@ -990,27 +990,27 @@ namespace AIC
 
             if (SPDBK == -1)
             {
-                arrLights[87].Status = false;
-                arrLights[96].Status = false;
-                arrLights[97].Status = true;
+                arrLights[(int)LampName.FLCSSpeedBrakeOpen].Status = false;
+                arrLights[(int)LampName.FLCSSpeedBrakeClosed].Status = false;
+                arrLights[(int)LampName.FLCSSpeedBrakeNoPower].Status = true;
             }
             else if (SPDBK == 0)
             {
-                arrLights[87].Status = false;
-                arrLights[96].Status = true;
-                arrLights[97].Status = false;
+                arrLights[(int)LampName.FLCSSpeedBrakeOpen].Status = false;
+                arrLights[(int)LampName.FLCSSpeedBrakeClosed].Status = true;
+                arrLights[(int)LampName.FLCSSpeedBrakeNoPower].Status = false;
             }
             else if (SPDBK == 1)
             {
-                arrLights[87].Status = true;
-                arrLights[96].Status = false;
-                arrLights[97].Status = false;
+                arrLights[(int)LampName.FLCSSpeedBrakeOpen].Status = true;
+                arrLights[(int)LampName.FLCSSpeedBrakeClosed].Status = false;
+                arrLights[(int)LampName.FLCSSpeedBrakeNoPower].Status = false;
             }
             else
             {
-                arrLights[87].Status = false;
-                arrLights[96].Status = false;
-                arrLights[97].Status = true;
+                arrLights[(int)LampName.FLCSSpeedBrakeOpen].Status = false;
+                arrLights[(int)LampName.FLCSSpeedBrakeClosed].Status = false;
+                arrLights[(int)LampName.FLCSSpeedBrakeNoPower].Status = true;
             }
         }
 
@@ -1038,10 +1038,10 @@ namespace AIC
         /// </summary>
         private void ParkingBrake(float RPM, float kias)
         {
-            if (blnMainGen != true && arrLights[81].Status && arrLights[82].Status)
+            if (blnMainGen != true && arrLights[(int)LampName.GearLeft].Status && arrLights[(int)LampName.GearRight].Status)
             {
                 if (RPM < 80f && kias < 3f)
-                    arrLights[84].Status = true;
+                    arrLights[(int)LampName.GearParkBrakeSwitch].Status = true;
             }
         }
 
@@ -1103,7 +1103,7 @@ namespace AIC
         {
             if ((Lgts & 4) == 4)
             {
-                arrLights[121].Status = false;
+                arrLights[(int)LampName.TWPModeOpen].Status = false;
                 return;
             }
             else
@@ -1112,24 +1112,24 @@ namespace AIC
                 {
                     if (FalconRunning == true)
                     {
-                        arrLights[34].Status = false;
+                        arrLights[(int)LampName.TWP_PRI].Status = false;
 
-                        if (arrLights[47].Status)
-                            arrLights[121].Status = true;
+                        if (arrLights[(int)LampName.TWA_POWER].Status)
+                            arrLights[(int)LampName.TWPModeOpen].Status = true;
                         else
-                            arrLights[121].Status = false;
+                            arrLights[(int)LampName.TWPModeOpen].Status = false;
                     }
                 }
                 else
                 {
                     if (FsRunning == true)
                     {
-                        arrLights[34].Status = false;
+                        arrLights[(int)LampName.TWP_PRI].Status = false;
 
-                        if (arrLights[47].Status)
-                            arrLights[121].Status = true;
+                        if (arrLights[(int)LampName.TWA_POWER].Status)
+                            arrLights[(int)LampName.TWPModeOpen].Status = true;
                         else
-                            arrLights[121].Status = false;
+                            arrLights[(int)LampName.TWPModeOpen].Status = false;
                     }
                 }
             }
@@ -1166,36 +1166,36 @@ namespace AIC
             {
                 if (blnMalIndTest == true)
                 {
-                    arrLights[142].Status = true;
-                    arrLights[143].Status = true;
+                    arrLights[(int)LampName.TWINormal].Status = true;
+                    arrLights[(int)LampName.TWITraining].Status = true;
                 }
-                else if(arrLights[88].Status)
+                else if(arrLights[(int)LampName.TWP_SYSTEST].Status)
                 {
-                    arrLights[142].Status = true;
-                    arrLights[143].Status = true;
+                    arrLights[(int)LampName.TWINormal].Status = true;
+                    arrLights[(int)LampName.TWITraining].Status = true;
                 }
             else
             {
-                        if (arrLights[44].Status)
+                        if (arrLights[(int)LampName.TWA_SEARCH].Status)
                         {
-                            arrLights[142].Status = false;
-                            arrLights[143].Status = true;
+                            arrLights[(int)LampName.TWINormal].Status = false;
+                            arrLights[(int)LampName.TWITraining].Status = true;
                         }
                         else
                         {
-                            arrLights[142].Status = true;
-                            arrLights[143].Status = false;
+                            arrLights[(int)LampName.TWINormal].Status = true;
+                            arrLights[(int)LampName.TWITraining].Status = false;
                         }
                     }
             }
             else
             {
-                arrLights[142].Status = false;
-                arrLights[143].Status = false;
+                arrLights[(int)LampName.TWINormal].Status = false;
+                arrLights[(int)LampName.TWITraining].Status = false;
             }
-            if(arrLights[34].Blink == true)
+            if(arrLights[(int)LampName.TWP_PRI].Blink == true)
             {
-                Console.WriteLine("Prio: " + arrLights[34].Blink.ToString() + " Training: " + arrLights[143].Blink.ToString());
+                Console.WriteLine("Prio: " + arrLights[(int)LampName.TWP_PRI].Blink.ToString() + " Training: " + arrLights[(int)LampName.TWITraining].Blink.ToString());
             }
         }
         /// <summary>
@@ -1222,11 +1222,11 @@ namespace AIC
         {
             if((Lightbits2 & 0x100) == 0x100)
             {
-                arrLights[144].Status = false;
+                arrLights[(int)LampName.ECMOPR].Status = false;
             }
             else
             {
-                arrLights[144].Status = true;
+                arrLights[(int)LampName.ECMOPR].Status = true;
             }
         }
         #endregion

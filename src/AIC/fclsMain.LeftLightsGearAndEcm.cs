@@ -225,13 +225,13 @@ namespace AIC
         {
         	
 	        // While the two lamps already agree, nothing changes, including the counter.
-	        if (arrLights[53].Status != arrLights[132].Status)
+	        if (arrLights[(int)LampName.JFS_Lamp].Status != arrLights[(int)LampName.JFS_Switch].Status)
 	        {	        	
 	        	// JfsCount is kept between calls and is reset to zero only when a copy is made. A
 	        	// mismatch that clears by itself leaves the count where it stopped.
 	        	if (this.JfsCount >= this.JfsDelay)
 	        	{
-	        		arrLights[132].Status = arrLights[53].Status;
+	        		arrLights[(int)LampName.JFS_Switch].Status = arrLights[(int)LampName.JFS_Lamp].Status;
 	        		this.JfsCount = 0;
 	        	}
 	        	else
@@ -248,18 +248,18 @@ namespace AIC
 		/// </summary>
 		private void TwaPower()
 		{
-			if (arrLights[47].Status == false)
+			if (arrLights[(int)LampName.TWA_POWER].Status == false)
 			{
-				arrLights[32].Status = false;
-				arrLights[33].Status = false;
-				arrLights[34].Status = false;
-				arrLights[35].Status = false;
-				arrLights[36].Status = false;
-				arrLights[37].Status = false;
-				arrLights[121].Status = false;
-				arrLights[44].Status = false;
-				arrLights[45].Status = false;
-				arrLights[46].Status = false;
+				arrLights[(int)LampName.TWP_HANDOFF].Status = false;
+				arrLights[(int)LampName.TWP_LAUNCH].Status = false;
+				arrLights[(int)LampName.TWP_PRI].Status = false;
+				arrLights[(int)LampName.TWP_NAVAL].Status = false;
+				arrLights[(int)LampName.TWP_UNK].Status = false;
+				arrLights[(int)LampName.TWP_TGT].Status = false;
+				arrLights[(int)LampName.TWPModeOpen].Status = false;
+				arrLights[(int)LampName.TWA_SEARCH].Status = false;
+				arrLights[(int)LampName.TWA_ACTIVE].Status = false;
+				arrLights[(int)LampName.TWA_LOW].Status = false;
 			}
 			
 		}
@@ -270,12 +270,12 @@ namespace AIC
 		/// </summary>
 		private void CheckWOW()
 		{
-			if (arrLights[4].Status == true && this.LastWow == false)
+			if (arrLights[(int)LampName.WOW].Status == true && this.LastWow == false)
 			{
 				this.SolenoidCounter = System.DateTime.Now.Ticks;
 			}
 			// This must come after the edge test. Updating it first would hide every rising edge.
-			this.LastWow = arrLights[4].Status;
+			this.LastWow = arrLights[(int)LampName.WOW].Status;
 		}
 
 		#endregion
@@ -299,11 +299,11 @@ namespace AIC
 	            {
 	            	if (this.chbGearSolenoidReverse.Checked == true)
 					{
-						arrLights[124].Status = false;
+						arrLights[(int)LampName.GearSolenoid].Status = false;
 					}
 					else
 					{
-						arrLights[124].Status = true;
+						arrLights[(int)LampName.GearSolenoid].Status = true;
 					}
 	            }
             }
@@ -311,11 +311,11 @@ namespace AIC
             {
             	if (this.chbGearSolenoidReverse.Checked == true)
 				{
-					arrLights[124].Status = true;
+					arrLights[(int)LampName.GearSolenoid].Status = true;
 				}
 				else
 				{
-					arrLights[124].Status = false;
+					arrLights[(int)LampName.GearSolenoid].Status = false;
 				}
             }
 		}
@@ -331,19 +331,19 @@ namespace AIC
 			// This reassigns the parameter and does not touch the caller's value, because the int
 			// is passed by value.
 			Lgts = Lgts & 32;
-			arrLights[124].Status = ((Lgts == 32) ? true : false);
+			arrLights[(int)LampName.GearSolenoid].Status = ((Lgts == 32) ? true : false);
 			
 			// With reverse checked, the result of the mask is inverted. On becomes off and off
 			// becomes on, so the hardware polarity can be matched.
 			if (this.chbGearSolenoidReverse.Checked == true)
 			{
-				if (arrLights[124].Status == true)
+				if (arrLights[(int)LampName.GearSolenoid].Status == true)
 				{
-					arrLights[124].Status = false;
+					arrLights[(int)LampName.GearSolenoid].Status = false;
 				}
 				else
 				{
-					arrLights[124].Status = true;
+					arrLights[(int)LampName.GearSolenoid].Status = true;
 				}
 			}
 			
@@ -364,7 +364,7 @@ namespace AIC
 				rbnGsw.Invoke(new MethodInvoker(() =>
 				                                {
 				                                	rbnGsw.Checked = true;
-				                                	arrLights[123].Status = true;
+				                                	arrLights[(int)LampName.AVTR_GSUIT_SWITCH].Status = true;
 				                                }));
 			}
 			else
@@ -372,7 +372,7 @@ namespace AIC
 				rbnGsw.Invoke(new MethodInvoker(() =>
 				                                {
 				                                	rbnGsw.Checked = false;
-				                                	arrLights[123].Status = false;
+				                                	arrLights[(int)LampName.AVTR_GSUIT_SWITCH].Status = false;
 				                                }));
 			}
 			return;
@@ -395,66 +395,66 @@ namespace AIC
 			                                       			// PRESSED_STANDBY, ACTIVE, TRANSMIT and FAIL
 			                                       			// branches show. Panel 1 uses 146–149, and each
 			                                       			// following panel starts four higher.
-			                                       			arrLights[146].Status = false;
-			                                       			arrLights[147].Status = false;
-			                                       			arrLights[148].Status = false;
-			                                       			arrLights[149].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_STBY].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_ACTIVE].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_XMIT].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_FAULT].Status = false;
 			                                       			lblEcmValue_1.Text = "ECM_UNPRESSED_NO_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 2) == 2)
 			                                       		{
-			                                       			arrLights[146].Status = true;
-			                                       			arrLights[147].Status = true;
-			                                       			arrLights[148].Status = true;
-			                                       			arrLights[149].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_STBY].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_ACTIVE].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_XMIT].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_FAULT].Status = true;
 			                                       			lblEcmValue_1.Text = "ECM_UNPRESSED_ALL_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 4) == 4)
 			                                       		{
-			                                       			arrLights[146].Status = false;
-			                                       			arrLights[147].Status = false;
-			                                       			arrLights[148].Status = false;
-			                                       			arrLights[149].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_STBY].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_ACTIVE].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_XMIT].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_FAULT].Status = false;
 			                                       			lblEcmValue_1.Text = "ECM_PRESSED_NO_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 8) == 8)
 			                                       		{
-			                                       			arrLights[146].Status = true;
-			                                       			arrLights[147].Status = false;
-			                                       			arrLights[148].Status = false;
-			                                       			arrLights[149].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_STBY].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_ACTIVE].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_XMIT].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_FAULT].Status = false;
 			                                       			lblEcmValue_1.Text = "ECM_PRESSED_STANDBY";
 			                                       		}
 			                                       		else if ((thisBit & 16) == 16)
 			                                       		{
-			                                       			arrLights[146].Status = false;
-			                                       			arrLights[147].Status = true;
-			                                       			arrLights[148].Status = false;
-			                                       			arrLights[149].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_STBY].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_ACTIVE].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_XMIT].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_FAULT].Status = false;
 			                                       			lblEcmValue_1.Text = "ECM_PRESSED_ACTIVE";
 			                                       		}
 			                                       		else if ((thisBit & 32) == 32)
 			                                       		{
-			                                       			arrLights[146].Status = false;
-			                                       			arrLights[147].Status = false;
-			                                       			arrLights[148].Status = true;
-			                                       			arrLights[149].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_STBY].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_ACTIVE].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_XMIT].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_FAULT].Status = false;
 			                                       			lblEcmValue_1.Text = "ECM_PRESSED_TRANSMIT";
 			                                       		}
 			                                       		else if ((thisBit & 64) == 64)
 			                                       		{
-			                                       			arrLights[146].Status = false;
-			                                       			arrLights[147].Status = false;
-			                                       			arrLights[148].Status = false;
-			                                       			arrLights[149].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_STBY].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_ACTIVE].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_XMIT].Status = false;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_FAULT].Status = true;
 			                                       			lblEcmValue_1.Text = "ECM_PRESSED_FAIL";
 			                                       		}
 			                                       		else if ((thisBit & 128) == 128)
 			                                       		{
-			                                       			arrLights[146].Status = true;
-			                                       			arrLights[147].Status = true;
-			                                       			arrLights[148].Status = true;
-			                                       			arrLights[149].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_STBY].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_ACTIVE].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_XMIT].Status = true;
+			                                       			arrLights[(int)LampName.ECM_LGT_1_FAULT].Status = true;
 			                                       			lblEcmValue_1.Text = "ECM_PRESSED_ALL_LIT";
 			                                       		}
 			                                       		return;
@@ -474,66 +474,66 @@ namespace AIC
 
 			                                       		if ((thisBit & 1) == 1)
 			                                       		{
-			                                       			this.arrLights[150].Status = false;
-			                                       			this.arrLights[151].Status = false;
-			                                       			this.arrLights[152].Status = false;
-			                                       			this.arrLights[153].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_FAULT].Status = false;
 			                                       			lblEcmValue_2.Text = "ECM_UNPRESSED_NO_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 2) == 2)
 			                                       		{
-			                                       			this.arrLights[150].Status = true;
-			                                       			this.arrLights[151].Status = true;
-			                                       			this.arrLights[152].Status = true;
-			                                       			this.arrLights[153].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_FAULT].Status = true;
 			                                       			lblEcmValue_2.Text = "ECM_UNPRESSED_ALL_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 4) == 4)
 			                                       		{
-			                                       			this.arrLights[150].Status = false;
-			                                       			this.arrLights[151].Status = false;
-			                                       			this.arrLights[152].Status = false;
-			                                       			this.arrLights[153].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_FAULT].Status = false;
 			                                       			lblEcmValue_2.Text = "ECM_PRESSED_NO_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 8) == 8)
 			                                       		{
-			                                       			this.arrLights[150].Status = true;
-			                                       			this.arrLights[151].Status = false;
-			                                       			this.arrLights[152].Status = false;
-			                                       			this.arrLights[153].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_FAULT].Status = false;
 			                                       			lblEcmValue_2.Text = "ECM_PRESSED_STANDBY";
 			                                       		}
 			                                       		else if ((thisBit & 16) == 16)
 			                                       		{
-			                                       			this.arrLights[150].Status = false;
-			                                       			this.arrLights[151].Status = true;
-			                                       			this.arrLights[152].Status = false;
-			                                       			this.arrLights[153].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_FAULT].Status = false;
 			                                       			lblEcmValue_2.Text = "ECM_PRESSED_ACTIVE";
 			                                       		}
 			                                       		else if ((thisBit & 32) == 32)
 			                                       		{
-			                                       			this.arrLights[150].Status = false;
-			                                       			this.arrLights[151].Status = false;
-			                                       			this.arrLights[152].Status = true;
-			                                       			this.arrLights[153].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_FAULT].Status = false;
 			                                       			lblEcmValue_2.Text = "ECM_PRESSED_TRANSMIT";
 			                                       		}
 			                                       		else if ((thisBit & 64) == 64)
 			                                       		{
-			                                       			this.arrLights[150].Status = false;
-			                                       			this.arrLights[151].Status = false;
-			                                       			this.arrLights[152].Status = false;
-			                                       			this.arrLights[153].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_FAULT].Status = true;
 			                                       			lblEcmValue_2.Text = "ECM_PRESSED_FAIL";
 			                                       		}
 			                                       		else if ((thisBit & 128) == 128)
 			                                       		{
-			                                       			this.arrLights[150].Status = true;
-			                                       			this.arrLights[151].Status = true;
-			                                       			this.arrLights[152].Status = true;
-			                                       			this.arrLights[153].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_2_FAULT].Status = true;
 			                                       			lblEcmValue_2.Text = "ECM_PRESSED_ALL_LIT";
 			                                       		}
 			                                       		return;
@@ -552,66 +552,66 @@ namespace AIC
 			                                       	{
 			                                       		if ((thisBit & 1) == 1)
 			                                       		{
-			                                       			this.arrLights[154].Status = false;
-			                                       			this.arrLights[155].Status = false;
-			                                       			this.arrLights[156].Status = false;
-			                                       			this.arrLights[157].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_FAULT].Status = false;
 			                                       			lblEcmValue_3.Text = "ECM_UNPRESSED_NO_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 2) == 2)
 			                                       		{
-			                                       			this.arrLights[154].Status = true;
-			                                       			this.arrLights[155].Status = true;
-			                                       			this.arrLights[156].Status = true;
-			                                       			this.arrLights[157].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_FAULT].Status = true;
 			                                       			lblEcmValue_3.Text = "ECM_UNPRESSED_ALL_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 4) == 4)
 			                                       		{
-			                                       			this.arrLights[154].Status = false;
-			                                       			this.arrLights[155].Status = false;
-			                                       			this.arrLights[156].Status = false;
-			                                       			this.arrLights[157].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_FAULT].Status = false;
 			                                       			lblEcmValue_3.Text = "ECM_PRESSED_NO_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 8) == 8)
 			                                       		{
-			                                       			this.arrLights[154].Status = true;
-			                                       			this.arrLights[155].Status = false;
-			                                       			this.arrLights[156].Status = false;
-			                                       			this.arrLights[157].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_FAULT].Status = false;
 			                                       			lblEcmValue_3.Text = "ECM_PRESSED_STANDBY";
 			                                       		}
 			                                       		else if ((thisBit & 16) == 16)
 			                                       		{
-			                                       			this.arrLights[154].Status = false;
-			                                       			this.arrLights[155].Status = true;
-			                                       			this.arrLights[156].Status = false;
-			                                       			this.arrLights[157].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_FAULT].Status = false;
 			                                       			lblEcmValue_3.Text = "ECM_PRESSED_ACTIVE";
 			                                       		}
 			                                       		else if ((thisBit & 32) == 32)
 			                                       		{
-			                                       			this.arrLights[154].Status = false;
-			                                       			this.arrLights[155].Status = false;
-			                                       			this.arrLights[156].Status = true;
-			                                       			this.arrLights[157].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_FAULT].Status = false;
 			                                       			lblEcmValue_3.Text = "ECM_PRESSED_TRANSMIT";
 			                                       		}
 			                                       		else if ((thisBit & 64) == 64)
 			                                       		{
-			                                       			this.arrLights[154].Status = false;
-			                                       			this.arrLights[155].Status = false;
-			                                       			this.arrLights[156].Status = false;
-			                                       			this.arrLights[157].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_FAULT].Status = true;
 			                                       			lblEcmValue_3.Text = "ECM_PRESSED_FAIL";
 			                                       		}
 			                                       		else if ((thisBit & 128) == 128)
 			                                       		{
-			                                       			this.arrLights[154].Status = true;
-			                                       			this.arrLights[155].Status = true;
-			                                       			this.arrLights[156].Status = true;
-			                                       			this.arrLights[157].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_3_FAULT].Status = true;
 			                                       			lblEcmValue_3.Text = "ECM_PRESSED_ALL_LIT";
 			                                       		}
 			                                       		return;
@@ -630,66 +630,66 @@ namespace AIC
 			                                       	{
 			                                       		if ((thisBit & 1) == 1)
 			                                       		{
-			                                       			this.arrLights[158].Status = false;
-			                                       			this.arrLights[159].Status = false;
-			                                       			this.arrLights[160].Status = false;
-			                                       			this.arrLights[161].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_FAULT].Status = false;
 			                                       			lblEcmValue_4.Text = "ECM_UNPRESSED_NO_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 2) == 2)
 			                                       		{
-			                                       			this.arrLights[158].Status = true;
-			                                       			this.arrLights[159].Status = true;
-			                                       			this.arrLights[160].Status = true;
-			                                       			this.arrLights[161].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_FAULT].Status = true;
 			                                       			lblEcmValue_4.Text = "ECM_UNPRESSED_ALL_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 4) == 4)
 			                                       		{
-			                                       			this.arrLights[158].Status = false;
-			                                       			this.arrLights[159].Status = false;
-			                                       			this.arrLights[160].Status = false;
-			                                       			this.arrLights[161].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_FAULT].Status = false;
 			                                       			lblEcmValue_4.Text = "ECM_PRESSED_NO_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 8) == 8)
 			                                       		{
-			                                       			this.arrLights[158].Status = true;
-			                                       			this.arrLights[159].Status = false;
-			                                       			this.arrLights[160].Status = false;
-			                                       			this.arrLights[161].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_FAULT].Status = false;
 			                                       			lblEcmValue_4.Text = "ECM_PRESSED_STANDBY";
 			                                       		}
 			                                       		else if ((thisBit & 16) == 16)
 			                                       		{
-			                                       			this.arrLights[158].Status = false;
-			                                       			this.arrLights[159].Status = true;
-			                                       			this.arrLights[160].Status = false;
-			                                       			this.arrLights[161].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_FAULT].Status = false;
 			                                       			lblEcmValue_4.Text = "ECM_PRESSED_ACTIVE";
 			                                       		}
 			                                       		else if ((thisBit & 32) == 32)
 			                                       		{
-			                                       			this.arrLights[158].Status = false;
-			                                       			this.arrLights[159].Status = false;
-			                                       			this.arrLights[160].Status = true;
-			                                       			this.arrLights[161].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_FAULT].Status = false;
 			                                       			lblEcmValue_4.Text = "ECM_PRESSED_TRANSMIT";
 			                                       		}
 			                                       		else if ((thisBit & 64) == 64)
 			                                       		{
-			                                       			this.arrLights[158].Status = false;
-			                                       			this.arrLights[159].Status = false;
-			                                       			this.arrLights[160].Status = false;
-			                                       			this.arrLights[161].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_FAULT].Status = true;
 			                                       			lblEcmValue_4.Text = "ECM_PRESSED_FAIL";
 			                                       		}
 			                                       		else if ((thisBit & 128) == 128)
 			                                       		{
-			                                       			this.arrLights[158].Status = true;
-			                                       			this.arrLights[159].Status = true;
-			                                       			this.arrLights[160].Status = true;
-			                                       			this.arrLights[161].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_4_FAULT].Status = true;
 			                                       			lblEcmValue_4.Text = "ECM_PRESSED_ALL_LIT";
 			                                       		}
 			                                       		return;
@@ -710,66 +710,66 @@ namespace AIC
 
 			                                       		if ((thisBit & 1) == 1)
 			                                       		{
-			                                       			this.arrLights[162].Status = false;
-			                                       			this.arrLights[163].Status = false;
-			                                       			this.arrLights[164].Status = false;
-			                                       			this.arrLights[165].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_FAULT].Status = false;
 			                                       			lblEcmValue_5.Text = "ECM_UNPRESSED_NO_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 2) == 2)
 			                                       		{
-			                                       			this.arrLights[162].Status = true;
-			                                       			this.arrLights[163].Status = true;
-			                                       			this.arrLights[164].Status = true;
-			                                       			this.arrLights[165].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_FAULT].Status = true;
 			                                       			lblEcmValue_5.Text = "ECM_UNPRESSED_ALL_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 4) == 4)
 			                                       		{
-			                                       			this.arrLights[162].Status = false;
-			                                       			this.arrLights[163].Status = false;
-			                                       			this.arrLights[164].Status = false;
-			                                       			this.arrLights[165].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_FAULT].Status = false;
 			                                       			lblEcmValue_5.Text = "ECM_PRESSED_NO_LIT";
 			                                       		}
 			                                       		else if ((thisBit & 8) == 8)
 			                                       		{
-			                                       			this.arrLights[162].Status = true;
-			                                       			this.arrLights[163].Status = false;
-			                                       			this.arrLights[164].Status = false;
-			                                       			this.arrLights[165].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_FAULT].Status = false;
 			                                       			lblEcmValue_5.Text = "ECM_PRESSED_STANDBY";
 			                                       		}
 			                                       		else if ((thisBit & 16) == 16)
 			                                       		{
-			                                       			this.arrLights[162].Status = false;
-			                                       			this.arrLights[163].Status = true;
-			                                       			this.arrLights[164].Status = false;
-			                                       			this.arrLights[165].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_FAULT].Status = false;
 			                                       			lblEcmValue_5.Text = "ECM_PRESSED_ACTIVE";
 			                                       		}
 			                                       		else if ((thisBit & 32) == 32)
 			                                       		{
-			                                       			this.arrLights[162].Status = false;
-			                                       			this.arrLights[163].Status = false;
-			                                       			this.arrLights[164].Status = true;
-			                                       			this.arrLights[165].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_FAULT].Status = false;
 			                                       			lblEcmValue_5.Text = "ECM_PRESSED_TRANSMIT";
 			                                       		}
 			                                       		else if ((thisBit & 64) == 64)
 			                                       		{
-			                                       			this.arrLights[162].Status = false;
-			                                       			this.arrLights[163].Status = false;
-			                                       			this.arrLights[164].Status = false;
-			                                       			this.arrLights[165].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_STBY].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_ACTIVE].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_XMIT].Status = false;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_FAULT].Status = true;
 			                                       			lblEcmValue_5.Text = "ECM_PRESSED_FAIL";
 			                                       		}
 			                                       		else if ((thisBit & 128) == 128)
 			                                       		{
-			                                       			this.arrLights[162].Status = true;
-			                                       			this.arrLights[163].Status = true;
-			                                       			this.arrLights[164].Status = true;
-			                                       			this.arrLights[165].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_STBY].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_ACTIVE].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_XMIT].Status = true;
+			                                       			this.arrLights[(int)LampName.ECM_LGT_5_FAULT].Status = true;
 			                                       			lblEcmValue_5.Text = "ECM_PRESSED_ALL_LIT";
 			                                       		}
 			                                       		return;
@@ -786,13 +786,13 @@ namespace AIC
         {
             // Clearing the summary first makes it go dark when no panel transmits. Returning early
             // after the first lit lamp leaves it on.
-            arrLights[167].Status = false;
+            arrLights[(int)LampName.ECM_LGT_XMIT].Status = false;
 
-            if (arrLights[148].Status == true) { arrLights[167].Status = true; return; }
-            if (arrLights[152].Status == true) { arrLights[167].Status = true; return; }
-            if (arrLights[156].Status == true) { arrLights[167].Status = true; return; }
-            if (arrLights[160].Status == true) { arrLights[167].Status = true; return; }
-            if (arrLights[164].Status == true) { arrLights[167].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_1_XMIT].Status == true) { arrLights[(int)LampName.ECM_LGT_XMIT].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_2_XMIT].Status == true) { arrLights[(int)LampName.ECM_LGT_XMIT].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_3_XMIT].Status == true) { arrLights[(int)LampName.ECM_LGT_XMIT].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_4_XMIT].Status == true) { arrLights[(int)LampName.ECM_LGT_XMIT].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_5_XMIT].Status == true) { arrLights[(int)LampName.ECM_LGT_XMIT].Status = true; return; }
 
         }
         /// <summary>
@@ -802,13 +802,13 @@ namespace AIC
         private void EcmAnyStby()
         {
         	
-            arrLights[169].Status = false;
+            arrLights[(int)LampName.ECM_LGT_STBY].Status = false;
 
-            if (arrLights[146].Status == true) { arrLights[169].Status = true; return; }
-            if (arrLights[150].Status == true) { arrLights[169].Status = true; return; }
-            if (arrLights[154].Status == true) { arrLights[169].Status = true; return; }
-            if (arrLights[158].Status == true) { arrLights[169].Status = true; return; }
-            if (arrLights[162].Status == true) { arrLights[169].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_1_STBY].Status == true) { arrLights[(int)LampName.ECM_LGT_STBY].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_2_STBY].Status == true) { arrLights[(int)LampName.ECM_LGT_STBY].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_3_STBY].Status == true) { arrLights[(int)LampName.ECM_LGT_STBY].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_4_STBY].Status == true) { arrLights[(int)LampName.ECM_LGT_STBY].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_5_STBY].Status == true) { arrLights[(int)LampName.ECM_LGT_STBY].Status = true; return; }
         }
 
         /// <summary>
@@ -817,13 +817,13 @@ namespace AIC
         /// </summary>
         private void EcmAnyActive()
         {
-            arrLights[166].Status = false;
+            arrLights[(int)LampName.ECM_LGT_ACTIVE].Status = false;
 
-            if (arrLights[147].Status == true) { arrLights[166].Status = true; return; }
-            if (arrLights[151].Status == true) { arrLights[166].Status = true; return; }
-            if (arrLights[155].Status == true) { arrLights[166].Status = true; return; }
-            if (arrLights[159].Status == true) { arrLights[166].Status = true; return; }
-            if (arrLights[163].Status == true) { arrLights[166].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_1_ACTIVE].Status == true) { arrLights[(int)LampName.ECM_LGT_ACTIVE].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_2_ACTIVE].Status == true) { arrLights[(int)LampName.ECM_LGT_ACTIVE].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_3_ACTIVE].Status == true) { arrLights[(int)LampName.ECM_LGT_ACTIVE].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_4_ACTIVE].Status == true) { arrLights[(int)LampName.ECM_LGT_ACTIVE].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_5_ACTIVE].Status == true) { arrLights[(int)LampName.ECM_LGT_ACTIVE].Status = true; return; }
         }
 
         /// <summary>
@@ -832,13 +832,13 @@ namespace AIC
         /// </summary>
         private void EcmAnyFault()
         {
-            arrLights[168].Status = false;
+            arrLights[(int)LampName.ECM_LGT_FAULT].Status = false;
 
-            if (arrLights[149].Status == true) { arrLights[168].Status = true; return; }
-            if (arrLights[153].Status == true) { arrLights[168].Status = true; return; }
-            if (arrLights[157].Status == true) { arrLights[168].Status = true; return; }
-            if (arrLights[161].Status == true) { arrLights[168].Status = true; return; }
-            if (arrLights[165].Status == true) { arrLights[168].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_1_FAULT].Status == true) { arrLights[(int)LampName.ECM_LGT_FAULT].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_2_FAULT].Status == true) { arrLights[(int)LampName.ECM_LGT_FAULT].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_3_FAULT].Status == true) { arrLights[(int)LampName.ECM_LGT_FAULT].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_4_FAULT].Status == true) { arrLights[(int)LampName.ECM_LGT_FAULT].Status = true; return; }
+            if (arrLights[(int)LampName.ECM_LGT_5_FAULT].Status == true) { arrLights[(int)LampName.ECM_LGT_FAULT].Status = true; return; }
         }
         #endregion
 	}

@@ -188,90 +188,90 @@ namespace AIC
         /// </summary>
         private void SetLights(int Lgts)
         {
-            arrLights[0].Status = (Lgts & 1) == 1;
-            arrLights[1].Status = (Lgts & 2) == 2;
-            arrLights[2].Status = (Lgts & 4) == 4;
-            arrLights[3].Status = (Lgts & 8) == 8;
+            arrLights[(int)LampName.GLMasterCaution].Status = (Lgts & 1) == 1;
+            arrLights[(int)LampName.GLTF].Status = (Lgts & 2) == 2;
+            arrLights[(int)LampName.GROXYBROW].Status = (Lgts & 4) == 4;
+            arrLights[(int)LampName.CPEQUIPHOT].Status = (Lgts & 8) == 8;
 
-            arrLights[4].Status = (Lgts & 16) == 16;
-            arrLights[5].Status = (Lgts & 32) == 32;
-            arrLights[6].Status = (Lgts & 64) == 64;
-            arrLights[7].Status = (Lgts & 128) == 128;
+            arrLights[(int)LampName.WOW].Status = (Lgts & 16) == 16;
+            arrLights[(int)LampName.GRENGFIRE].Status = (Lgts & 32) == 32;
+            arrLights[(int)LampName.CPSTORESCONFIG].Status = (Lgts & 64) == 64;
+            arrLights[(int)LampName.GRHYDOIL].Status = (Lgts & 128) == 128;
 
-            arrLights[8].Status = (Lgts & 256) == 256;
-            arrLights[9].Status = (Lgts & 512) == 512;
-            arrLights[10].Status = (Lgts & 1024) == 1024;
-            arrLights[11].Status = (Lgts & 2048) == 2048;
+            arrLights[(int)LampName.TESTFLCSABCD].Status = (Lgts & 256) == 256;
+            arrLights[(int)LampName.GRFLCS].Status = (Lgts & 512) == 512;
+            arrLights[(int)LampName.GRCANOPY].Status = (Lgts & 1024) == 1024;
+            arrLights[(int)LampName.GRTLCFG].Status = (Lgts & 2048) == 2048;
 
-            arrLights[12].Status = (Lgts & 4096) == 4096;
-            arrLights[13].Status = (Lgts & 8192) == 8192;
-            arrLights[14].Status = (Lgts & 16384) == 16384;
-            arrLights[15].Status = (Lgts & 32768) == 32768;
+            arrLights[(int)LampName.AOAAbove_red_].Status = (Lgts & 4096) == 4096;
+            arrLights[(int)LampName.AOAGood_green_].Status = (Lgts & 8192) == 8192;
+            arrLights[(int)LampName.AOABelow_yellow_].Status = (Lgts & 16384) == 16384;
+            arrLights[(int)LampName.RefuelRDYBlue].Status = (Lgts & 32768) == 32768;
 
-            arrLights[16].Status = (Lgts & 65536) == 65536;
-            arrLights[17].Status = (Lgts & 131072) == 131072;
-            arrLights[18].Status = (Lgts & 262144) == 262144;
-            arrLights[19].Status = (Lgts & 524288) == 524288;
+            arrLights[(int)LampName.RefuelAreceivegreen].Status = (Lgts & 65536) == 65536;
+            arrLights[(int)LampName.RefuelDSCyellow].Status = (Lgts & 131072) == 131072;
+            arrLights[(int)LampName.CPFLCSFAULT].Status = (Lgts & 262144) == 262144;
+            arrLights[(int)LampName.CPLEFLAPS].Status = (Lgts & 524288) == 524288;
 
-            arrLights[20].Status = (Lgts & 1048576) == 1048576;
-            arrLights[21].Status = (Lgts & 2097152) == 2097152;
-            arrLights[22].Status = (Lgts & 4194304) == 4194304;
-            arrLights[23].Status = (Lgts & 8388608) == 8388608;
+            arrLights[(int)LampName.CPENGINEFAULT].Status = (Lgts & 1048576) == 1048576;
+            arrLights[(int)LampName.CPOVERHEAT].Status = (Lgts & 2097152) == 2097152;
+            arrLights[(int)LampName.CPFUELLOW].Status = (Lgts & 4194304) == 4194304;
+            arrLights[(int)LampName.CPAVIONICSFAULT].Status = (Lgts & 8388608) == 8388608;
 
-            arrLights[24].Status = (Lgts & 16777216) == 16777216;
-            arrLights[25].Status = (Lgts & 33554432) == 33554432;
-            arrLights[26].Status = (Lgts & 67108864) == 67108864;
-            arrLights[27].Status = (Lgts & 134217728) == 134217728;
+            arrLights[(int)LampName.CPRADARALT].Status = (Lgts & 16777216) == 16777216;
+            arrLights[(int)LampName.CPIFF].Status = (Lgts & 33554432) == 33554432;
+            arrLights[(int)LampName.CPECM].Status = (Lgts & 67108864) == 67108864;
+            arrLights[(int)LampName.CPHOOK].Status = (Lgts & 134217728) == 134217728;
 
-            arrLights[28].Status = (Lgts & 268435456) == 268435456;
-            arrLights[29].Status = (Lgts & 536870912) == 536870912;
-            arrLights[30].Status = (Lgts & 1073741824) == 1073741824;
+            arrLights[(int)LampName.CPNWSFAIL].Status = (Lgts & 268435456) == 268435456;
+            arrLights[(int)LampName.CPCABINPRESS].Status = (Lgts & 536870912) == 536870912;
+            arrLights[(int)LampName.AutoPilotSwitch].Status = (Lgts & 1073741824) == 1073741824;
             // 2147483648 does not fit in int, so Lgts is widened to long with sign extension. The
             // test is still true exactly when bit 31 is set.
-            arrLights[31].Status = (Lgts & 2147483648) == 2147483648;
+            arrLights[(int)LampName.TFR_STBY].Status = (Lgts & 2147483648) == 2147483648;
         }
 
         private void SetLights2(int Lgts)
         {
-            arrLights[32].Status = (Lgts & 1) == 1;
-            arrLights[33].Status = (Lgts & 2) == 2;
-            arrLights[34].Status = (Lgts & 4) == 4;
-            arrLights[35].Status = (Lgts & 8) == 8;
+            arrLights[(int)LampName.TWP_HANDOFF].Status = (Lgts & 1) == 1;
+            arrLights[(int)LampName.TWP_LAUNCH].Status = (Lgts & 2) == 2;
+            arrLights[(int)LampName.TWP_PRI].Status = (Lgts & 4) == 4;
+            arrLights[(int)LampName.TWP_NAVAL].Status = (Lgts & 8) == 8;
 
-            arrLights[36].Status = (Lgts & 16) == 16;
-            arrLights[37].Status = (Lgts & 32) == 32;
-            arrLights[38].Status = (Lgts & 64) == 64;
-            arrLights[39].Status = (Lgts & 128) == 128;
+            arrLights[(int)LampName.TWP_UNK].Status = (Lgts & 16) == 16;
+            arrLights[(int)LampName.TWP_TGT].Status = (Lgts & 32) == 32;
+            arrLights[(int)LampName.CMDS_GO].Status = (Lgts & 64) == 64;
+            arrLights[(int)LampName.CMDS_NOGO].Status = (Lgts & 128) == 128;
 
-            arrLights[40].Status = (Lgts & 256) == 256;
-            arrLights[41].Status = (Lgts & 512) == 512;
-            arrLights[42].Status = (Lgts & 1024) == 1024;
-            arrLights[43].Status = (Lgts & 2048) == 2048;
+            arrLights[(int)LampName.CMDS_DEGR].Status = (Lgts & 256) == 256;
+            arrLights[(int)LampName.CMDS_RDY].Status = (Lgts & 512) == 512;
+            arrLights[(int)LampName.CMDS_CHAFF_LO].Status = (Lgts & 1024) == 1024;
+            arrLights[(int)LampName.CMDS_FLARE_LO].Status = (Lgts & 2048) == 2048;
 
-            arrLights[44].Status = (Lgts & 4096) == 4096;
-            arrLights[45].Status = (Lgts & 8192) == 8192;
-            arrLights[46].Status = (Lgts & 16384) == 16384;
-            arrLights[47].Status = (Lgts & 32768) == 32768;
+            arrLights[(int)LampName.TWA_SEARCH].Status = (Lgts & 4096) == 4096;
+            arrLights[(int)LampName.TWA_ACTIVE].Status = (Lgts & 8192) == 8192;
+            arrLights[(int)LampName.TWA_LOW].Status = (Lgts & 16384) == 16384;
+            arrLights[(int)LampName.TWA_POWER].Status = (Lgts & 32768) == 32768;
 
-            arrLights[48].Status = (Lgts & 65536) == 65536;
-            arrLights[49].Status = (Lgts & 131072) == 131072;
-            arrLights[50].Status = (Lgts & 262144) == 262144;
-            arrLights[51].Status = (Lgts & 524288) == 524288;
+            arrLights[(int)LampName.MISCECMOn].Status = (Lgts & 65536) == 65536;
+            arrLights[(int)LampName.STOReSTEC].Status = (Lgts & 131072) == 131072;
+            arrLights[(int)LampName.CPFWDFUELLOW].Status = (Lgts & 262144) == 262144;
+            arrLights[(int)LampName.CPAFTFUELLOW].Status = (Lgts & 524288) == 524288;
 
-            arrLights[52].Status = (Lgts & 1048576) == 1048576;
-            arrLights[53].Status = (Lgts & 2097152) == 2097152;
-            arrLights[54].Status = (Lgts & 4194304) == 4194304;
-            arrLights[55].Status = (Lgts & 8388608) == 8388608;
+            arrLights[(int)LampName.EPUOn].Status = (Lgts & 1048576) == 1048576;
+            arrLights[(int)LampName.JFS_Lamp].Status = (Lgts & 2097152) == 2097152;
+            arrLights[(int)LampName.CPSEC].Status = (Lgts & 4194304) == 4194304;
+            arrLights[(int)LampName.CPOXYLOW].Status = (Lgts & 8388608) == 8388608;
 
-            arrLights[56].Status = (Lgts & 16777216) == 16777216;
-            arrLights[57].Status = (Lgts & 33554432) == 33554432;
-            arrLights[58].Status = (Lgts & 67108864) == 67108864;
-            arrLights[59].Status = (Lgts & 134217728) == 134217728;
+            arrLights[(int)LampName.CPPROBEHEAT].Status = (Lgts & 16777216) == 16777216;
+            arrLights[(int)LampName.CPSEATNOTARMED].Status = (Lgts & 33554432) == 33554432;
+            arrLights[(int)LampName.CPBUC].Status = (Lgts & 67108864) == 67108864;
+            arrLights[(int)LampName.CPFUELOILHOT].Status = (Lgts & 134217728) == 134217728;
 
-            arrLights[60].Status = (Lgts & 268435456) == 268435456;
-            arrLights[61].Status = (Lgts & 536870912) == 536870912;
-            arrLights[62].Status = (Lgts & 1073741824) == 1073741824;
-            arrLights[63].Status = (Lgts & 2147483648) == 2147483648;
+            arrLights[(int)LampName.CPANTISKID].Status = (Lgts & 268435456) == 268435456;
+            arrLights[(int)LampName.MISCTFRActive].Status = (Lgts & 536870912) == 536870912;
+            arrLights[(int)LampName.GearHandlered].Status = (Lgts & 1073741824) == 1073741824;
+            arrLights[(int)LampName.GRENGINE].Status = (Lgts & 2147483648) == 2147483648;
         }
 
         /// <summary>
@@ -280,49 +280,49 @@ namespace AIC
         /// </summary>
         private void SetLights3(int Lgts)
         {
-            arrLights[64].Status = (Lgts & 1) == 1;
-            arrLights[65].Status = (Lgts & 2) == 2;
-            arrLights[66].Status = (Lgts & 4) == 4;
-            arrLights[67].Status = (Lgts & 8) == 8;
+            arrLights[(int)LampName.ELEC_FLCS_PMG].Status = (Lgts & 1) == 1;
+            arrLights[(int)LampName.ELEC_MAIN_GEN].Status = (Lgts & 2) == 2;
+            arrLights[(int)LampName.ELEC_STBY_GEN].Status = (Lgts & 4) == 4;
+            arrLights[(int)LampName.ELEC_EPU_GEN].Status = (Lgts & 8) == 8;
 
-            arrLights[68].Status = (Lgts & 16) == 16;
-            arrLights[69].Status = (Lgts & 32) == 32;
-            arrLights[70].Status = (Lgts & 64) == 64;
-            arrLights[71].Status = (Lgts & 128) == 128;
+            arrLights[(int)LampName.ELEC_EPU_PMG].Status = (Lgts & 16) == 16;
+            arrLights[(int)LampName.ELEC_TO_FLCS].Status = (Lgts & 32) == 32;
+            arrLights[(int)LampName.ELEC_FLCS_RLY].Status = (Lgts & 64) == 64;
+            arrLights[(int)LampName.ELEC_BAT_FAIL].Status = (Lgts & 128) == 128;
 
-            arrLights[72].Status = (Lgts & 256) == 256;
-            arrLights[73].Status = (Lgts & 512) == 512;
-            arrLights[74].Status = (Lgts & 1024) == 1024;
-            arrLights[75].Status = (Lgts & 2048) == 2048;
+            arrLights[(int)LampName.EPUHydrazine].Status = (Lgts & 256) == 256;
+            arrLights[(int)LampName.EPUAir].Status = (Lgts & 512) == 512;
+            arrLights[(int)LampName.CPELECSYS].Status = (Lgts & 1024) == 1024;
+            arrLights[(int)LampName.CPLEFFAULT].Status = (Lgts & 2048) == 2048;
 
-            arrLights[76].Status = (Lgts & 4096) == 4096;
-            arrLights[77].Status = (Lgts & 8192) == 8192;
-            arrLights[78].Status = (Lgts & 16384) == 16384;
-            arrLights[79].Status = (Lgts & 32768) == 32768;
+            arrLights[(int)LampName.OnGround].Status = (Lgts & 4096) == 4096;
+            arrLights[(int)LampName.FLCSBITRun].Status = (Lgts & 8192) == 8192;
+            arrLights[(int)LampName.FLCSBITFail].Status = (Lgts & 16384) == 16384;
+            arrLights[(int)LampName.GRDBUON].Status = (Lgts & 32768) == 32768;
 
-            arrLights[80].Status = (Lgts & 65536) == 65536;
-            arrLights[81].Status = (Lgts & 131072) == 131072;
-            arrLights[82].Status = (Lgts & 262144) == 262144;
+            arrLights[(int)LampName.GearNose].Status = (Lgts & 65536) == 65536;
+            arrLights[(int)LampName.GearLeft].Status = (Lgts & 131072) == 131072;
+            arrLights[(int)LampName.GearRight].Status = (Lgts & 262144) == 262144;
 
-            arrLights[84].Status = (Lgts & 1048576) == 1048576;
-            arrLights[85].Status = (Lgts & 2097152) == 2097152;
-            arrLights[86].Status = (Lgts & 4194304) == 4194304;
-            arrLights[87].Status = (Lgts & 8388608) == 8388608;
+            arrLights[(int)LampName.GearParkBrakeSwitch].Status = (Lgts & 1048576) == 1048576;
+            arrLights[(int)LampName.ELEC_PWR_OFF].Status = (Lgts & 2097152) == 2097152;
+            arrLights[(int)LampName.CPCADC].Status = (Lgts & 4194304) == 4194304;
+            arrLights[(int)LampName.FLCSSpeedBrakeOpen].Status = (Lgts & 8388608) == 8388608;
 
-            arrLights[88].Status = (Lgts & 16777216) == 16777216;
-            arrLights[89].Status = (Lgts & 33554432) == 33554432;
-            arrLights[90].Status = (Lgts & 67108864) == 67108864;
-            arrLights[91].Status = (Lgts & 134217728) == 134217728;
+            arrLights[(int)LampName.TWP_SYSTEST].Status = (Lgts & 16777216) == 16777216;
+            arrLights[(int)LampName.GLainvccabc_mcannounce].Status = (Lgts & 33554432) == 33554432;
+            arrLights[(int)LampName.GLR_OB_MLGWOW].Status = (Lgts & 67108864) == 67108864;
+            arrLights[(int)LampName.GLR_OB_NLGWOW].Status = (Lgts & 134217728) == 134217728;
 
-            arrLights[92].Status = (Lgts & 268435456) == 268435456;
+            arrLights[(int)LampName.CPATFNOTEngaged].Status = (Lgts & 268435456) == 268435456;
 
 
 
             //MASTER FOR PASSIVE
-            arrLights[117].Status = (Lgts & 536870912) == 536870912;
+            arrLights[(int)LampName.CPINLETICING].Status = (Lgts & 536870912) == 536870912;
 
 
-            arrLights[122].Status = (Lgts & 8192) == 8192;
+            arrLights[(int)LampName.BITSwitch].Status = (Lgts & 8192) == 8192;
 
             // With the real-master-caution option, bit 25 can only turn light 0 on, never off. It
             // must run after SetLights has set light 0, or SetLights will overwrite it.
@@ -330,7 +330,7 @@ namespace AIC
             {
                 if ((Lgts & 33554432) == 33554432)
                 {
-                    arrLights[0].Status = true;
+                    arrLights[(int)LampName.GLMasterCaution].Status = true;
                 }
             }
         }
@@ -342,26 +342,26 @@ namespace AIC
         /// </summary>
         private void SetHSIBits(int Lgts)
         {
-            arrLights[98].Status = (Lgts & 1) == 1;
-            arrLights[99].Status = (Lgts & 2) == 2;
-            arrLights[100].Status = (Lgts & 4) == 4;
-            arrLights[101].Status = (Lgts & 8) == 8;
-            arrLights[102].Status = (Lgts & 16) == 16;
-            arrLights[103].Status = (Lgts & 32) == 32;
-            arrLights[104].Status = (Lgts & 64) == 64;
-            arrLights[105].Status = (Lgts & 128) == 128;
-            arrLights[106].Status = (Lgts & 256) == 256;
-            arrLights[107].Status = (Lgts & 512) == 512;
-            arrLights[108].Status = (Lgts & 1024) == 1024;
-            arrLights[109].Status = (Lgts & 2048) == 2048;
-            arrLights[110].Status = (Lgts & 4096) == 4096;
-            arrLights[111].Status = (Lgts & 8192) == 8192;
-            arrLights[112].Status = (Lgts & 16384) == 16384;
-            arrLights[113].Status = (Lgts & 32768) == 32768;
-            arrLights[114].Status = (Lgts & 65536) == 65536;
+            arrLights[(int)LampName.HSI_To].Status = (Lgts & 1) == 1;
+            arrLights[(int)LampName.HSI_ILS_WARN].Status = (Lgts & 2) == 2;
+            arrLights[(int)LampName.HSI_CRS_WARN].Status = (Lgts & 4) == 4;
+            arrLights[(int)LampName.HSI_INIT].Status = (Lgts & 8) == 8;
+            arrLights[(int)LampName.HSI_TOTAL_FLAGS].Status = (Lgts & 16) == 16;
+            arrLights[(int)LampName.ADI_OFF_FLAG].Status = (Lgts & 32) == 32;
+            arrLights[(int)LampName.ADI_AUX_FLAG].Status = (Lgts & 64) == 64;
+            arrLights[(int)LampName.ADI_GS_FLAG].Status = (Lgts & 128) == 128;
+            arrLights[(int)LampName.ADI_LOC_FLAG].Status = (Lgts & 256) == 256;
+            arrLights[(int)LampName.HSI_OFF_FLAG].Status = (Lgts & 512) == 512;
+            arrLights[(int)LampName.BUP_ADI_OFF].Status = (Lgts & 1024) == 1024;
+            arrLights[(int)LampName.VVI_OFF_FLAG].Status = (Lgts & 2048) == 2048;
+            arrLights[(int)LampName.AOA_OFF_FLAG].Status = (Lgts & 4096) == 4096;
+            arrLights[(int)LampName.AVTR1090320].Status = (Lgts & 8192) == 8192;
+            arrLights[(int)LampName.ADI_MARKER_OUTER].Status = (Lgts & 16384) == 16384;
+            arrLights[(int)LampName.ADI_MARKER_MIDDLE].Status = (Lgts & 32768) == 32768;
+            arrLights[(int)LampName.HSI_From].Status = (Lgts & 65536) == 65536;
             // The mask is cast to int here, so the test stays in int arithmetic. It matches the
             // widened long test used in SetLights.
-            arrLights[115].Status = (Lgts & unchecked((int)2147483648)) == unchecked((int)2147483648);
+            arrLights[(int)LampName.Flying].Status = (Lgts & unchecked((int)2147483648)) == unchecked((int)2147483648);
         }
 
         /// <summary>
@@ -373,89 +373,89 @@ namespace AIC
             // Runs on the thread that owns cboOM, because the combo boxes are read here.
             cboOM.Invoke((MethodInvoker)(() =>
             {
-                arrLights[112].Blink = (Lgts & 1) == 1;
-                arrLights[112].Speed = cboOM.SelectedIndex;
-                if (arrLights[112].Speed < 0)
+                arrLights[(int)LampName.ADI_MARKER_OUTER].Blink = (Lgts & 1) == 1;
+                arrLights[(int)LampName.ADI_MARKER_OUTER].Speed = cboOM.SelectedIndex;
+                if (arrLights[(int)LampName.ADI_MARKER_OUTER].Speed < 0)
                 {
-                    arrLights[112].Speed = 0;
+                    arrLights[(int)LampName.ADI_MARKER_OUTER].Speed = 0;
                 }
 
-                arrLights[113].Blink = (Lgts & 2) == 2;
-                arrLights[113].Speed = cboMM.SelectedIndex;
-                if (arrLights[113].Speed < 0)
+                arrLights[(int)LampName.ADI_MARKER_MIDDLE].Blink = (Lgts & 2) == 2;
+                arrLights[(int)LampName.ADI_MARKER_MIDDLE].Speed = cboMM.SelectedIndex;
+                if (arrLights[(int)LampName.ADI_MARKER_MIDDLE].Speed < 0)
                 {
-                    arrLights[113].Speed = 0;
+                    arrLights[(int)LampName.ADI_MARKER_MIDDLE].Speed = 0;
                 }
 
-                arrLights[56].Blink = (Lgts & 4) == 4;
-                arrLights[56].Speed = cboProbe.SelectedIndex;
-                if (arrLights[56].Speed < 0)
+                arrLights[(int)LampName.CPPROBEHEAT].Blink = (Lgts & 4) == 4;
+                arrLights[(int)LampName.CPPROBEHEAT].Speed = cboProbe.SelectedIndex;
+                if (arrLights[(int)LampName.CPPROBEHEAT].Speed < 0)
                 {
-                    arrLights[56].Speed = 0;
+                    arrLights[(int)LampName.CPPROBEHEAT].Speed = 0;
                 }
 
-                arrLights[44].Blink = (Lgts & 8) == 8;
-                arrLights[44].Speed = cboSearch.SelectedIndex;
-                if (arrLights[44].Speed < 0)
+                arrLights[(int)LampName.TWA_SEARCH].Blink = (Lgts & 8) == 8;
+                arrLights[(int)LampName.TWA_SEARCH].Speed = cboSearch.SelectedIndex;
+                if (arrLights[(int)LampName.TWA_SEARCH].Speed < 0)
                 {
-                    arrLights[44].Speed = 0;
+                    arrLights[(int)LampName.TWA_SEARCH].Speed = 0;
                 }
 
-                arrLights[33].Blink = (Lgts & 16) == 16;
-                arrLights[33].Speed = cboLaunch.SelectedIndex;
-                if (arrLights[33].Speed < 0)
+                arrLights[(int)LampName.TWP_LAUNCH].Blink = (Lgts & 16) == 16;
+                arrLights[(int)LampName.TWP_LAUNCH].Speed = cboLaunch.SelectedIndex;
+                if (arrLights[(int)LampName.TWP_LAUNCH].Speed < 0)
                 {
-                    arrLights[33].Speed = 0;
+                    arrLights[(int)LampName.TWP_LAUNCH].Speed = 0;
                 }
 
-                arrLights[34].Blink = (Lgts & 32) == 32;
-                arrLights[34].Speed = cboPriority.SelectedIndex;
-                if (arrLights[34].Speed < 0)
+                arrLights[(int)LampName.TWP_PRI].Blink = (Lgts & 32) == 32;
+                arrLights[(int)LampName.TWP_PRI].Speed = cboPriority.SelectedIndex;
+                if (arrLights[(int)LampName.TWP_PRI].Speed < 0)
                 {
-                    arrLights[34].Speed = 0;
+                    arrLights[(int)LampName.TWP_PRI].Speed = 0;
                 }
 
                 // Bit 5 drives three lights, 34, 142 and 143, all with the same priority speed.
-                arrLights[142].Blink = (Lgts & 32) == 32;
-                arrLights[142].Speed = cboPriority.SelectedIndex;
-                if (arrLights[142].Speed < 0)
+                arrLights[(int)LampName.TWINormal].Blink = (Lgts & 32) == 32;
+                arrLights[(int)LampName.TWINormal].Speed = cboPriority.SelectedIndex;
+                if (arrLights[(int)LampName.TWINormal].Speed < 0)
                 {
-                    arrLights[142].Speed = 0;
+                    arrLights[(int)LampName.TWINormal].Speed = 0;
                 }
 
-                arrLights[143].Blink = (Lgts & 32) == 32;
-                arrLights[143].Speed = cboPriority.SelectedIndex;
-                if (arrLights[143].Speed < 0)
+                arrLights[(int)LampName.TWITraining].Blink = (Lgts & 32) == 32;
+                arrLights[(int)LampName.TWITraining].Speed = cboPriority.SelectedIndex;
+                if (arrLights[(int)LampName.TWITraining].Speed < 0)
                 {
-                    arrLights[143].Speed = 0;
+                    arrLights[(int)LampName.TWITraining].Speed = 0;
                 }
 
-                arrLights[36].Blink = (Lgts & 64) == 64;
-                arrLights[36].Speed = cboUnk.SelectedIndex;
-                if (arrLights[36].Speed < 0)
+                arrLights[(int)LampName.TWP_UNK].Blink = (Lgts & 64) == 64;
+                arrLights[(int)LampName.TWP_UNK].Speed = cboUnk.SelectedIndex;
+                if (arrLights[(int)LampName.TWP_UNK].Speed < 0)
                 {
-                    arrLights[36].Speed = 0;
+                    arrLights[(int)LampName.TWP_UNK].Speed = 0;
                 }
 
-                arrLights[74].Blink = (Lgts & 128) == 128;
-                arrLights[74].Speed = cboElecSys.SelectedIndex;
-                if (arrLights[74].Speed < 0)
+                arrLights[(int)LampName.CPELECSYS].Blink = (Lgts & 128) == 128;
+                arrLights[(int)LampName.CPELECSYS].Speed = cboElecSys.SelectedIndex;
+                if (arrLights[(int)LampName.CPELECSYS].Speed < 0)
                 {
-                    arrLights[74].Speed = 0;
+                    arrLights[(int)LampName.CPELECSYS].Speed = 0;
                 }
 
-                arrLights[2].Blink = (Lgts & 256) == 256;
-                arrLights[2].Speed = cboOxy.SelectedIndex;
-                if (arrLights[2].Speed < 0)
+                arrLights[(int)LampName.GROXYBROW].Blink = (Lgts & 256) == 256;
+                arrLights[(int)LampName.GROXYBROW].Speed = cboOxy.SelectedIndex;
+                if (arrLights[(int)LampName.GROXYBROW].Speed < 0)
                 {
-                    arrLights[2].Speed = 0;
+                    arrLights[(int)LampName.GROXYBROW].Speed = 0;
                 }
 
-                arrLights[52].Blink = (Lgts & 512) == 512;
-                arrLights[52].Speed = cboEpu.SelectedIndex;
-                if (arrLights[52].Speed < 0)
+                arrLights[(int)LampName.EPUOn].Blink = (Lgts & 512) == 512;
+                arrLights[(int)LampName.EPUOn].Speed = cboEpu.SelectedIndex;
+                if (arrLights[(int)LampName.EPUOn].Speed < 0)
                 {
-                    arrLights[52].Speed = 0;
+                    arrLights[(int)LampName.EPUOn].Speed = 0;
                 }
             }));
 
@@ -463,11 +463,11 @@ namespace AIC
             // earlier Blink and Speed in place.
             if ((Lgts & 1024) == 1024)
             {
-                arrLights[53].Blink = (Lgts & 1024) == 1024;
-                arrLights[53].Speed = cboJfsSlow.SelectedIndex;
-                if (arrLights[53].Speed < 0)
+                arrLights[(int)LampName.JFS_Lamp].Blink = (Lgts & 1024) == 1024;
+                arrLights[(int)LampName.JFS_Lamp].Speed = cboJfsSlow.SelectedIndex;
+                if (arrLights[(int)LampName.JFS_Lamp].Speed < 0)
                 {
-                    arrLights[53].Speed = 0;
+                    arrLights[(int)LampName.JFS_Lamp].Speed = 0;
                 }
             }
 
@@ -475,21 +475,21 @@ namespace AIC
             // last, so the fast speed wins.
             if ((Lgts & 2048) == 2048)
             {
-                arrLights[53].Blink = (Lgts & 2048) == 2048;
-                arrLights[53].Speed = cboJfsFast.SelectedIndex;
-                if (arrLights[53].Speed < 0)
+                arrLights[(int)LampName.JFS_Lamp].Blink = (Lgts & 2048) == 2048;
+                arrLights[(int)LampName.JFS_Lamp].Speed = cboJfsFast.SelectedIndex;
+                if (arrLights[(int)LampName.JFS_Lamp].Speed < 0)
                 {
-                    arrLights[53].Speed = 0;
+                    arrLights[(int)LampName.JFS_Lamp].Speed = 0;
                 }
             }
 
             if ((Lgts & 4096) == 4096)
             {
-                arrLights[145].Blink = (Lgts & 4096) == 4096;
-                arrLights[145].Speed = cboEcmAspis.SelectedIndex;
-                if (arrLights[145].Speed < 0)
+                arrLights[(int)LampName.ECMSTBY].Blink = (Lgts & 4096) == 4096;
+                arrLights[(int)LampName.ECMSTBY].Speed = cboEcmAspis.SelectedIndex;
+                if (arrLights[(int)LampName.ECMSTBY].Speed < 0)
                 {
-                    arrLights[145].Speed = 0;
+                    arrLights[(int)LampName.ECMSTBY].Speed = 0;
                 }
             }
         }
@@ -500,12 +500,12 @@ namespace AIC
         /// </summary>
         private void SetPower(int Lgts)
         {
-            arrLights[125].Status = (Lgts & 1) == 1;
-            arrLights[126].Status = (Lgts & 2) == 2;
-            arrLights[127].Status = (Lgts & 4) == 4;
-            arrLights[128].Status = (Lgts & 8) == 8;
-            arrLights[129].Status = (Lgts & 16) == 16;
-            arrLights[130].Status = (Lgts & 32) == 32;
+            arrLights[(int)LampName.ELEC_PWR_BATTS].Status = (Lgts & 1) == 1;
+            arrLights[(int)LampName.ELEC_PWR_EMERGENCY].Status = (Lgts & 2) == 2;
+            arrLights[(int)LampName.ELEC_PWR_ESSENTIAL].Status = (Lgts & 4) == 4;
+            arrLights[(int)LampName.ELEC_PWR_NON_ESSENTIAL].Status = (Lgts & 8) == 8;
+            arrLights[(int)LampName.ELEC_PWR_MAIN_GEN].Status = (Lgts & 16) == 16;
+            arrLights[(int)LampName.ELEC_PWR_SEC_GEN].Status = (Lgts & 32) == 32;
             arrLights[131].Status = (Lgts & 64) == 64;
         }
 
@@ -525,10 +525,10 @@ namespace AIC
         /// </summary>
         private void SetFlcsBits(int Lgts)
         {
-            arrLights[138].Status = (Lgts & 2) == 2;
-            arrLights[139].Status = (Lgts & 4) == 4;
-            arrLights[140].Status = (Lgts & 8) == 8;
-            arrLights[141].Status = (Lgts & 16) == 16;
+            arrLights[(int)LampName.FLCSPWRA].Status = (Lgts & 2) == 2;
+            arrLights[(int)LampName.FLCSPWRB].Status = (Lgts & 4) == 4;
+            arrLights[(int)LampName.FLCSPWRC].Status = (Lgts & 8) == 8;
+            arrLights[(int)LampName.FLCSPWRD].Status = (Lgts & 16) == 16;
         }
     }
 }

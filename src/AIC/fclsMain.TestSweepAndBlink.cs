@@ -109,11 +109,11 @@ namespace AIC
             // OxyOld at or below 0.5 lights 55. Exactly 0.5 counts as low.
             if (OxyOld <= 0.5)
             {
-                arrLights[55].Status = true;
+                arrLights[(int)LampName.CPOXYLOW].Status = true;
             }
             else
             {
-                arrLights[55].Status = false;
+                arrLights[(int)LampName.CPOXYLOW].Status = false;
             }
         }
 
@@ -273,33 +273,33 @@ namespace AIC
         {
             if (blnMalIndTest == true)
             {
-                arrLights[116].Status = true;
-                arrLights[118].Status = true;
-                arrLights[120].Status = true;
-                arrLights[119].Status = true;
-                arrLights[121].Status = true;
+                arrLights[(int)LampName.CPADC].Status = true;
+                arrLights[(int)LampName.CPNUCLEAR].Status = true;
+                arrLights[(int)LampName.CP_PY].Status = true;
+                arrLights[(int)LampName.CPEEC].Status = true;
+                arrLights[(int)LampName.TWPModeOpen].Status = true;
                 if (Version != 0)
                 {
-                    arrLights[77].Status = true;
-                    arrLights[78].Status = true;
+                    arrLights[(int)LampName.FLCSBITRun].Status = true;
+                    arrLights[(int)LampName.FLCSBITFail].Status = true;
                 }
             }
             else
             {
-                arrLights[116].Status = false;
-                arrLights[118].Status = false;
-                arrLights[120].Status = false;
-                arrLights[119].Status = false;
+                arrLights[(int)LampName.CPADC].Status = false;
+                arrLights[(int)LampName.CPNUCLEAR].Status = false;
+                arrLights[(int)LampName.CP_PY].Status = false;
+                arrLights[(int)LampName.CPEEC].Status = false;
                 // Light 121 is also driven by RwrSysTest, so it is left alone unless this exact
                 // light state holds.
-                if ((arrLights[88].Status == false) && (arrLights[34].Status == true))
+                if ((arrLights[(int)LampName.TWP_SYSTEST].Status == false) && (arrLights[(int)LampName.TWP_PRI].Status == true))
                 {
-                    arrLights[121].Status = false;
+                    arrLights[(int)LampName.TWPModeOpen].Status = false;
                 }
                 if (Version != 2)
                 {
-                    arrLights[77].Status = false;
-                    arrLights[78].Status = false;
+                    arrLights[(int)LampName.FLCSBITRun].Status = false;
+                    arrLights[(int)LampName.FLCSBITFail].Status = false;
                 }
             }
         }
@@ -315,19 +315,19 @@ namespace AIC
         {
             // blnRwrFastLightOld keeps the last blink state between calls, so the count goes up
             // only when blnFastBlink changes.
-            if (arrLights[88].Status == true)
+            if (arrLights[(int)LampName.TWP_SYSTEST].Status == true)
             {
                 // At 20 or above the blink flags drop, but the Status set earlier stays true until
                 // something else clears it.
                 if (RwrTestCount >= 20)
                 {
-                    arrLights[32].Blink = false;
-                    arrLights[35].Blink = false;
-                    arrLights[36].Blink = false;
-                    arrLights[37].Blink = false;
-                    arrLights[121].Blink = false;
-                    arrLights[142].Blink = false;
-                    arrLights[143].Blink = false;
+                    arrLights[(int)LampName.TWP_HANDOFF].Blink = false;
+                    arrLights[(int)LampName.TWP_NAVAL].Blink = false;
+                    arrLights[(int)LampName.TWP_UNK].Blink = false;
+                    arrLights[(int)LampName.TWP_TGT].Blink = false;
+                    arrLights[(int)LampName.TWPModeOpen].Blink = false;
+                    arrLights[(int)LampName.TWINormal].Blink = false;
+                    arrLights[(int)LampName.TWITraining].Blink = false;
                     return;
                 }
                 else
@@ -337,45 +337,45 @@ namespace AIC
                         blnRwrFastLightOld = blnFastBlink;
                         RwrTestCount = RwrTestCount + 1;
                     }
-                    arrLights[32].Status = true;
-                    arrLights[32].Blink = true;
-                    arrLights[32].Speed = cboLaunch.SelectedIndex; ;
-                    arrLights[33].Status = true;
-                    arrLights[33].Blink = true;
-                    arrLights[33].Speed = cboLaunch.SelectedIndex; ;
-                    arrLights[34].Status = true;
-                    arrLights[34].Blink = true;
-                    arrLights[34].Speed = cboLaunch.SelectedIndex; ;
-                    arrLights[35].Status = true;
-                    arrLights[35].Blink = true;
-                    arrLights[35].Speed = cboLaunch.SelectedIndex; ;
-                    arrLights[36].Status = true;
-                    arrLights[36].Blink = true;
-                    arrLights[36].Speed = cboLaunch.SelectedIndex; ;
-                    arrLights[37].Status = true;
-                    arrLights[37].Blink = true;
-                    arrLights[37].Speed = cboLaunch.SelectedIndex; ;
-                    arrLights[121].Status = true;
-                    arrLights[121].Blink = true;
-                    arrLights[121].Speed = cboLaunch.SelectedIndex;
-                    arrLights[142].Status = true;
-                    arrLights[142].Blink = true;
-                    arrLights[142].Speed = cboLaunch.SelectedIndex; ;
-                    arrLights[143].Status = true;
-                    arrLights[143].Blink = true;
-                    arrLights[143].Speed = cboLaunch.SelectedIndex; ;
+                    arrLights[(int)LampName.TWP_HANDOFF].Status = true;
+                    arrLights[(int)LampName.TWP_HANDOFF].Blink = true;
+                    arrLights[(int)LampName.TWP_HANDOFF].Speed = cboLaunch.SelectedIndex; ;
+                    arrLights[(int)LampName.TWP_LAUNCH].Status = true;
+                    arrLights[(int)LampName.TWP_LAUNCH].Blink = true;
+                    arrLights[(int)LampName.TWP_LAUNCH].Speed = cboLaunch.SelectedIndex; ;
+                    arrLights[(int)LampName.TWP_PRI].Status = true;
+                    arrLights[(int)LampName.TWP_PRI].Blink = true;
+                    arrLights[(int)LampName.TWP_PRI].Speed = cboLaunch.SelectedIndex; ;
+                    arrLights[(int)LampName.TWP_NAVAL].Status = true;
+                    arrLights[(int)LampName.TWP_NAVAL].Blink = true;
+                    arrLights[(int)LampName.TWP_NAVAL].Speed = cboLaunch.SelectedIndex; ;
+                    arrLights[(int)LampName.TWP_UNK].Status = true;
+                    arrLights[(int)LampName.TWP_UNK].Blink = true;
+                    arrLights[(int)LampName.TWP_UNK].Speed = cboLaunch.SelectedIndex; ;
+                    arrLights[(int)LampName.TWP_TGT].Status = true;
+                    arrLights[(int)LampName.TWP_TGT].Blink = true;
+                    arrLights[(int)LampName.TWP_TGT].Speed = cboLaunch.SelectedIndex; ;
+                    arrLights[(int)LampName.TWPModeOpen].Status = true;
+                    arrLights[(int)LampName.TWPModeOpen].Blink = true;
+                    arrLights[(int)LampName.TWPModeOpen].Speed = cboLaunch.SelectedIndex;
+                    arrLights[(int)LampName.TWINormal].Status = true;
+                    arrLights[(int)LampName.TWINormal].Blink = true;
+                    arrLights[(int)LampName.TWINormal].Speed = cboLaunch.SelectedIndex; ;
+                    arrLights[(int)LampName.TWITraining].Status = true;
+                    arrLights[(int)LampName.TWITraining].Blink = true;
+                    arrLights[(int)LampName.TWITraining].Speed = cboLaunch.SelectedIndex; ;
                     return;
                 }
             }
             RwrTestCount = 0;
             // Lights 33 and 34 are not listed here, so their Blink flag stays as it was.
-            arrLights[32].Blink = false;
-            arrLights[35].Blink = false;
-            arrLights[36].Blink = false;
-            arrLights[37].Blink = false;
-            arrLights[121].Blink = false;
-            arrLights[142].Blink = false;
-            arrLights[143].Blink = false;
+            arrLights[(int)LampName.TWP_HANDOFF].Blink = false;
+            arrLights[(int)LampName.TWP_NAVAL].Blink = false;
+            arrLights[(int)LampName.TWP_UNK].Blink = false;
+            arrLights[(int)LampName.TWP_TGT].Blink = false;
+            arrLights[(int)LampName.TWPModeOpen].Blink = false;
+            arrLights[(int)LampName.TWINormal].Blink = false;
+            arrLights[(int)LampName.TWITraining].Blink = false;
         }
 
         /// <summary>

@@ -259,19 +259,19 @@ namespace AIC
 					    	OxyLight();
 						}
 					    
-						if (chbMarker.Checked && arrLights[113].Status) {
-							arrLights[112].Status = true;
+						if (chbMarker.Checked && arrLights[(int)LampName.ADI_MARKER_MIDDLE].Status) {
+							arrLights[(int)LampName.ADI_MARKER_OUTER].Status = true;
 						}
 						
 						// When light 47 is off, lights 32 to 37 are forced off, so those six can
 						// show only while light 47 is lit.
-						if (arrLights[47].Status == false) {
-							arrLights[32].Status = false;
-							arrLights[33].Status = false;
-							arrLights[34].Status = false;
-							arrLights[35].Status = false;
-							arrLights[36].Status = false;
-							arrLights[37].Status = false;
+						if (arrLights[(int)LampName.TWA_POWER].Status == false) {
+							arrLights[(int)LampName.TWP_HANDOFF].Status = false;
+							arrLights[(int)LampName.TWP_LAUNCH].Status = false;
+							arrLights[(int)LampName.TWP_PRI].Status = false;
+							arrLights[(int)LampName.TWP_NAVAL].Status = false;
+							arrLights[(int)LampName.TWP_UNK].Status = false;
+							arrLights[(int)LampName.TWP_TGT].Status = false;
 						}
 
 						PowerStates(data.powerBits);
@@ -301,18 +301,18 @@ namespace AIC
 							// this point unchanged.
 							if (blnMainGen == false) {
 								if (data.ChaffCount >= 0) {
-									arrLights[38].Status = true; // LOAD UP
-									arrLights[39].Status = false; // LOAD DN
+									arrLights[(int)LampName.CMDS_GO].Status = true; // LOAD UP
+									arrLights[(int)LampName.CMDS_NOGO].Status = false; // LOAD DN
 								} else if (data.FlareCount >= 0) {
-									arrLights[38].Status = true;
-									arrLights[39].Status = false;
+									arrLights[(int)LampName.CMDS_GO].Status = true;
+									arrLights[(int)LampName.CMDS_NOGO].Status = false;
 								} else {
-									arrLights[38].Status = false;
-									arrLights[39].Status = true;
+									arrLights[(int)LampName.CMDS_GO].Status = false;
+									arrLights[(int)LampName.CMDS_NOGO].Status = true;
 								}
 							} else {
-								arrLights[38].Status = false;
-								arrLights[39].Status = false;
+								arrLights[(int)LampName.CMDS_GO].Status = false;
+								arrLights[(int)LampName.CMDS_NOGO].Status = false;
 							}
 						}
 						

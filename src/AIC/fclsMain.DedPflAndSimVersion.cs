@@ -284,9 +284,7 @@ namespace AIC
                     // Each pixel is reduced to one byte taken from its green channel. The buffer
                     // is row-major, so pixel (x, y) lands at x + y * width. With a width of 160,
                     // pixel (3, 2) goes to index 323.
-                    byte bRed = bmp.GetPixel(x, y).G;
-
-                    lcdTranslateDED[x + (y * width)] = bRed;
+                    lcdTranslateDED[x + (y * width)] = bmp.GetPixel(x, y).G;
                 }
             }
 
@@ -451,9 +449,7 @@ namespace AIC
                 {
                     for(int x=0; x<width; x++)
                     {
-                        byte bRed = bmp.GetPixel(x, y).G;
-
-                        lcdTranslatePFL[x + (y * width)] = bRed;
+                        lcdTranslatePFL[x + (y * width)] = bmp.GetPixel(x, y).G;
                     }
                 }
 

@@ -215,9 +215,7 @@ namespace AIC
 
                 // On each new connection, the oxygen bottle starts at a value in [4.0, 5.0). For
                 // example, NextDouble 0.3 gives 4.3.
-                Random r = new Random();
-                double randomValue1 = r.NextDouble();
-                OxyBottle = 4.0f + Convert.ToSingle(randomValue1);
+                OxyBottle = 4.0f + Convert.ToSingle(new Random().NextDouble());
                 OxyMemVal = OxyBottle;
 
                 FsData.FsVersion();

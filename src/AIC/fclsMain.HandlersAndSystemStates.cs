@@ -75,8 +75,7 @@ namespace AIC
         /// </summary>
         private void btnFillOxy_Click(object sender, EventArgs e)
         {
-            var n = new Random().NextDouble();
-            OxyBottle = 4f + Convert.ToSingle(n);
+            OxyBottle = 4f + Convert.ToSingle(new Random().NextDouble());
             OxyMemVal = OxyBottle;
             ArrayOxy(OxyMemVal, false);
             UpdateRightLabels();
@@ -1147,8 +1146,7 @@ namespace AIC
             string s = string.Empty;
             for (int i = 0; i < rData.Length; i++)
             {
-                char c = (char)rData[i];
-                s = s + c;
+                s = s + (char)rData[i];
             }
             packets = s.Split('<');
             if (!RwrInfoContains(packets, "onpwr"))

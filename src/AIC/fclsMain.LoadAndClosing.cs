@@ -174,8 +174,7 @@ namespace AIC
                 catch
                 {
                     MessageBox.Show("DED font not found. ", "Error");
-                    Bitmap x = new Bitmap(61, 80);
-                    DEDfont = x;
+                    DEDfont = new Bitmap(61, 80);
                 }
             }
 			// The loop starts only after devices, lights, defaults and LCDs are set up, and while

@@ -155,8 +155,7 @@ namespace AIC
                     //UHF read settings (int returns zero-based index)
                     try
                     {
-                        string offState = myIni.IniReadValue("UHF", "UhfOFF");
-                        UhfOFF = Convert.ToInt16(offState) - 1;
+                        UhfOFF = Convert.ToInt16(myIni.IniReadValue("UHF", "UhfOFF")) - 1;
                     }
                     catch
                     {
@@ -179,8 +178,7 @@ namespace AIC
                     {
                         // The stored frequency is clamped to 225 to 399.975 before it is used,
                         // e.g. 400.1 becomes 399.975 and 200 becomes 225.
-                        string freqStored = myIni.IniReadValue("UHF", "UhfFreq");
-                        StoredFreq = Convert.ToSingle(freqStored);
+                        StoredFreq = Convert.ToSingle(myIni.IniReadValue("UHF", "UhfFreq"));
                         if (StoredFreq > 399.975f) { StoredFreq = 399.975f; }
                         else if (StoredFreq < 225f) { StoredFreq = 225f; }
                         UhfFreqMemVal = StoredFreq;
@@ -218,8 +216,7 @@ namespace AIC
                     //UHF joystick
                     try
                     {
-                        string joyId = myIni.IniReadValue("UHF", "UhfJoy");
-                        UhfJoyId = Convert.ToInt32(joyId);
+                        UhfJoyId = Convert.ToInt32(myIni.IniReadValue("UHF", "UhfJoy"));
                     }
                     catch
                     {
@@ -234,8 +231,7 @@ namespace AIC
                     // Button assignments
                     try
                     {
-                       string y = myIni.IniReadValue("UHF", "UhfA2");
-                        UHF_A2 = Convert.ToInt16(y) - 1;
+                        UHF_A2 = Convert.ToInt16(myIni.IniReadValue("UHF", "UhfA2")) - 1;
                     }
                     catch
                     {
@@ -246,8 +242,7 @@ namespace AIC
                     
                     try 
                     {
-                    	string y = myIni.IniReadValue("UHF", "UhfA3");
-	                    UHF_A3 = Convert.ToInt16(y) - 1;
+	                    UHF_A3 = Convert.ToInt16(myIni.IniReadValue("UHF", "UhfA3")) - 1;
                     } 
                     catch 
                     {
@@ -258,8 +253,7 @@ namespace AIC
                    
                     try 
                     {
-                    	string y =  myIni.IniReadValue("UHF", "Uhf10Up");
-	                    UHF_10Up = Convert.ToInt16(y) - 1;
+	                    UHF_10Up = Convert.ToInt16(myIni.IniReadValue("UHF", "Uhf10Up")) - 1;
                     }
                     catch 
                     {
@@ -270,8 +264,7 @@ namespace AIC
                     
                     try 
                     {
-                    	string y =  myIni.IniReadValue("UHF", "Uhf10Down");
-	                    UHF_10Down = Convert.ToInt16(y) - 1;
+	                    UHF_10Down = Convert.ToInt16(myIni.IniReadValue("UHF", "Uhf10Down")) - 1;
                     }
                     catch 
                     {
@@ -282,8 +275,7 @@ namespace AIC
                     
                     try
                     {
-                    	string y =  myIni.IniReadValue("UHF", "Uhf1Up");
-	                    UHF_1Up = Convert.ToInt16(y) - 1;
+	                    UHF_1Up = Convert.ToInt16(myIni.IniReadValue("UHF", "Uhf1Up")) - 1;
                     }
                     catch 
                     {
@@ -294,8 +286,7 @@ namespace AIC
                     
                     try 
                     {
-                    	string y =  myIni.IniReadValue("UHF", "Uhf1Down");
-	                    UHF_1Down = Convert.ToInt16(y) - 1;
+	                    UHF_1Down = Convert.ToInt16(myIni.IniReadValue("UHF", "Uhf1Down")) - 1;
                     } 
                     catch 
                     {
@@ -306,8 +297,7 @@ namespace AIC
                     
                     try
                     {
-                    	string y =  myIni.IniReadValue("UHF", "Uhf01Up");
-	                    UHF_01Up = Convert.ToInt16(y) - 1;
+	                    UHF_01Up = Convert.ToInt16(myIni.IniReadValue("UHF", "Uhf01Up")) - 1;
                     }
                     catch 
                     {
@@ -318,8 +308,7 @@ namespace AIC
                     
                     try 
                     {
-                    	string y =  myIni.IniReadValue("UHF", "Uhf01Down");
-	                    UHF_01Down = Convert.ToInt16(y) - 1;
+	                    UHF_01Down = Convert.ToInt16(myIni.IniReadValue("UHF", "Uhf01Down")) - 1;
                     } 
                     catch 
                     {
@@ -330,8 +319,7 @@ namespace AIC
                     
                     try 
                     {
-                    	string y =  myIni.IniReadValue("UHF", "Uhf001Up");
-	                    UHF_001Up = Convert.ToInt16(y) - 1;
+	                    UHF_001Up = Convert.ToInt16(myIni.IniReadValue("UHF", "Uhf001Up")) - 1;
                     }
                     catch 
                     {
@@ -342,8 +330,7 @@ namespace AIC
                     
                     try 
                     {
-                    	string y =  myIni.IniReadValue("UHF", "Uhf001Down");
-	                    UHF_001Down = Convert.ToInt16(y) - 1;
+	                    UHF_001Down = Convert.ToInt16(myIni.IniReadValue("UHF", "Uhf001Down")) - 1;
                     }
                     catch 
                     {
@@ -354,8 +341,7 @@ namespace AIC
                     
                     try 
                     {
-                    	string y =  myIni.IniReadValue("UHF", "UhfStatus");
-	                    UhfStatus = Convert.ToInt16(y) - 1;
+	                    UhfStatus = Convert.ToInt16(myIni.IniReadValue("UHF", "UhfStatus")) - 1;
                     } 
                     catch 
                     {
@@ -366,8 +352,7 @@ namespace AIC
                     
                     try
                     {
-                    	string y =  myIni.IniReadValue("UHF", "UhfTestDisp");
-	                    UhfTestDisp = Convert.ToInt16(y) - 1;
+	                    UhfTestDisp = Convert.ToInt16(myIni.IniReadValue("UHF", "UhfTestDisp")) - 1;
                     } 
                     catch 
                     {
@@ -378,8 +363,7 @@ namespace AIC
                     
                     try 
                     {
-                    	string y =  myIni.IniReadValue("UHF", "UhfMnl");
-	                    UhfMnl = Convert.ToInt16(y) - 1;
+	                    UhfMnl = Convert.ToInt16(myIni.IniReadValue("UHF", "UhfMnl")) - 1;
                     } 
                     catch 
                     {
@@ -393,8 +377,7 @@ namespace AIC
                     
                     try
                     {
-                    	string y =  myIni.IniReadValue("UHF", "UhfPreset");
-	                    UhfPreset = Convert.ToInt16(y) - 1;
+	                    UhfPreset = Convert.ToInt16(myIni.IniReadValue("UHF", "UhfPreset")) - 1;
                     } 
                     catch 
                     {
@@ -406,8 +389,7 @@ namespace AIC
                     
                     try
                     {
-                    	string y =  myIni.IniReadValue("UHF", "UhfGuard");
-	                    UhfGuard = Convert.ToInt16(y) - 1;
+	                    UhfGuard = Convert.ToInt16(myIni.IniReadValue("UHF", "UhfGuard")) - 1;
                     } 
                     catch 
                     {
@@ -456,9 +438,8 @@ namespace AIC
                     //read Brightness
                     try 
                     { 
-                        String BrightnessMemoryVal = myIni.IniReadValue("UHF", "Brightness");
                         // A brightness outside the track bar range throws and falls back to 10.
-                        trbBrightness.Value = Convert.ToInt16(BrightnessMemoryVal); 
+                        trbBrightness.Value = Convert.ToInt16(myIni.IniReadValue("UHF", "Brightness")); 
                     }
                     catch { trbBrightness.Value = 10; }
                     

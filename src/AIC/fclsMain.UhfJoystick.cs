@@ -704,46 +704,26 @@ namespace AIC
             IniFile Callsign = new IniFile(CallsignFile);
             // A missing or non-numeric key makes Convert.ToSingle throw. Nothing here catches
             // that, so the remaining channels keep their previous values.
-            string str1 = Callsign.IniReadValue("Radio", "UHF_1");
-            U1 = System.Convert.ToSingle(str1) / 1000;
-            string str2 = Callsign.IniReadValue("Radio", "UHF_2");
-            U2 = System.Convert.ToSingle(str2) / 1000;
-            string str3 = Callsign.IniReadValue("Radio", "UHF_3");
-            U3 = System.Convert.ToSingle(str3) / 1000;
-            string str4 = Callsign.IniReadValue("Radio", "UHF_4");
-            U4 = System.Convert.ToSingle(str4) / 1000;
-            string str5 = Callsign.IniReadValue("Radio", "UHF_5");
-            U5 = System.Convert.ToSingle(str5) / 1000;
-            string str6 = Callsign.IniReadValue("Radio", "UHF_6");
-            U6 = System.Convert.ToSingle(str6) / 1000;
-            string str7 = Callsign.IniReadValue("Radio", "UHF_7");
-            U7 = System.Convert.ToSingle(str7) / 1000;
-            string str8 = Callsign.IniReadValue("Radio", "UHF_8");
-            U8 = System.Convert.ToSingle(str8) / 1000;
-            string str9 = Callsign.IniReadValue("Radio", "UHF_9");
-            U9 = System.Convert.ToSingle(str9) / 1000;
-            string str10 = Callsign.IniReadValue("Radio", "UHF_10");
-            U10 = System.Convert.ToSingle(str10) / 1000;
-            string str11 = Callsign.IniReadValue("Radio", "UHF_11");
-            U11 = System.Convert.ToSingle(str11) / 1000;
-            string str12 = Callsign.IniReadValue("Radio", "UHF_12");
-            U12 = System.Convert.ToSingle(str12) / 1000;
-            string str13 = Callsign.IniReadValue("Radio", "UHF_13");
-            U13 = System.Convert.ToSingle(str13) / 1000;
-            string str14 = Callsign.IniReadValue("Radio", "UHF_14");
-            U14 = System.Convert.ToSingle(str14) / 1000;
-            string str15 = Callsign.IniReadValue("Radio", "UHF_15");
-            U15 = System.Convert.ToSingle(str15) / 1000;
-            string str16 = Callsign.IniReadValue("Radio", "UHF_16");
-            U16 = System.Convert.ToSingle(str16) / 1000;
-            string str17 = Callsign.IniReadValue("Radio", "UHF_17");
-            U17 = System.Convert.ToSingle(str17) / 1000;
-            string str18 = Callsign.IniReadValue("Radio", "UHF_18");
-            U18 = System.Convert.ToSingle(str18) / 1000;
-            string str19 = Callsign.IniReadValue("Radio", "UHF_19");
-            U19 = System.Convert.ToSingle(str19) / 1000;
-            string str20 = Callsign.IniReadValue("Radio", "UHF_20");
-            U20 = System.Convert.ToSingle(str20) / 1000;
+            U1 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_1")) / 1000;
+            U2 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_2")) / 1000;
+            U3 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_3")) / 1000;
+            U4 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_4")) / 1000;
+            U5 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_5")) / 1000;
+            U6 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_6")) / 1000;
+            U7 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_7")) / 1000;
+            U8 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_8")) / 1000;
+            U9 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_9")) / 1000;
+            U10 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_10")) / 1000;
+            U11 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_11")) / 1000;
+            U12 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_12")) / 1000;
+            U13 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_13")) / 1000;
+            U14 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_14")) / 1000;
+            U15 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_15")) / 1000;
+            U16 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_16")) / 1000;
+            U17 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_17")) / 1000;
+            U18 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_18")) / 1000;
+            U19 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_19")) / 1000;
+            U20 = System.Convert.ToSingle(Callsign.IniReadValue("Radio", "UHF_20")) / 1000;
         }
 
         /// <summary>

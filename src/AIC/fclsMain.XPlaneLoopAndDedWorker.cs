@@ -180,10 +180,7 @@ namespace AIC
 				
 				// The oxygen bottle starts each session between 4 and 5. dx.Oxygen then changes it
 				// from cabin altitude on each poll.
-				Random rm = new Random();
-				double Rand = rm.NextDouble();
-				float Oxy = 4 + Convert.ToSingle(Rand);
-				OxyBottle = Oxy;
+				OxyBottle = 4 + Convert.ToSingle(new Random().NextDouble());
 				OxyMemVal = OxyBottle;
 
 				data.FsVersion();

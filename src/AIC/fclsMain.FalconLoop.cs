@@ -843,9 +843,9 @@ namespace AIC
                                 String V5;
                                 String V9 = "                         ";
 
-                                // With blnMainGen set, every DED line is replaced by blanks
+                                // With blnMainGenOff set, every DED line is replaced by blanks
                                 // instead of shared-memory text.
-                                if (blnMainGen)
+                                if (blnMainGenOff)
                                 {
                                     V1 = V9;
                                     V2 = V9;
@@ -916,7 +916,7 @@ namespace AIC
                                 String Q4;
                                 String Q5;
                                 String R9 = "                         ";
-                                if (blnMainGen)
+                                if (blnMainGenOff)
                                 {
                                     Q1 = R9;
                                     Q2 = R9;
@@ -990,7 +990,7 @@ namespace AIC
                                 String V4;
                                 String V5;
                                 String V9 = "                         ";
-                                if (blnMainGen)
+                                if (blnMainGenOff)
                                 {
                                     V1 = V9;
                                     V2 = V9;
@@ -1057,7 +1057,7 @@ namespace AIC
                                 String Q4;
                                 String Q5;
                                 String R9 = "                         ";
-                                if (blnMainGen)
+                                if (blnMainGenOff)
                                 {
                                     Q1 = R9;
                                     Q2 = R9;

@@ -353,10 +353,10 @@ namespace AIC
 							if (FsData.FlareCount <= 10) {
 								blnFlareLow = true;
 							}
-							// With blnMainGen false, light 38 is on whenever either count is zero
+							// With blnMainGenOff false, light 38 is on whenever either count is zero
 							// or more. Light 39 is only on when both counts are negative. With
-							// blnMainGen true, both are off.
-							if (!blnMainGen) {
+							// blnMainGenOff true, both are off.
+							if (!blnMainGenOff) {
 								if (FsData.ChaffCount >= 0) {
 									arrLights[(int)LampName.CMDS_GO].Status = true;
 									arrLights[(int)LampName.CMDS_NOGO].Status = false;
@@ -446,17 +446,17 @@ namespace AIC
                         UpdateRightLabels();
                        
                         CMDS01MemVal = (float)FsData.Flaps / 16383f * 100;
-						// -1 is the value used to blank a counter display. With blnMainGen true,
+						// -1 is the value used to blank a counter display. With blnMainGenOff true,
 						// the CMDS, chaff and flare displays are blanked instead of showing a
 						// number.
-						if (!blnMainGen) {
+						if (!blnMainGenOff) {
 							CMDS02MemVal = 0;
 						}
 						else {
 							CMDS02MemVal = -1;
 						}
 
-						if (!blnMainGen) {
+						if (!blnMainGenOff) {
 							ChaffMemVal = FsData.ChaffCount;
 							// A negative count from the simulator is shown as 0, so that it cannot
 							// be taken for the -1 blank value.
@@ -467,7 +467,7 @@ namespace AIC
 						else {
 							ChaffMemVal = -1;
 						}
-						if (!blnMainGen) {
+						if (!blnMainGenOff) {
 							FlareMemVal = FsData.FlareCount;
 							if (FlareMemVal <= -1) {
 								FlareMemVal = 0;

@@ -834,11 +834,11 @@ namespace AIC
         {
             if(MainGenerator == true)
             {
-                blnMainGen = false;
+                blnMainGenOff = false;
             }
             else
             {
-                blnMainGen = true;
+                blnMainGenOff = true;
             }
         }
 
@@ -1037,7 +1037,7 @@ namespace AIC
         /// </summary>
         private void ParkingBrake(float RPM, float kias)
         {
-            if (blnMainGen != true && arrLights[(int)LampName.GearLeft].Status && arrLights[(int)LampName.GearRight].Status)
+            if (blnMainGenOff != true && arrLights[(int)LampName.GearLeft].Status && arrLights[(int)LampName.GearRight].Status)
             {
                 if (RPM < 80f && kias < 3f)
                     arrLights[(int)LampName.GearParkBrakeSwitch].Status = true;

@@ -325,13 +325,13 @@ namespace AIC
 		/// (0x20) is looked at. For example, 36 (0x24) &amp; 32 = 32 gives on, and 4 &amp; 32 = 0
 		/// gives off.
 		/// </summary>
-		private void GearSolenoidNew(int Lgts)
+		private void GearSolenoidNew(int miscBits)
 		{
 			
 			// This reassigns the parameter and does not touch the caller's value, because the int
 			// is passed by value.
-			Lgts = Lgts & 32;
-			arrLights[(int)LampName.GearSolenoid].Status = ((Lgts == 32) ? true : false);
+			miscBits = miscBits & 32;
+			arrLights[(int)LampName.GearSolenoid].Status = ((miscBits == 32) ? true : false);
 			
 			// With reverse checked, the result of the mask is inverted. On becomes off and off
 			// becomes on, so the hardware polarity can be matched.

@@ -45,82 +45,82 @@ namespace AIC
             if (txtUHF_6.Text == "")
                 txtUHF_6.Text = "0";
 
-            int int_1, int_2, int_3;
-            float flt_1, flt_2, flt_3;
+            int hundreds, tens, ones;
+            float tenths, hundredths, thousandths;
 
             try
             {
                 // Convert.ToInt16 and Convert.ToSingle throw on text that is not a number or is
                 // out of range. The catch below then zeroes every place, so the stored frequency
                 // becomes 0 rather than a partial sum.
-                int_1 = Convert.ToInt16(txtUHF_1.Text);
-                int_2 = Convert.ToInt16(txtUHF_2.Text);
-                int_3 = Convert.ToInt16(txtUHF_3.Text);
+                hundreds = Convert.ToInt16(txtUHF_1.Text);
+                tens = Convert.ToInt16(txtUHF_2.Text);
+                ones = Convert.ToInt16(txtUHF_3.Text);
 
                 // Convert.ToSingle parses with the current culture, unlike IsNumeric below, which
                 // uses the invariant culture.
-                flt_1 = Convert.ToSingle(txtUHF_4.Text);
-                flt_2 = Convert.ToSingle(txtUHF_5.Text);
-                flt_3 = Convert.ToSingle(txtUHF_6.Text);
+                tenths = Convert.ToSingle(txtUHF_4.Text);
+                hundredths = Convert.ToSingle(txtUHF_5.Text);
+                thousandths = Convert.ToSingle(txtUHF_6.Text);
 
                 // Only 2, 3 and 4 are accepted as the hundreds digit, giving 200 to 400.
-                if (int_1 == 2)
+                if (hundreds == 2)
                 {
-                    int_1 *= 100;
+                    hundreds *= 100;
                 }
-                else if (int_1 == 3)
+                else if (hundreds == 3)
                 {
-                    int_1 *= 100;
+                    hundreds *= 100;
                 }
-                else if (int_1 == 4)
+                else if (hundreds == 4)
                 {
-                    int_1 *= 100;
+                    hundreds *= 100;
                 }
                 else
                 {
                     // Any other hundreds digit contributes nothing. The box is reset to "2" and
                     // selected so the next keystroke replaces it.
-                    int_1 = 0;
+                    hundreds = 0;
                     txtUHF_1.Text = "2";
                     txtUHF_1.SelectAll();
                 }
 
                 // The place weights only hold for one digit per box. A value of 10 or more in
                 // boxes 2, 4, 5 or 6 is added unscaled.
-                if (int_2 < 10)
+                if (tens < 10)
                 {
-                    int_2 *= 10;
+                    tens *= 10;
                 }
 
-                if (flt_1 < 10)
+                if (tenths < 10)
                 {
-                    flt_1 /= 10;
+                    tenths /= 10;
                 }
 
-                if (flt_2 < 10)
+                if (hundredths < 10)
                 {
-                    flt_2 /= 100;
+                    hundredths /= 100;
                 }
 
-                if (flt_3 < 10)
+                if (thousandths < 10)
                 {
-                    flt_3 /= 1000;
+                    thousandths /= 1000;
                 }
             }
             catch
             {
-                int_1 = 0;
-                int_2 = 0;
-                int_3 = 0;
-                flt_1 = 0;
-                flt_2 = 0;
-                flt_3 = 0;
+                hundreds = 0;
+                tens = 0;
+                ones = 0;
+                tenths = 0;
+                hundredths = 0;
+                thousandths = 0;
             }
 
             // Sum of the six digit places. Example: boxes 2,5,1,0,2,5 give 200 + 50 + 1 + 0.0 +
             // 0.02 + 0.005 = 251.025. If the first box was out of range, its hundreds place counts
             // as 0 for this pass, even though the box now shows "2".
-            StoredFreq = int_1 + int_2 + int_3 + flt_1 + flt_2 + flt_3;
+            StoredFreq = hundreds + tens + ones + tenths + hundredths + thousandths;
             UhfFreqMemVal = StoredFreq;
         }
 
@@ -340,75 +340,75 @@ namespace AIC
         /// Bits 0 to 16 map to lights 98 to 114, and bit 31 to 115. Lights 112 and 113 are also
         /// given blink settings in SetBlinkLights.
         /// </summary>
-        private void SetHSIBits(int Lgts)
+        private void SetHSIBits(int hsiBits)
         {
-            arrLights[(int)LampName.HSI_To].Status = (Lgts & 1) == 1;
-            arrLights[(int)LampName.HSI_ILS_WARN].Status = (Lgts & 2) == 2;
-            arrLights[(int)LampName.HSI_CRS_WARN].Status = (Lgts & 4) == 4;
-            arrLights[(int)LampName.HSI_INIT].Status = (Lgts & 8) == 8;
-            arrLights[(int)LampName.HSI_TOTAL_FLAGS].Status = (Lgts & 16) == 16;
-            arrLights[(int)LampName.ADI_OFF_FLAG].Status = (Lgts & 32) == 32;
-            arrLights[(int)LampName.ADI_AUX_FLAG].Status = (Lgts & 64) == 64;
-            arrLights[(int)LampName.ADI_GS_FLAG].Status = (Lgts & 128) == 128;
-            arrLights[(int)LampName.ADI_LOC_FLAG].Status = (Lgts & 256) == 256;
-            arrLights[(int)LampName.HSI_OFF_FLAG].Status = (Lgts & 512) == 512;
-            arrLights[(int)LampName.BUP_ADI_OFF].Status = (Lgts & 1024) == 1024;
-            arrLights[(int)LampName.VVI_OFF_FLAG].Status = (Lgts & 2048) == 2048;
-            arrLights[(int)LampName.AOA_OFF_FLAG].Status = (Lgts & 4096) == 4096;
-            arrLights[(int)LampName.AVTR1090320].Status = (Lgts & 8192) == 8192;
-            arrLights[(int)LampName.ADI_MARKER_OUTER].Status = (Lgts & 16384) == 16384;
-            arrLights[(int)LampName.ADI_MARKER_MIDDLE].Status = (Lgts & 32768) == 32768;
-            arrLights[(int)LampName.HSI_From].Status = (Lgts & 65536) == 65536;
+            arrLights[(int)LampName.HSI_To].Status = (hsiBits & 1) == 1;
+            arrLights[(int)LampName.HSI_ILS_WARN].Status = (hsiBits & 2) == 2;
+            arrLights[(int)LampName.HSI_CRS_WARN].Status = (hsiBits & 4) == 4;
+            arrLights[(int)LampName.HSI_INIT].Status = (hsiBits & 8) == 8;
+            arrLights[(int)LampName.HSI_TOTAL_FLAGS].Status = (hsiBits & 16) == 16;
+            arrLights[(int)LampName.ADI_OFF_FLAG].Status = (hsiBits & 32) == 32;
+            arrLights[(int)LampName.ADI_AUX_FLAG].Status = (hsiBits & 64) == 64;
+            arrLights[(int)LampName.ADI_GS_FLAG].Status = (hsiBits & 128) == 128;
+            arrLights[(int)LampName.ADI_LOC_FLAG].Status = (hsiBits & 256) == 256;
+            arrLights[(int)LampName.HSI_OFF_FLAG].Status = (hsiBits & 512) == 512;
+            arrLights[(int)LampName.BUP_ADI_OFF].Status = (hsiBits & 1024) == 1024;
+            arrLights[(int)LampName.VVI_OFF_FLAG].Status = (hsiBits & 2048) == 2048;
+            arrLights[(int)LampName.AOA_OFF_FLAG].Status = (hsiBits & 4096) == 4096;
+            arrLights[(int)LampName.AVTR1090320].Status = (hsiBits & 8192) == 8192;
+            arrLights[(int)LampName.ADI_MARKER_OUTER].Status = (hsiBits & 16384) == 16384;
+            arrLights[(int)LampName.ADI_MARKER_MIDDLE].Status = (hsiBits & 32768) == 32768;
+            arrLights[(int)LampName.HSI_From].Status = (hsiBits & 65536) == 65536;
             // The mask is cast to int here, so the test stays in int arithmetic. It matches the
             // widened long test used in SetLights.
-            arrLights[(int)LampName.Flying].Status = (Lgts & unchecked((int)2147483648)) == unchecked((int)2147483648);
+            arrLights[(int)LampName.Flying].Status = (hsiBits & unchecked((int)2147483648)) == unchecked((int)2147483648);
         }
 
         /// <summary>
         /// Each blink bit turns blinking on for one light. Its speed comes from that light's combo
         /// box, and no selection (-1) is clamped to 0.
         /// </summary>
-        private void SetBlinkLights(int Lgts)
+        private void SetBlinkLights(int blinkBits)
         {
             // Runs on the thread that owns cboOM, because the combo boxes are read here.
             cboOM.Invoke((MethodInvoker)(() =>
             {
-                arrLights[(int)LampName.ADI_MARKER_OUTER].Blink = (Lgts & 1) == 1;
+                arrLights[(int)LampName.ADI_MARKER_OUTER].Blink = (blinkBits & 1) == 1;
                 arrLights[(int)LampName.ADI_MARKER_OUTER].Speed = cboOM.SelectedIndex;
                 if (arrLights[(int)LampName.ADI_MARKER_OUTER].Speed < 0)
                 {
                     arrLights[(int)LampName.ADI_MARKER_OUTER].Speed = 0;
                 }
 
-                arrLights[(int)LampName.ADI_MARKER_MIDDLE].Blink = (Lgts & 2) == 2;
+                arrLights[(int)LampName.ADI_MARKER_MIDDLE].Blink = (blinkBits & 2) == 2;
                 arrLights[(int)LampName.ADI_MARKER_MIDDLE].Speed = cboMM.SelectedIndex;
                 if (arrLights[(int)LampName.ADI_MARKER_MIDDLE].Speed < 0)
                 {
                     arrLights[(int)LampName.ADI_MARKER_MIDDLE].Speed = 0;
                 }
 
-                arrLights[(int)LampName.CPPROBEHEAT].Blink = (Lgts & 4) == 4;
+                arrLights[(int)LampName.CPPROBEHEAT].Blink = (blinkBits & 4) == 4;
                 arrLights[(int)LampName.CPPROBEHEAT].Speed = cboProbe.SelectedIndex;
                 if (arrLights[(int)LampName.CPPROBEHEAT].Speed < 0)
                 {
                     arrLights[(int)LampName.CPPROBEHEAT].Speed = 0;
                 }
 
-                arrLights[(int)LampName.TWA_SEARCH].Blink = (Lgts & 8) == 8;
+                arrLights[(int)LampName.TWA_SEARCH].Blink = (blinkBits & 8) == 8;
                 arrLights[(int)LampName.TWA_SEARCH].Speed = cboSearch.SelectedIndex;
                 if (arrLights[(int)LampName.TWA_SEARCH].Speed < 0)
                 {
                     arrLights[(int)LampName.TWA_SEARCH].Speed = 0;
                 }
 
-                arrLights[(int)LampName.TWP_LAUNCH].Blink = (Lgts & 16) == 16;
+                arrLights[(int)LampName.TWP_LAUNCH].Blink = (blinkBits & 16) == 16;
                 arrLights[(int)LampName.TWP_LAUNCH].Speed = cboLaunch.SelectedIndex;
                 if (arrLights[(int)LampName.TWP_LAUNCH].Speed < 0)
                 {
                     arrLights[(int)LampName.TWP_LAUNCH].Speed = 0;
                 }
 
-                arrLights[(int)LampName.TWP_PRI].Blink = (Lgts & 32) == 32;
+                arrLights[(int)LampName.TWP_PRI].Blink = (blinkBits & 32) == 32;
                 arrLights[(int)LampName.TWP_PRI].Speed = cboPriority.SelectedIndex;
                 if (arrLights[(int)LampName.TWP_PRI].Speed < 0)
                 {
@@ -416,42 +416,42 @@ namespace AIC
                 }
 
                 // Bit 5 drives three lights, 34, 142 and 143, all with the same priority speed.
-                arrLights[(int)LampName.TWINormal].Blink = (Lgts & 32) == 32;
+                arrLights[(int)LampName.TWINormal].Blink = (blinkBits & 32) == 32;
                 arrLights[(int)LampName.TWINormal].Speed = cboPriority.SelectedIndex;
                 if (arrLights[(int)LampName.TWINormal].Speed < 0)
                 {
                     arrLights[(int)LampName.TWINormal].Speed = 0;
                 }
 
-                arrLights[(int)LampName.TWITraining].Blink = (Lgts & 32) == 32;
+                arrLights[(int)LampName.TWITraining].Blink = (blinkBits & 32) == 32;
                 arrLights[(int)LampName.TWITraining].Speed = cboPriority.SelectedIndex;
                 if (arrLights[(int)LampName.TWITraining].Speed < 0)
                 {
                     arrLights[(int)LampName.TWITraining].Speed = 0;
                 }
 
-                arrLights[(int)LampName.TWP_UNK].Blink = (Lgts & 64) == 64;
+                arrLights[(int)LampName.TWP_UNK].Blink = (blinkBits & 64) == 64;
                 arrLights[(int)LampName.TWP_UNK].Speed = cboUnk.SelectedIndex;
                 if (arrLights[(int)LampName.TWP_UNK].Speed < 0)
                 {
                     arrLights[(int)LampName.TWP_UNK].Speed = 0;
                 }
 
-                arrLights[(int)LampName.CPELECSYS].Blink = (Lgts & 128) == 128;
+                arrLights[(int)LampName.CPELECSYS].Blink = (blinkBits & 128) == 128;
                 arrLights[(int)LampName.CPELECSYS].Speed = cboElecSys.SelectedIndex;
                 if (arrLights[(int)LampName.CPELECSYS].Speed < 0)
                 {
                     arrLights[(int)LampName.CPELECSYS].Speed = 0;
                 }
 
-                arrLights[(int)LampName.GROXYBROW].Blink = (Lgts & 256) == 256;
+                arrLights[(int)LampName.GROXYBROW].Blink = (blinkBits & 256) == 256;
                 arrLights[(int)LampName.GROXYBROW].Speed = cboOxy.SelectedIndex;
                 if (arrLights[(int)LampName.GROXYBROW].Speed < 0)
                 {
                     arrLights[(int)LampName.GROXYBROW].Speed = 0;
                 }
 
-                arrLights[(int)LampName.EPUOn].Blink = (Lgts & 512) == 512;
+                arrLights[(int)LampName.EPUOn].Blink = (blinkBits & 512) == 512;
                 arrLights[(int)LampName.EPUOn].Speed = cboEpu.SelectedIndex;
                 if (arrLights[(int)LampName.EPUOn].Speed < 0)
                 {
@@ -461,9 +461,9 @@ namespace AIC
 
             // These blocks only change a light when its bit is set. A cleared bit leaves the
             // earlier Blink and Speed in place.
-            if ((Lgts & 1024) == 1024)
+            if ((blinkBits & 1024) == 1024)
             {
-                arrLights[(int)LampName.JFS_Lamp].Blink = (Lgts & 1024) == 1024;
+                arrLights[(int)LampName.JFS_Lamp].Blink = (blinkBits & 1024) == 1024;
                 arrLights[(int)LampName.JFS_Lamp].Speed = cboJfsSlow.SelectedIndex;
                 if (arrLights[(int)LampName.JFS_Lamp].Speed < 0)
                 {
@@ -473,9 +473,9 @@ namespace AIC
 
             // Light 53 is shared by the slow and fast JFS bits. When both are set, this block runs
             // last, so the fast speed wins.
-            if ((Lgts & 2048) == 2048)
+            if ((blinkBits & 2048) == 2048)
             {
-                arrLights[(int)LampName.JFS_Lamp].Blink = (Lgts & 2048) == 2048;
+                arrLights[(int)LampName.JFS_Lamp].Blink = (blinkBits & 2048) == 2048;
                 arrLights[(int)LampName.JFS_Lamp].Speed = cboJfsFast.SelectedIndex;
                 if (arrLights[(int)LampName.JFS_Lamp].Speed < 0)
                 {
@@ -483,9 +483,9 @@ namespace AIC
                 }
             }
 
-            if ((Lgts & 4096) == 4096)
+            if ((blinkBits & 4096) == 4096)
             {
-                arrLights[(int)LampName.ECMSTBY].Blink = (Lgts & 4096) == 4096;
+                arrLights[(int)LampName.ECMSTBY].Blink = (blinkBits & 4096) == 4096;
                 arrLights[(int)LampName.ECMSTBY].Speed = cboEcmAspis.SelectedIndex;
                 if (arrLights[(int)LampName.ECMSTBY].Speed < 0)
                 {
@@ -498,37 +498,37 @@ namespace AIC
         /// <summary>
         /// Bits 0 to 6 map to lights 125 to 131.
         /// </summary>
-        private void SetPower(int Lgts)
+        private void SetPower(int powerBits)
         {
-            arrLights[(int)LampName.ELEC_PWR_BATTS].Status = (Lgts & 1) == 1;
-            arrLights[(int)LampName.ELEC_PWR_EMERGENCY].Status = (Lgts & 2) == 2;
-            arrLights[(int)LampName.ELEC_PWR_ESSENTIAL].Status = (Lgts & 4) == 4;
-            arrLights[(int)LampName.ELEC_PWR_NON_ESSENTIAL].Status = (Lgts & 8) == 8;
-            arrLights[(int)LampName.ELEC_PWR_MAIN_GEN].Status = (Lgts & 16) == 16;
-            arrLights[(int)LampName.ELEC_PWR_SEC_GEN].Status = (Lgts & 32) == 32;
-            arrLights[131].Status = (Lgts & 64) == 64;
+            arrLights[(int)LampName.ELEC_PWR_BATTS].Status = (powerBits & 1) == 1;
+            arrLights[(int)LampName.ELEC_PWR_EMERGENCY].Status = (powerBits & 2) == 2;
+            arrLights[(int)LampName.ELEC_PWR_ESSENTIAL].Status = (powerBits & 4) == 4;
+            arrLights[(int)LampName.ELEC_PWR_NON_ESSENTIAL].Status = (powerBits & 8) == 8;
+            arrLights[(int)LampName.ELEC_PWR_MAIN_GEN].Status = (powerBits & 16) == 16;
+            arrLights[(int)LampName.ELEC_PWR_SEC_GEN].Status = (powerBits & 32) == 32;
+            arrLights[131].Status = (powerBits & 64) == 64;
         }
 
 
-        private void SetCmdsBits(int Lgts)
+        private void SetCmdsBits(int cmdsMode)
         {
-            arrLights[133].Status = (Lgts & 133) == 133;
-            arrLights[134].Status = (Lgts & 134) == 134;
-            arrLights[135].Status = (Lgts & 135) == 135;
-            arrLights[136].Status = (Lgts & 136) == 136;
-            arrLights[137].Status = (Lgts & 137) == 137;
+            arrLights[133].Status = (cmdsMode & 133) == 133;
+            arrLights[134].Status = (cmdsMode & 134) == 134;
+            arrLights[135].Status = (cmdsMode & 135) == 135;
+            arrLights[136].Status = (cmdsMode & 136) == 136;
+            arrLights[137].Status = (cmdsMode & 137) == 137;
         }
 
 
         /// <summary>
         /// Bit 0 is not used. Bits 1 to 4 map to lights 138 to 141.
         /// </summary>
-        private void SetFlcsBits(int Lgts)
+        private void SetFlcsBits(int miscBits)
         {
-            arrLights[(int)LampName.FLCSPWRA].Status = (Lgts & 2) == 2;
-            arrLights[(int)LampName.FLCSPWRB].Status = (Lgts & 4) == 4;
-            arrLights[(int)LampName.FLCSPWRC].Status = (Lgts & 8) == 8;
-            arrLights[(int)LampName.FLCSPWRD].Status = (Lgts & 16) == 16;
+            arrLights[(int)LampName.FLCSPWRA].Status = (miscBits & 2) == 2;
+            arrLights[(int)LampName.FLCSPWRB].Status = (miscBits & 4) == 4;
+            arrLights[(int)LampName.FLCSPWRC].Status = (miscBits & 8) == 8;
+            arrLights[(int)LampName.FLCSPWRD].Status = (miscBits & 16) == 16;
         }
     }
 }

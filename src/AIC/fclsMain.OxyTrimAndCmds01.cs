@@ -1015,20 +1015,20 @@ namespace AIC
       {
           // Convert.ToInt32 rounds the float to the nearest integer. Values of 10000 and above
           // give a leading digit above 9.
-          var toInt320 = Convert.ToInt32(CMDS01MemVal);
+          var number = Convert.ToInt32(CMDS01MemVal);
           byte arrByteCMDS01 = 0;
           byte arrByteCMDS02 = 0;
           byte arrByteCMDS03 = 0;
           byte arrByteCMDS04 = 0;
 
           // Negative values blank all four positions, as handled in the else branch.
-          if ((toInt320 >= 0))
+          if ((number >= 0))
           {
-            if ((toInt320 >= 1000))
+            if ((number >= 1000))
             {
               // Worked example: 1234 gives 1 here, then 2, 3 and 4 below. Convert.ToByte would
               // throw for 256000 and above.
-              CMDS01_1 = Convert.ToByte((toInt320 / 1000));
+              CMDS01_1 = Convert.ToByte((number / 1000));
             }
             else
             {
@@ -1038,7 +1038,7 @@ namespace AIC
 
             if ((CMDS01_1 != 0))
             {
-              toInt320 = (toInt320
+              number = (number
                           - (CMDS01_1 * 1000));
             }
             else
@@ -1049,9 +1049,9 @@ namespace AIC
             }
 
 
-            if ((toInt320 >= 100))
+            if ((number >= 100))
             {
-              CMDS01_2 = Convert.ToByte((toInt320 / 100));
+              CMDS01_2 = Convert.ToByte((number / 100));
             }
             else
             {
@@ -1061,14 +1061,14 @@ namespace AIC
 
             if ((CMDS01_2 != 0))
             {
-              toInt320 = (toInt320
+              number = (number
                           - (CMDS01_2 * 100));
             }
 
 
-            if ((toInt320 >= 10))
+            if ((number >= 10))
             {
-              CMDS01_3 = Convert.ToByte((toInt320 / 10));
+              CMDS01_3 = Convert.ToByte((number / 10));
             }
             else
             {
@@ -1078,14 +1078,14 @@ namespace AIC
 
             if ((CMDS01_3 != 0))
             {
-              toInt320 = (toInt320
+              number = (number
                           - (CMDS01_3 * 10));
             }
 
 
-            if ((toInt320 >= 1))
+            if ((number >= 1))
             {
-              CMDS01_4 = Convert.ToByte((toInt320 / 1));
+              CMDS01_4 = Convert.ToByte((number / 1));
             }
             else
             {

@@ -61,7 +61,7 @@ namespace AIC
             int pol, fast, med, slow, jfsblink, cycle;
             // These strings are compared only against "True" or "1"; any other text, including an
             // empty value for a missing key, counts as unchecked.
-            string runstartup, minimized, blankzero, ffdigit, useded, usepfl, perfl, hascmds, improvedcmds, flaps, aleftf, acntf, marker, logi, oxy, mcresp, n1, chlpresetfreq;
+            string runstartup, minimized, blankzero, ffdigit, useded, usepfl, pflOnDed, hascmds, improvedcmds, flaps, aleftf, acntf, marker, logi, oxy, mcresp, n1, chlpresetfreq;
             String pedalval = "";
             StartX = 0;
             StartY = 0;
@@ -82,7 +82,7 @@ namespace AIC
                     ffdigit = myIni.IniReadValue("Main", "FFDigit");
                     useded = myIni.IniReadValue("Main", "UseDED");
                     usepfl = myIni.IniReadValue("Main", "UsePFL");
-                    perfl = myIni.IniReadValue("Main", "MLU");
+                    pflOnDed = myIni.IniReadValue("Main", "MLU");
                     hascmds = myIni.IniReadValue("Main", "HasCMDS");
                     improvedcmds = myIni.IniReadValue("Main", "ImprovedCMDS");
                     flaps = myIni.IniReadValue("Main", "Flaps");
@@ -531,7 +531,7 @@ namespace AIC
                         chbPFL.CheckState = CheckState.Unchecked;
                     }
                    
-                    if (perfl == "True" || perfl == "1")
+                    if (pflOnDed == "True" || pflOnDed == "1")
                     {
                         chbPflOnDed.CheckState = CheckState.Checked;
                     } 

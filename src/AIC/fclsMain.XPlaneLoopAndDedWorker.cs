@@ -296,7 +296,7 @@ namespace AIC
 							// The LOAD lights depend only on whether each count is non-negative.
 							// Counts are clamped to 0 further down, so a negative count reaches
 							// this point unchanged.
-							if (blnMainGen == false) {
+							if (blnMainGenOff == false) {
 								if (data.ChaffCount >= 0) {
 									arrLights[(int)LampName.CMDS_GO].Status = true; // LOAD UP
 									arrLights[(int)LampName.CMDS_NOGO].Status = false; // LOAD DN
@@ -359,21 +359,21 @@ namespace AIC
 						UpdateRightLabels();
 						
 						//CMDS
-						if (blnMainGen == false) {
+						if (blnMainGenOff == false) {
 							// -1 is the value used for a blank readout: the shutdown block below
 							// sets every counter to -1 before writing it out.
 							CMDS01MemVal = 0;
 						} else {
 							CMDS01MemVal = -1;
 						}
-						if (blnMainGen == false) {
+						if (blnMainGenOff == false) {
 							CMDS02MemVal = 0;
 						} else {
 							CMDS02MemVal = -1;
 						}
 						
 						//Chaff
-						if (blnMainGen == false) {
+						if (blnMainGenOff == false) {
 							ChaffMemVal = data.ChaffCount;
 							// Negative counts from the sim show as 0 while powered. -1 stays
 							// reserved for a blank display when the main generator flag is set.
@@ -385,7 +385,7 @@ namespace AIC
 						}
 						
 						//Flare
-						if (blnMainGen == false) {
+						if (blnMainGenOff == false) {
 							FlareMemVal = data.FlareCount;
 							if (FlareMemVal <= -1) {
 								FlareMemVal = 0;

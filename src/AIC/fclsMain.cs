@@ -279,7 +279,7 @@ namespace AIC
         private bool blnChaffLow;
         private bool blnFlareLow;
         private bool blnElecPower;
-        private bool blnMainGen;
+        private bool blnMainGenOff;
         private bool blnStbyGen;
         private bool blnEpuGen;
         private bool BusPowerBattery;

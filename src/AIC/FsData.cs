@@ -34,7 +34,7 @@ namespace AIC
         FSUIPC.Offset<int> Turb1Temp = new FSUIPC.Offset<int>(0x8F0);
         FSUIPC.Offset<double> Eng1FuelFlow = new FSUIPC.Offset<double>(0x918);
         FSUIPC.Offset<double> compass = new FSUIPC.Offset<double>(0x2CC);
-        FSUIPC.Offset<Int16> FuelTotal = new FSUIPC.Offset<Int16>(0xAF4);
+        FSUIPC.Offset<uint> FuelTotal = new FSUIPC.Offset<uint>(0x126C);
         FSUIPC.Offset<uint> FuelTotalFSX = new FSUIPC.Offset<uint>(0x126C);
         FSUIPC.Offset<Int32> fuelMainLeftPer = new FSUIPC.Offset<Int32>(0xB7C);
         FSUIPC.Offset<Int32> fuelMainLeftCap = new FSUIPC.Offset<Int32>(0xB80);

@@ -21,7 +21,7 @@ namespace AIC.Tests
             "0x3308 = 8\n0x3160 = Lockheed\n0x3500 = F-16\n" +
             "0x2BC = 32000\n0x570 = 13090860318720\n" +
             "0x898 = 13107\n0x896 = 14746\n0x8BA = 11916\n0x8F0 = 11468800\n0x918 = 5000\n" +
-            "0x126C = 3200\n0xAF4 = 1500\n" +
+            "0x126C = 3200\n0xAF4 = 1715\n" +
             "0xB7C = 4194304\n0xB80 = 200\n0xB84 = 8388608\n0xB88 = 50\n" +
             "0xB94 = 4194304\n0xB98 = 100\n0xB9C = 8388608\n0xBA0 = 50\n" +
             "0x2CC = 270.5\n0x2B08 = 3000\n0x2C08 = 2950\n" +
@@ -134,11 +134,11 @@ namespace AIC.Tests
                 Assert.Equal(3.2f, data.PitchTrim);
                 Assert.Equal(-0.85f, data.YawTrim, 3);
 
-                // Another sim version reads 0xAF4.
+                // Another sim version also gives the total, not 0xAF4's weight per gallon.
                 System.IO.File.WriteAllText(file, Sim.Replace("0x3308 = 8", "0x3308 = 7"));
                 data.FsVersion();
                 Assert.True(data.GetCurrentData());
-                Assert.Equal(1500f, data.TotalFuel);
+                Assert.Equal(3200f, data.TotalFuel);
 
                 // No sim: no data, no throw.
                 System.IO.File.Delete(file);

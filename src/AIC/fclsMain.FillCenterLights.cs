@@ -583,9 +583,9 @@ namespace AIC
             for (int i = 0; i < count + 1; i++)
             {
                 // Selecting each item in turn is how the item text is read here. This leaves
-                // cboChnl_C1 pointing at its last item, and that selection stays in place until
-                // the settings restore below sets it again. Setting SelectedIndex also raises the
-                // picker's SelectedIndexChanged event for each step.
+                // cboChnl_C1 pointing at its last item, so it is set back to the blank entry after
+                // this loop. Setting SelectedIndex also raises the picker's SelectedIndexChanged
+                // event for each step.
                 cboChnl_C1.SelectedIndex = i;
                 string strHold = cboChnl_C1.SelectedItem.ToString();
                 // The search runs over all of arrLights without stopping at the first match. If
@@ -600,6 +600,8 @@ namespace AIC
                 }
             }
 
+            cboChnl_C1.SelectedIndex = 0;
+
             // The saved values are picker indices, not light names. They only restore correctly if
             // the list order and the filter mode match those in use when the values were saved. If
             // blnCenterAllFunctions differs, or arrLights has changed, the same index can point to
@@ -609,9 +611,8 @@ namespace AIC
             // happens if Convert.ToInt16 cannot parse a value, or if the index is below -1 or at
             // least the picker's item count, which makes the SelectedIndex setter throw. That
             // channel and every channel after it then keep their current selection. A freshly
-            // cleared picker has none, except cboChnl_C1, which keeps the last item from the
-            // mapping loop. An index of -1 is accepted and leaves the channel with no selection,
-            // not the blank entry.
+            // cleared picker has none, and cboChnl_C1 has the blank entry. An index of -1 is
+            // accepted and leaves the channel with no selection, not the blank entry.
             try
             {
                 // Convert.ToInt16 returns 0 for a null string, which selects the blank entry. An

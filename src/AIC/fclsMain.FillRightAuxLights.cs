@@ -140,7 +140,7 @@ namespace AIC
             for (int z = 0; z < pcnt + 1; z++)
             {
                 // Changing the selection of cboChnl_R1 here fires its selection events and leaves
-                // it on the last light. The saved value read further down replaces that selection.
+                // it on the last light, so it is set back to the blank entry after this loop.
                 cboChnl_R1.SelectedIndex = z;
                 string itemSelected = cboChnl_R1.SelectedItem.ToString();
                 for (byte x = 0; x < arrLights.Length; x++)
@@ -154,11 +154,13 @@ namespace AIC
                 }
             }
 
+            cboChnl_R1.SelectedIndex = 0;
+
             IniFile objIni = new IniFile(LightFile);
 
             // All 32 reads share one try. The first missing or non-numeric value, or a saved index
             // beyond the current item count, stops the rest. The remaining pickers stay as they
-            // are after the fill, which is unselected except cboChnl_R1.
+            // are after the fill, which is unselected except cboChnl_R1 on the blank entry.
             try
             {
             // Saved values are picker positions, not light indexes. Adding, removing or relocating

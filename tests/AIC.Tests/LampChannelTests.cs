@@ -79,6 +79,8 @@ namespace AIC.Tests
                 host.Start();
                 // No Lights.ini: channel 1 keeps the blank entry, not the last lamp of its list.
                 Assert.Equal(" ", host.Get<ComboBox>("cboChnl_L1").Text);
+                Assert.Equal(" ", host.Get<ComboBox>("cboChnl_C1").Text);
+                Assert.Equal(" ", host.Get<ComboBox>("cboChnl_R1").Text);
                 LightsStruct[] lights = host.Get<LightsStruct[]>("arrLights");
                 int[] lamps = { (int)LampName.TWA_SEARCH, (int)LampName.GLMasterCaution, (int)LampName.CPELECSYS };
                 string[] prefixes = { "cboChnl_L", "cboChnl_C", "cboChnl_R" };

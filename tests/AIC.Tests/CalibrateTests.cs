@@ -116,8 +116,9 @@ namespace AIC.Tests
 
         /// <summary>
         /// Two bytes of a board's last report. The program's loop rewrites the board's file every
-        /// 50 ms from another thread, so a read can catch it half written: two equal full reads
-        /// in a row are taken as the report.
+        /// 50 ms from another thread, so a read can catch it half written, and the loop's write
+        /// can land just after a click's with the report it built before: two equal full reads,
+        /// with two passes of the loop pumped between them, are taken as the report.
         /// </summary>
         private static byte[] Pair(ProgramHost host, string board, int at)
         {
@@ -131,7 +132,7 @@ namespace AIC.Tests
                 if (report != null && report.Length == 64 && last != null && report.SequenceEqual(last))
                     return new[] { report[at], report[at + 1] };
                 last = report;
-                System.Threading.Thread.Sleep(5);
+                host.Pump(120);
             }
             throw new Exception("no steady report on " + board);
         }

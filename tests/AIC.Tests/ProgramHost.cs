@@ -93,13 +93,15 @@ namespace AIC.Tests
                 CreateWindows(child);
         }
 
+        /// <summary>Runs the form's messages for a while. The program's loops wait in Invoke for this
+        /// thread, a hundred times a pass, so it yields between rounds rather than sleeping.</summary>
         public void Pump(int ms)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < end)
             {
                 Application.DoEvents();
-                Thread.Sleep(1);
+                Thread.Yield();
             }
         }
 
@@ -112,7 +114,7 @@ namespace AIC.Tests
                 if (condition())
                     return true;
                 Application.DoEvents();
-                Thread.Sleep(1);
+                Thread.Yield();
             }
             return condition();
         }

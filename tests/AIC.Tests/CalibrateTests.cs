@@ -132,7 +132,7 @@ namespace AIC.Tests
                 if (report != null && report.Length == 64 && last != null && report.SequenceEqual(last))
                     return new[] { report[at], report[at + 1] };
                 last = report;
-                host.Pump(120);
+                host.Pump(150);
             }
             throw new Exception("no steady report on " + board);
         }

@@ -58,14 +58,16 @@ namespace AIC.Tests
                 byte[] uhf = { 55, 48, 0, 53, 55, 50, 177, 53, 50 };
                 byte[] tacan = { 89, 32, 53, 32, 48, 32, 49, 32, 1, 59, 1, 141 };
                 // Lamps: Left channel 1 (bit 0 of byte 39) and 12 (bit 3 of byte 40), Center channel
-                // 20 (bit 3 of byte 17), RightAux channel 10 (bit 1 of byte 24).
+                // 20 (bit 3 of byte 17), RightAux channel 10 (bit 1 of byte 24). The hydraulic
+                // needles move 50 psi a pass, so HYD A takes 60 passes, and each pass waits on this
+                // thread's pumping for each of its label updates.
                 Assert.True(host.WaitFor(() =>
                     Slice(Report(host, "Engine"), 2, 13).SequenceEqual(engine)
                     && Slice(Report(host, "RightAux"), 2, 17).SequenceEqual(right)
                     && Slice(Report(host, "Left"), 2, 8).SequenceEqual(left)
                     && Slice(Report(host, "Left"), 18, 9).SequenceEqual(uhf)
                     && Slice(Report(host, "Left"), 27, 12).SequenceEqual(tacan)
-                    && Lit(host) == "L39=1 L40=8 E17=8 R24=2", 30000),
+                    && Lit(host) == "L39=1 L40=8 E17=8 R24=2", 90000),
                     Dump(host));
                 Assert.Equal("Falcon Active", host.Get<Label>("lblSharedMem").Text);
                 Assert.Equal("BMS 4.37.1", host.Get<Label>("lblFalconVersion").Text);

@@ -93,15 +93,13 @@ namespace AIC.Tests
                 CreateWindows(child);
         }
 
-        /// <summary>Runs the form's messages for a while. The program's loops wait in Invoke for this
-        /// thread, a hundred times a pass, so it yields between rounds rather than sleeping.</summary>
         public void Pump(int ms)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < end)
             {
                 Application.DoEvents();
-                Thread.Yield();
+                Thread.Sleep(1);
             }
         }
 
@@ -114,7 +112,7 @@ namespace AIC.Tests
                 if (condition())
                     return true;
                 Application.DoEvents();
-                Thread.Yield();
+                Thread.Sleep(1);
             }
             return condition();
         }

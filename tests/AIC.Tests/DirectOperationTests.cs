@@ -130,13 +130,10 @@ namespace AIC.Tests
 
                 // All Lights On lights every lamp byte; Refill Oxygen moves the oxygen gauge.
                 Click(host, "btnAllLightsOn");
-                host.Pump(300);
-                Assert.True(All(host.Board("Left"), 39, 46, 255));
-                Assert.True(All(host.Board("Engine"), 15, 30, 255));
-                Assert.True(All(rightAux.Last(), 23, 26, 255));
+                Assert.True(host.WaitFor(() => All(host.Board("Left"), 39, 46, 255) && All(host.Board("Engine"), 15, 30, 255)
+                    && All(rightAux.Last(), 23, 26, 255)), "every lamp byte lit");
                 Click(host, "btnFillOxy");
-                host.Pump(300);
-                Assert.False(All(rightAux.Last(), 21, 22, 0));
+                Assert.True(host.WaitFor(() => !All(rightAux.Last(), 21, 22, 0)), "oxygen gauge moves");
             }
         }
 
